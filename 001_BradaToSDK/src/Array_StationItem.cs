@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+namespace BradaTo.SDK
+{
+    /// <summary>
+    /// Wraps a native array of StationItem items. The native handle is owned by this wrapper and
+    /// released in the finalizer.
+    /// </summary>
+    public class Array_StationItem : IEnumerable<StationItem>
+    {
+        public IEnumerator<StationItem> GetEnumerator()
+        {
+            // Size is read once, when enumeration starts. Changes made during iteration do not
+            // move the loop bound.
+            for (int i = 0, iEnd = Size(); i < iEnd; ++i)
+            {
+                yield return GetAt(i);
+            }
+        }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+        /// <summary>
+        /// KeepAlive stops the finalizer from releasing the handle during the native call.
+        /// </summary>
+        public int Size() { int result = Djinee.Array_StationItem_Size(instance); System.GC.KeepAlive(this); return result; }
+        public StationItem GetAt(int index) {
+            System.IntPtr r_result = Djinee.Array_StationItem_GetAt_IndexT(instance, index);
+            StationItem result;
+            // A zero pointer from native becomes null.
+            if (System.IntPtr.Zero == r_result) {
+                result = null;
+            }
+            else {
+                bool r_resultHadExisted;
+                result = StationItem.Factory.Get(out r_resultHadExisted, r_result);
+                // An already existing wrapper holds its own reference, so the duplicate reference
+                // returned here is released.
+                if (r_resultHadExisted) {
+                    Djinee.StationItem_Release(r_result);
+                }
+            }
+            // Keeps the array alive until the native GetAt has returned.
+            System.GC.KeepAlive(this);
+            return result;
+        }
+        /// <summary>
+        /// A null item is passed to native as IntPtr.Zero.
+        /// </summary>
+        public void Add(StationItem newItem) { System.IntPtr p_newItem = (newItem != null) ? newItem.instance : System.IntPtr.Zero;
+            Djinee.Array_StationItem_Add_StationItem(instance, p_newItem); System.GC.KeepAlive(this);
+            // Keeps the item's handle valid for the duration of the native Add.
+            if (newItem != null)
+                System.GC.KeepAlive(newItem); }
+        public void Clear() { Djinee.Array_StationItem_Clear(instance); System.GC.KeepAlive(this); }
+        internal System.IntPtr instance = System.IntPtr.Zero;
+        internal Array_StationItem(System.IntPtr native)
+        {
+            ILog.Assert(System.IntPtr.Zero != native);
+            this.instance = native;
+        }
+        /// <summary>
+        /// The handle is zeroed after release, so it is never released twice.
+        /// </summary>
+        ~Array_StationItem()
+        {
+            if (System.IntPtr.Zero != instance)
+            {
+                Djinee.Array_StationItem_Release(instance);
+                instance = System.IntPtr.Zero;
+            }
+        }
+public static class Factory
+            {
+                public static Array_StationItem Get() {
+                    System.IntPtr native = Djinee.Array_StationItem_DefaultCTR();
+                    Array_StationItem result = new Array_StationItem(native);
+                    return result;
+                }
+            }
+        }
+}

@@ -1,0 +1,9 @@
+namespace BradaTo.Controls
+{
+    /// <summary>
+    /// Mock for main menu, which does nothing
+    /// </summary>
+    public class MainMenuMock : MainMenuVM
+    {
+    }
+}

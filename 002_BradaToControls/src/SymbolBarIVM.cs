@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace BradaTo.Controls
+{
+    public interface SymbolBarIVM
+    {
+		 IUIGroup<SymbolGroupIVM> Groups { get; }
+	}
+}

@@ -1,0 +1,20 @@
+namespace BradaTo.Controls {
+    /// <summary>
+    /// This represents a property with a reference to an <see cref="object"/> associated. 
+    /// </summary>
+    public abstract class Property_DomainObject_IVM : Property_IVM
+    {
+        /// <summary>
+        /// Represents all possible <see cref="object"/> within the context of
+        /// this <see cref="Property_IVM"/>.
+        /// </summary>
+        public abstract IUIGroup<ComboBoxItemIVM> Objects { get; }
+
+        /// <summary>
+        /// This represents the currently selected <see cref="object"/>. It is a wrapper
+        /// for the <see cref="ComboBoxItemIVM"/> which is used for sending and receiving
+        /// data from the QML world.
+        /// </summary>
+        public abstract ComboBoxItemIVM SelectedObject { get; set; }
+    }
+}

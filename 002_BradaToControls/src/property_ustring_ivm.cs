@@ -1,0 +1,13 @@
+namespace BradaTo.Controls {
+    /// <summary>
+    /// This represents a property with a <see cref="string"/> value associated. 
+    /// </summary>
+    public abstract class Property_UString_IVM : Property_IVM
+    {
+        /// <summary>
+        /// The value can be retrieved or set.
+        /// <para> Changing the value will trigger diagnosis. </para> 
+        /// </summary>
+        public abstract string Value { get; set; }
+    }
+}

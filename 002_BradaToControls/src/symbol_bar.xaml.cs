@@ -1,0 +1,122 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Collections.Specialized;
+using System.Collections.ObjectModel;
+
+namespace BradaTo.Controls
+{
+    /// <summary>
+    /// Panel of symbols
+    /// </summary>
+    public partial class SymbolBar : UserControl
+    {
+        public SymbolBar()
+        {
+            InitializeComponent();
+            // The panel shows this local copy, kept in step with the view model groups by the
+            // handlers below.
+            GroupsToDisplay = new ObservableCollection<SymbolGroupIVM>();
+            Panel.ItemsSource = GroupsToDisplay;
+            // The handler moves the change subscription whenever the DataContext is replaced.
+            DataContextChanged += Panel_DataContextChanged;
+        }
+
+        /// <summary>
+        /// Called when [data context changed].
+        /// </summary>
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="DependencyPropertyChangedEventArgs"/> instance containing the event data.</param>
+        private void Panel_DataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
+        {
+            if (e.OldValue != null)
+            {
+                var dcsourceVM = e.OldValue as SymbolBarIVM;
+
+                if (dcsourceVM != null)
+                {
+                    // Unsubscribing prevents the previous bar from still pushing changes into this
+                    // control.
+                    dcsourceVM.Groups.CollectionChanged -= Panel_CollectionChanged;
+                }
+            }
+
+            // Cleared first so groups of the old context never remain.
+            GroupsToDisplay.Clear();
+
+            if (e.NewValue != null)
+            {
+                var dcsourceVM = e.NewValue as SymbolBarIVM;
+
+                if (dcsourceVM != null)
+                {
+                    // Fill with the existing groups, then subscribe to later changes.
+                    InitGroupsToDisplay(dcsourceVM.Groups);
+                    dcsourceVM.Groups.CollectionChanged += Panel_CollectionChanged;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Initializes the groups to display.
+        /// </summary>
+        /// <param name="properties">The properties.</param>
+        private void InitGroupsToDisplay(IUIGroup<SymbolGroupIVM> properties)
+        {
+            for (int i = 0; i < properties.Count; i++)
+            {
+                GroupsToDisplay.Add(properties[i]);
+            }
+        }
+
+        /// <summary>
+        /// Called when [collection changed].
+        /// </summary>
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="NotifyCollectionChangedEventArgs"/> instance containing the event data.</param>
+        private void Panel_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            switch (e.Action)
+            {
+                case NotifyCollectionChangedAction.Add:
+                    {
+                        // Only the first new group is taken, and it is appended at the end
+                        // regardless of the reported index.
+                        var item = e.NewItems[0];
+                        var value = (SymbolGroupIVM)e.NewItems[0];
+                        if (value != null)
+                        {
+                            GroupsToDisplay.Add(value);
+                        }
+                    }
+                    break;
+                case NotifyCollectionChangedAction.Remove:
+                    {
+                        // Only the first removed group is handled.
+                        var item = e.OldItems[0];
+                        var value = (SymbolGroupIVM)e.OldItems[0];
+                        if (value != null)
+                        {
+                            GroupsToDisplay.Remove(value);
+                        }
+                    }
+                    break;
+                // Replace, Move and Reset land here; Reset carries no NewItems, so the display
+                // ends up empty.
+                case NotifyCollectionChangedAction.Reset:
+                default:
+                    {
+                        GroupsToDisplay.Clear();
+
+                        if (e.NewItems != null)
+                        {
+                            foreach (var value in e.NewItems)
+                            {
+                                GroupsToDisplay.Add((SymbolGroupIVM)value);
+                            }
+                        }
+                    }
+                    break;
+            }
+        }
+    }
+}
