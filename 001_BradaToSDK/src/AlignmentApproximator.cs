@@ -26,7 +26,7 @@ namespace BradaTo.SDK
                 var native = Djinee.AlignmentApproximator_Factory_Get_Guid(native_id);
                 // If an existing wrapper already owns this native pointer, the duplicate reference
                 // is released so only one release remains pending.
-                var r = (IntPtr.Zero == native) ? null : Factory.Get(out var release, native); if (release) Djinee.AlignmentApproximator_Release(native);
+                bool release = false; var r = (IntPtr.Zero == native) ? null : Factory.Get(out release, native); if (release) Djinee.AlignmentApproximator_Release(native);
                 GC.KeepAlive(id);
                 return r;
             }
@@ -95,7 +95,7 @@ namespace BradaTo.SDK
         {
             var native_alignment = alignment?.instance ?? IntPtr.Zero;
             var native = Djinee.AlignmentApproximator_TryApproximate_IAlignment_Float64_Float64(instance, native_alignment, startStation, endStation);
-            var r = (IntPtr.Zero == native) ? null : CombinedAlignment.Factory.Get(out var release, native); if (release) Djinee.CombinedAlignment_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : CombinedAlignment.Factory.Get(out release, native); if (release) Djinee.CombinedAlignment_Release(native);
             GC.KeepAlive(this);
             GC.KeepAlive(alignment);
             return r;
@@ -137,7 +137,7 @@ namespace BradaTo.SDK
         public CompProperties AsType_CompProperties()
         {
             var native = Djinee.AlignmentApproximator_AsType_CompProperties(instance);
-            var r = (IntPtr.Zero == native) ? null : CompProperties.Factory.Get(out var release, native); if (release) Djinee.CompProperties_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : CompProperties.Factory.Get(out release, native); if (release) Djinee.CompProperties_Release(native);
             GC.KeepAlive(this);
             return r;
         }
@@ -154,7 +154,7 @@ namespace BradaTo.SDK
         public DomainObject AsType_DomainObject()
         {
             var native = Djinee.AlignmentApproximator_AsType_DomainObject(instance);
-            var r = (IntPtr.Zero == native) ? null : DomainObject.Factory.Get(out var release, native); if (release) Djinee.DomainObject_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : DomainObject.Factory.Get(out release, native); if (release) Djinee.DomainObject_Release(native);
             GC.KeepAlive(this);
             return r;
         }

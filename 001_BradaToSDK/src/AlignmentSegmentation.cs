@@ -26,7 +26,7 @@ namespace BradaTo.SDK
                 // Factory.Get reports through release whether the native reference was already
                 // taken over by an existing wrapper; when it was, this extra reference is given
                 // back at once so the count stays balanced.
-                var r = (IntPtr.Zero == native) ? null : Factory.Get(out var release, native); if (release) Djinee.AlignmentSegmentation_Release(native);
+                bool release = false; var r = (IntPtr.Zero == native) ? null : Factory.Get(out release, native); if (release) Djinee.AlignmentSegmentation_Release(native);
                 return r;
             }
 
@@ -36,7 +36,7 @@ namespace BradaTo.SDK
                 // rejected here.
                 var native_alignment = alignment?.instance ?? IntPtr.Zero;
                 var native = Djinee.AlignmentSegmentation_Factory_Get_IAlignment(native_alignment);
-                var r = (IntPtr.Zero == native) ? null : Factory.Get(out var release, native); if (release) Djinee.AlignmentSegmentation_Release(native);
+                bool release = false; var r = (IntPtr.Zero == native) ? null : Factory.Get(out release, native); if (release) Djinee.AlignmentSegmentation_Release(native);
                 // Keeps the managed alignment, and so its finalizer, from releasing the native
                 // handle while the call above still uses it.
                 GC.KeepAlive(alignment);
@@ -136,7 +136,7 @@ namespace BradaTo.SDK
         public AlignmentSegment GetSegmentAt(int index)
         {
             var native = Djinee.AlignmentSegmentation_GetSegmentAt_IndexT(instance, index);
-            var r = (IntPtr.Zero == native) ? null : AlignmentSegment.Factory.Get(out var release, native); if (release) Djinee.AlignmentSegment_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : AlignmentSegment.Factory.Get(out release, native); if (release) Djinee.AlignmentSegment_Release(native);
             GC.KeepAlive(this);
             return r;
         }
@@ -149,7 +149,7 @@ namespace BradaTo.SDK
         {
             var native_id = id.instance;
             var native = Djinee.AlignmentSegmentation_TryGetSegment_Guid(instance, native_id);
-            var r = (IntPtr.Zero == native) ? null : AlignmentSegment.Factory.Get(out var release, native); if (release) Djinee.AlignmentSegment_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : AlignmentSegment.Factory.Get(out release, native); if (release) Djinee.AlignmentSegment_Release(native);
             GC.KeepAlive(this);
             GC.KeepAlive(id);
             return r;
@@ -189,7 +189,7 @@ namespace BradaTo.SDK
         public IAlignment TryGetAlignment()
         {
             var native = Djinee.AlignmentSegmentation_TryGetAlignment(instance);
-            var r = (IntPtr.Zero == native) ? null : IAlignment.Factory.Get(out var release, native); if (release) Djinee.IAlignment_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : IAlignment.Factory.Get(out release, native); if (release) Djinee.IAlignment_Release(native);
             GC.KeepAlive(this);
             return r;
         }

@@ -12,18 +12,12 @@ using Def_EventID = System.Int32;
 using Def_ResultID = System.UInt32;
 using Def_SignalID = System.Int32;
 using Def_Color = System.UInt32;
-using Def_BandValue3 = Djinee.BandValue_RgbA;
-using Def_BandValue4 = Djinee.BandValue_RgbaA;
-using Def_ColorTable = System.Collections.Generic.List<BradaTo.SDK.BandValue>;
-using Def_ImageDataVector = System.Collections.Generic.List<Def_ImageData>;
-using Def_CoordPair = Djinee.Vector_CoordValueT;
-using Def_PointVectorXY = System.Collections.Generic.List<BradaTo.SDK.PointD>;
-using Def_ElevationVector = System.Collections.Generic.List<Def_ElevationType>;
-using Def_Elevation64Vector = System.Collections.Generic.List<Def_Elevation64>;
+using Def_ImageDataVector = System.Collections.Generic.List<System.Byte>;
+using Def_ElevationVector = System.Collections.Generic.List<System.UInt16>;
+using Def_Elevation64Vector = System.Collections.Generic.List<System.Double>;
 using Auto_Factory_ = BradaTo.SDK.AchseVertexParameterController.AchseVertexParameterControllerFactory;
 using Me_ = BradaTo.SDK.AchseVertexParameterController;
 using CSharp_BaseClass_ = BradaTo.SDK.RouteController;
-using C_BaseClass_ = Djinee.RouteController_t;
 using C_BaseRefType_ = System.IntPtr;  // invalidtype
 
 namespace BradaTo.SDK

@@ -12,8 +12,6 @@ using Def_EventID = System.Int32;
 using Def_ResultID = System.UInt32;
 using Def_SignalID = System.Int32;
 using Def_Color = System.UInt32;
-using Def_BandValue3 = Djinee.BandValue_RgbA;
-using Def_BandValue4 = Djinee.BandValue_RgbaA;
 using Me_ = BradaTo.SDK.Array_RoutePas;
 
 namespace BradaTo.SDK

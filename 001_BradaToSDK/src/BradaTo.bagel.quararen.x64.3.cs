@@ -822,8 +822,6 @@ namespace BradaTo.SDK
         }
     }
 
-    public delegate void RequestBimObjectCallback(RequestBimObjectHandlerArgs arg);
-
     /// <summary>
     /// Maps native handler handles to managed callbacks for BIM object requests. It follows the
     /// same registration and release rules as CreateObjectRequestMap.
@@ -899,8 +897,6 @@ namespace BradaTo.SDK
             this.BimObject = bimObject;
         }
     }
-
-    public delegate void WriteBimObjectCallback(WriteBimObjectHandlerArgs arg);
 
     /// <summary>
     /// Maps native handler handles to managed callbacks for BIM object writes. Each raise converts

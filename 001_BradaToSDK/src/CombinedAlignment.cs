@@ -21,7 +21,7 @@ namespace BradaTo.SDK
             {
                 var native_id = id.instance;
                 var native = Djinee.CombinedAlignment_Factory_Get_Guid(native_id);
-                var r = (IntPtr.Zero == native) ? null : CombinedAlignment.Factory.Get(out var release, native); if (release) Djinee.CombinedAlignment_Release(native);
+                bool release = false; var r = (IntPtr.Zero == native) ? null : CombinedAlignment.Factory.Get(out release, native); if (release) Djinee.CombinedAlignment_Release(native);
                 GC.KeepAlive(id);
                 return r;
             }
@@ -37,7 +37,7 @@ namespace BradaTo.SDK
                 var native_optExternalStations = optExternalStations?.instance ?? IntPtr.Zero;
                 var native_optGradiente = optGradiente?.instance ?? IntPtr.Zero;
                 var native = Djinee.CombinedAlignment_Factory_Get_Guid_Curve2D_ExternalStationContainer_GradientePolyline(native_id, native_optCurve, native_optExternalStations, native_optGradiente);
-                var r = (IntPtr.Zero == native) ? null : CombinedAlignment.Factory.Get(out var release, native); if (release) Djinee.CombinedAlignment_Release(native);
+                bool release = false; var r = (IntPtr.Zero == native) ? null : CombinedAlignment.Factory.Get(out release, native); if (release) Djinee.CombinedAlignment_Release(native);
                 // All four arguments are kept alive until the native call has finished reading
                 // their handles.
                 GC.KeepAlive(id);
@@ -52,7 +52,7 @@ namespace BradaTo.SDK
                 var native_id = id.instance;
                 var native_routeItem = routeItem?.instance ?? IntPtr.Zero;
                 var native = Djinee.CombinedAlignment_Factory_Get_Guid_RouteItem(native_id, native_routeItem);
-                var r = (IntPtr.Zero == native) ? null : CombinedAlignment.Factory.Get(out var release, native); if (release) Djinee.CombinedAlignment_Release(native);
+                bool release = false; var r = (IntPtr.Zero == native) ? null : CombinedAlignment.Factory.Get(out release, native); if (release) Djinee.CombinedAlignment_Release(native);
                 GC.KeepAlive(id);
                 GC.KeepAlive(routeItem);
                 return r;
@@ -113,7 +113,7 @@ namespace BradaTo.SDK
         public ExternalStationContainer TryGetExternalStations()
         {
             var native = Djinee.CombinedAlignment_TryGetExternalStations(instance);
-            var r = (IntPtr.Zero == native) ? null : ExternalStationContainer.Factory.Get(out var release, native); if (release) Djinee.ExternalStationContainer_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : ExternalStationContainer.Factory.Get(out release, native); if (release) Djinee.ExternalStationContainer_Release(native);
             GC.KeepAlive(this);
             return r;
         }
@@ -265,7 +265,7 @@ namespace BradaTo.SDK
             bool native_aimWasApproximated = aimWasApproximated;
             var native_approximator = approximator?.instance ?? IntPtr.Zero;
             var native = Djinee.CombinedAlignment_TryCreateCurve2D_bool_Float64_Float64_Float64_AlignmentApproximator(instance, ref native_aimWasApproximated, startStation, endStation, newStartStation, native_approximator);
-            var r = (IntPtr.Zero == native) ? null : Curve2D.Factory.Get(out var release, native); if (release) Djinee.Curve2D_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : Curve2D.Factory.Get(out release, native); if (release) Djinee.Curve2D_Release(native);
             GC.KeepAlive(this);
             aimWasApproximated = native_aimWasApproximated;
             GC.KeepAlive(approximator);
@@ -303,7 +303,7 @@ namespace BradaTo.SDK
         public Discretization TryCreateDiscretization(double startStation, double endStation, double siteDeviation, double verticalDeviation, double minStepSize)
         {
             var native = Djinee.CombinedAlignment_TryCreateDiscretization_Float64_Float64_Float64_Float64_Float64(instance, startStation, endStation, siteDeviation, verticalDeviation, minStepSize);
-            var r = (IntPtr.Zero == native) ? null : Discretization.Factory.Get(out var release, native); if (release) Djinee.Discretization_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : Discretization.Factory.Get(out release, native); if (release) Djinee.Discretization_Release(native);
             GC.KeepAlive(this);
             return r;
         }
@@ -324,7 +324,7 @@ namespace BradaTo.SDK
         public Discretization GetMainStations()
         {
             var native = Djinee.CombinedAlignment_GetMainStations(instance);
-            var r = (IntPtr.Zero == native) ? null : Discretization.Factory.Get(out var release, native); if (release) Djinee.Discretization_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : Discretization.Factory.Get(out release, native); if (release) Djinee.Discretization_Release(native);
             GC.KeepAlive(this);
             return r;
         }
@@ -372,7 +372,7 @@ namespace BradaTo.SDK
         public GradientePolyline TryCreateGradientePolyline(double startStation, double endStation, double newStartStation)
         {
             var native = Djinee.CombinedAlignment_TryCreateGradientePolyline_Float64_Float64_Float64(instance, startStation, endStation, newStartStation);
-            var r = (IntPtr.Zero == native) ? null : GradientePolyline.Factory.Get(out var release, native); if (release) Djinee.GradientePolyline_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : GradientePolyline.Factory.Get(out release, native); if (release) Djinee.GradientePolyline_Release(native);
             GC.KeepAlive(this);
             return r;
         }
@@ -394,7 +394,7 @@ namespace BradaTo.SDK
         public IAlignment AsType_IAlignment()
         {
             var native = Djinee.CombinedAlignment_AsType_IAlignment(instance);
-            var r = (IntPtr.Zero == native) ? null : IAlignment.Factory.Get(out var release, native); if (release) Djinee.IAlignment_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : IAlignment.Factory.Get(out release, native); if (release) Djinee.IAlignment_Release(native);
             GC.KeepAlive(this);
             return r;
         }
@@ -411,7 +411,7 @@ namespace BradaTo.SDK
         public IHorizontalAlignment AsType_IHorizontalAlignment()
         {
             var native = Djinee.CombinedAlignment_AsType_IHorizontalAlignment(instance);
-            var r = (IntPtr.Zero == native) ? null : IHorizontalAlignment.Factory.Get(out var release, native); if (release) Djinee.IHorizontalAlignment_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : IHorizontalAlignment.Factory.Get(out release, native); if (release) Djinee.IHorizontalAlignment_Release(native);
             GC.KeepAlive(this);
             return r;
         }
@@ -428,7 +428,7 @@ namespace BradaTo.SDK
         public IVerticalAlignment AsType_IVerticalAlignment()
         {
             var native = Djinee.CombinedAlignment_AsType_IVerticalAlignment(instance);
-            var r = (IntPtr.Zero == native) ? null : IVerticalAlignment.Factory.Get(out var release, native); if (release) Djinee.IVerticalAlignment_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : IVerticalAlignment.Factory.Get(out release, native); if (release) Djinee.IVerticalAlignment_Release(native);
             GC.KeepAlive(this);
             return r;
         }
@@ -445,7 +445,7 @@ namespace BradaTo.SDK
         public ISpatialAlignment AsType_ISpatialAlignment()
         {
             var native = Djinee.CombinedAlignment_AsType_ISpatialAlignment(instance);
-            var r = (IntPtr.Zero == native) ? null : ISpatialAlignment.Factory.Get(out var release, native); if (release) Djinee.ISpatialAlignment_Release(native);
+            bool release = false; var r = (IntPtr.Zero == native) ? null : ISpatialAlignment.Factory.Get(out release, native); if (release) Djinee.ISpatialAlignment_Release(native);
             GC.KeepAlive(this);
             return r;
         }

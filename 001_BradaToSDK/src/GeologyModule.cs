@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 
 namespace BradaTo.SDK {
-  using static Common;
 
   /// <summary>
   /// Managed wrapper for the native geology module, reached through TryGet; it converts borehole

@@ -14,7 +14,7 @@ namespace BradaTo.SDK {
       // The polyline getter returns null when the native side has no polyline set.
       IntPtr result = Djinee.GradienteAlignment_GetGradientePolyline(instance
         );
-      GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out __result_new, result);
       // The reference from the call is released only when a new managed wrapper was built for it.
       if (__result_new) { Djinee.GradientePolyline_Release(result); }
       GC.KeepAlive(this);
@@ -97,7 +97,7 @@ namespace BradaTo.SDK {
       // gives a polyline beginning at 0.
       IntPtr result = Djinee.GradienteAlignment_TryCreateGradientePolyline_Float64_Float64_Float64(instance
         , startStation, endStation, newStartStation);
-      GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out __result_new, result);
       // The call's reference is released only when a new wrapper was created, matching the other
       // factory lookups.
       if (__result_new) { Djinee.GradientePolyline_Release(result); }
@@ -161,7 +161,7 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.GradienteAlignment_TryCreateDiscretization_Float64_Float64_Float64_Float64_Float64(instance
         , startStation, endStation, siteDeviation, verticalDeviation, minStepSize
         );
-      Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.Discretization_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -191,7 +191,7 @@ namespace BradaTo.SDK {
     public Discretization GetMainStations() {
       // An empty alignment yields null instead of an empty collection.
       IntPtr result = Djinee.GradienteAlignment_GetMainStations(instance);
-      Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.Discretization_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -231,7 +231,7 @@ namespace BradaTo.SDK {
     /// <returns> Returns a new instance of IAlignment </returns>
     public IAlignment AsType_IAlignment() {
       IntPtr result = Djinee.GradienteAlignment_AsType_IAlignment(instance);
-      IAlignment __result = (IntPtr.Zero == result) ? null : IAlignment.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; IAlignment __result = (IntPtr.Zero == result) ? null : IAlignment.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.IAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -256,7 +256,7 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.GradienteAlignment_AsType_IVerticalAlignment(instance
         );
       // This returns null when the downcast does not apply.
-      IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.IVerticalAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -339,7 +339,7 @@ namespace BradaTo.SDK {
         IntPtr gradientePolyline__cspp = (gradientePolyline != null) ? gradientePolyline.instance : IntPtr.Zero;
         IntPtr result = Djinee.GradienteAlignment_Factory_Get_GradientePolyline(gradientePolyline__cspp
           );
-        GradienteAlignment __result = (IntPtr.Zero == result) ? null : GradienteAlignment.Factory.Get(out bool __result_new, result);
+        bool __result_new = false; GradienteAlignment __result = (IntPtr.Zero == result) ? null : GradienteAlignment.Factory.Get(out __result_new, result);
         if (__result_new) { Djinee.GradienteAlignment_Release(result); }
         // The polyline must stay alive until the native constructor has returned.
         if (gradientePolyline != null) { GC.KeepAlive(gradientePolyline); }

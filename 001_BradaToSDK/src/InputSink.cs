@@ -1,4 +1,5 @@
 using System;
+using Key = System.Windows.Input.Key;
 
 namespace BradaTo.SDK
 {

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices; // For System.DllImport
 using System;
-using System.Baku;
 
 namespace BradaTo.SDK
 {

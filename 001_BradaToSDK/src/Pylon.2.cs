@@ -153,7 +153,7 @@ namespace BradaTo.SDK
         /// </summary>
         public class PylonPointFactory : DjineeFactory<PylonPoint>
         {
-            internal protected
+            internal
             override PylonPoint
             CreateManaged(IntPtr native)
             {
@@ -298,7 +298,7 @@ namespace BradaTo.SDK
         }
         public class PylonTraversePointFactory : DjineeFactory<PylonTraversePoint>
         {
-            internal protected
+            internal
             override PylonTraversePoint
             CreateManaged(IntPtr native)
             {
@@ -417,7 +417,7 @@ namespace BradaTo.SDK
         }
         public class PylonTopHamperPointFactory : DjineeFactory<PylonTopHamperPoint>
         {
-            internal protected
+            internal
             override PylonTopHamperPoint
             CreateManaged(IntPtr native)
             {
@@ -573,7 +573,7 @@ namespace BradaTo.SDK
         }
         public class PylonDefinitionFactory : DjineeFactory<PylonDefinition>
         {
-            internal protected
+            internal
             override PylonDefinition
             CreateManaged(IntPtr native)
             {
@@ -674,7 +674,7 @@ namespace BradaTo.SDK
         }
         public class PylonGroupFactory : DjineeFactory<PylonGroup>
         {
-            internal protected
+            internal
             override PylonGroup
             CreateManaged(IntPtr native)
             {
@@ -814,7 +814,7 @@ namespace BradaTo.SDK
                 GC.KeepAlive(name);
                 return ret;
             }
-            internal protected
+            internal
             override PylonDefinitionKorFin
             CreateManaged(IntPtr native)
             {
@@ -981,7 +981,7 @@ namespace BradaTo.SDK
         }
         public class PylonDefinitionGenericFactory : DjineeFactory<PylonDefinitionGeneric>
         {
-            internal protected
+            internal
             override PylonDefinitionGeneric
             CreateManaged(IntPtr native)
             {

@@ -17,7 +17,7 @@ namespace BradaTo.SDK {
         );
       // Factory.Get reports through __result_new whether it built a new managed wrapper for this
       // pointer or handed back one that already exists.
-      IHorizontalAlignment __result = (IntPtr.Zero == result) ? null : IHorizontalAlignment.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; IHorizontalAlignment __result = (IntPtr.Zero == result) ? null : IHorizontalAlignment.Factory.Get(out __result_new, result);
       // The reference that came back from the native call is released only when a new wrapper was
       // built. When an existing wrapper is reused, the reference is left as is.
       if (__result_new) { Djinee.IHorizontalAlignment_Release(result); }
@@ -54,7 +54,7 @@ namespace BradaTo.SDK {
       // Here too a null native pointer becomes a null result when no vertical part is set.
       IntPtr result = Djinee.Route3DAlignment_TryGetVerticalAlignment(instance
         );
-      IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out __result_new, result);
       // The native reference is released only when a new managed wrapper was built, in the same
       // way as for the horizontal part.
       if (__result_new) { Djinee.IVerticalAlignment_Release(result); }
@@ -384,7 +384,7 @@ namespace BradaTo.SDK {
         , ref aimWasApproximated__cspfw, startStation, endStation, newStartStation
         , approximator__cspp);
       // The method returns null when the native side could not create the curve.
-      Curve2D __result = (IntPtr.Zero == result) ? null : Curve2D.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; Curve2D __result = (IntPtr.Zero == result) ? null : Curve2D.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.Curve2D_Release(result); }
       GC.KeepAlive(this);
       // The flag is written back after the call and before the approximator is kept alive. Only
@@ -451,7 +451,7 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.Route3DAlignment_TryCreateDiscretization_Float64_Float64_Float64_Float64_Float64(instance
         , startStation, endStation, siteDeviation, verticalDeviation, minStepSize
         );
-      Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.Discretization_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -481,7 +481,7 @@ namespace BradaTo.SDK {
     public Discretization GetMainStations() {
       // For an empty alignment, no collection is created and this returns null.
       IntPtr result = Djinee.Route3DAlignment_GetMainStations(instance);
-      Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.Discretization_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -570,7 +570,7 @@ namespace BradaTo.SDK {
       // from the call is released only when a new wrapper was built.
       IntPtr result = Djinee.Route3DAlignment_TryCreateGradientePolyline_Float64_Float64_Float64(instance
         , startStation, endStation, newStartStation);
-      GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.GradientePolyline_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -594,7 +594,7 @@ namespace BradaTo.SDK {
       // This is a checked downcast. A null pointer, and therefore a null result, means this
       // instance is not of that type.
       IntPtr result = Djinee.Route3DAlignment_AsType_CompProperties(instance);
-      CompProperties __result = (IntPtr.Zero == result) ? null : CompProperties.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; CompProperties __result = (IntPtr.Zero == result) ? null : CompProperties.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.CompProperties_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -616,7 +616,7 @@ namespace BradaTo.SDK {
     /// <returns> Returns a new instance of DomainObject_prototype_tmpl<ISalignment_Base::PURE_VIRTUAL> </returns>
     public DomainObject AsType_DomainObject() {
       IntPtr result = Djinee.Route3DAlignment_AsType_DomainObject(instance);
-      DomainObject __result = (IntPtr.Zero == result) ? null : DomainObject.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; DomainObject __result = (IntPtr.Zero == result) ? null : DomainObject.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.DomainObject_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -640,7 +640,7 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.Route3DAlignment_AsType_IAlignment(instance);
       // The downcast result is looked up through the target type's factory, so an existing wrapper
       // for the same native pointer can be returned.
-      IAlignment __result = (IntPtr.Zero == result) ? null : IAlignment.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; IAlignment __result = (IntPtr.Zero == result) ? null : IAlignment.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.IAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -665,7 +665,7 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.Route3DAlignment_AsType_IHorizontalAlignment(instance
         );
       // If this object does not implement the target interface, the downcast yields null.
-      IHorizontalAlignment __result = (IntPtr.Zero == result) ? null : IHorizontalAlignment.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; IHorizontalAlignment __result = (IntPtr.Zero == result) ? null : IHorizontalAlignment.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.IHorizontalAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -688,7 +688,7 @@ namespace BradaTo.SDK {
     public IVerticalAlignment AsType_IVerticalAlignment() {
       IntPtr result = Djinee.Route3DAlignment_AsType_IVerticalAlignment(instance
         );
-      IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.IVerticalAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -712,7 +712,7 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.Route3DAlignment_AsType_ISpatialAlignment(instance
         );
       // This returns null when the instance is not a spatial alignment.
-      ISpatialAlignment __result = (IntPtr.Zero == result) ? null : ISpatialAlignment.Factory.Get(out bool __result_new, result);
+      bool __result_new = false; ISpatialAlignment __result = (IntPtr.Zero == result) ? null : ISpatialAlignment.Factory.Get(out __result_new, result);
       if (__result_new) { Djinee.ISpatialAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -804,7 +804,7 @@ namespace BradaTo.SDK {
         IntPtr result = Djinee.Route3DAlignment_Factory_Get();
         // The new native object is routed through the static Factory, so it gets the shared lookup
         // and reference handling.
-        Route3DAlignment __result = (IntPtr.Zero == result) ? null : Route3DAlignment.Factory.Get(out bool __result_new, result);
+        bool __result_new = false; Route3DAlignment __result = (IntPtr.Zero == result) ? null : Route3DAlignment.Factory.Get(out __result_new, result);
         if (__result_new) { Djinee.Route3DAlignment_Release(result); }
         return __result;
       }
@@ -826,7 +826,7 @@ namespace BradaTo.SDK {
         IntPtr vertical__cspp = (vertical != null) ? vertical.instance : IntPtr.Zero;
         IntPtr result = Djinee.Route3DAlignment_Factory_Get_IHorizontalAlignment_IVerticalAlignment(horizontal__cspp
           , vertical__cspp);
-        Route3DAlignment __result = (IntPtr.Zero == result) ? null : Route3DAlignment.Factory.Get(out bool __result_new, result);
+        bool __result_new = false; Route3DAlignment __result = (IntPtr.Zero == result) ? null : Route3DAlignment.Factory.Get(out __result_new, result);
         if (__result_new) { Djinee.Route3DAlignment_Release(result); }
         // Both parts must stay reachable until the native constructor has taken what it needs from
         // their pointers.

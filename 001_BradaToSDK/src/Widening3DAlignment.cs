@@ -1,4 +1,3 @@
-using BradaTo.STL.Cs;
 using System;
 using System.Threading;
 

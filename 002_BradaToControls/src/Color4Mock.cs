@@ -2,6 +2,7 @@ namespace BradaTo.Controls
 {
     public class Color4Mock : ItemIVM, Color4IVM
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         public byte Green { get; set; }
         /// <summary>
         /// Green defaults to 0, so a fresh sample colour is opaque magenta.

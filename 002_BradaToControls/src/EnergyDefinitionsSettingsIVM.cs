@@ -1,6 +1,6 @@
 namespace BradaTo.Controls
 {
-    public interface EnergyDefinitionsSettingsIVM
+    public partial interface EnergyDefinitionsSettingsIVM
     {
         #region Properties
         string            IDS_Title { get; }
@@ -8,10 +8,6 @@ namespace BradaTo.Controls
         #endregion
     }
 
-    /// <summary>
-    /// Design-time sample; CoordinateSize exists only on the mock, so a view bound through the
-    /// interface cannot reach it.
-    /// </summary>
     internal class EnergyDefinitionsSettingsMock : EnergyDefinitionsSettingsIVM
     {
         public string            IDS_Title { get; } = "Project Settings";

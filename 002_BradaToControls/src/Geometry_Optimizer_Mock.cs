@@ -4,10 +4,10 @@ namespace BradaTo.Controls
   {
     public Geometry_Optimizer_Mock()
     {
-      this.TextButton_Geometry_Optimizer_Start = new TextButtonMock(btnLabel: "Start");
-      this.TextButton_Geometry_Optimizer_Cancel = new TextButtonMock(btnLabel: "Abbruch");
+      this.TextButton_Geometry_Optimizer_Start = new TextButtonMock(label: "Start");
+      this.TextButton_Geometry_Optimizer_Cancel = new TextButtonMock(label: "Abbruch");
       // A sample path, so the location field shows text in the designer.
-      this.LocationDialog_Optimize_Geometry_Obj_targetFile = new LocationDialogMock(messagePath: @"path/to/targetPosition.dingens");
+      this.LocationDialog_Optimize_Geometry_Obj_targetFile = new LocationDialogMock(description: @"path/to/targetPosition.dingens");
       // The tolerance is held as a double, so the bound text box gets numeric conversion. The
       // sample value is 0.1.
       this.TextBox_Optimize_Geometry_tolerance = 0.1;

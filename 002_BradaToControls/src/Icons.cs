@@ -1,7 +1,6 @@
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
-using BradaTo.Model;
 using System;
 using System.Windows;
 

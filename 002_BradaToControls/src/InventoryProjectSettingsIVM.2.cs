@@ -3,9 +3,8 @@ using System.Windows.Controls;
 
 namespace BradaTo.Controls
 {
-    public interface InventoryProjectSettingsIVM
+    public partial interface InventoryProjectSettingsIVM
     {
-		 string IDS_Title { get; }
 		 /// <summary>
 		 /// GeoSystem is shown through the same CompProperties_IVM contract that PropertyPanelIVM
 		 /// displays.

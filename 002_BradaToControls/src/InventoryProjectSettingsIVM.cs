@@ -1,6 +1,6 @@
 namespace BradaTo.Controls
 {
-    public interface InventoryProjectSettingsIVM
+    public partial interface InventoryProjectSettingsIVM
     {
         #region Properties
         string            IDS_Title { get; }
@@ -8,9 +8,6 @@ namespace BradaTo.Controls
         #endregion
     }
 
-    /// <summary>
-    /// GeoSystem is declared only on the mock; the interface exposes just the title.
-    /// </summary>
     internal class InventoryProjectSettingsMock : InventoryProjectSettingsIVM
     {
         public string            IDS_Title { get; }          = "Project Settings";

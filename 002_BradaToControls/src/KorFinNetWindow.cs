@@ -30,7 +30,7 @@ namespace BradaTo.Controls
 
             // The theme is switched through the application-wide instance, not on this window
             // alone.
-            SolrevexWpf.WpfApplication.Instance.ChangedTheme(context.ColorTheme);
+            WpfApplication.Instance.ChangedTheme(context.ColorTheme);
         }
     }
 }

@@ -1,4 +1,3 @@
-using BradaTo.Interfaces.UI;
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;

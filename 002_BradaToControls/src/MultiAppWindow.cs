@@ -28,7 +28,7 @@ namespace BradaTo.Controls
 
             DataContext = context;
 
-            SolrevexWpf.WpfApplication.Instance.ChangedTheme(context.ColorTheme);
+            WpfApplication.Instance.ChangedTheme(context.ColorTheme);
         }
     }
 }

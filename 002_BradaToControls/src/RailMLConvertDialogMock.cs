@@ -28,7 +28,7 @@ namespace BradaTo.Controls
       this.TargetDir = new LocationDialogMock("");
 
       // Enabled, so the designer draws the button in its active style.
-      this.ExportCmd = new TextButtonMock("Exportieren", "Tooltip", isEnabled: true);
+      this.ExportCmd = new TextButtonMock("Exportieren", "Tooltip", enabled: true);
     }
 
     public string IDS_Title { get; private set; }

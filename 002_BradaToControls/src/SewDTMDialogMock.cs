@@ -21,7 +21,7 @@ namespace BradaTo.Controls
 
       // The command is get-only, so it can only be assigned in this constructor. It is enabled, so
       // the preview shows it active.
-      this.SewCmd = new TextButtonMock("Vernähen", "Tooltip", isEnabled: true);
+      this.SewCmd = new TextButtonMock("Vernähen", "Tooltip", enabled: true);
     }
 
     public string IDS_Title { get; private set; }

@@ -41,8 +41,8 @@ namespace BradaTo.Controls
         /// Track rows are observable collections, so adding or removing rows updates the view
         /// without resetting the property.
         /// </summary>
-        ObservableCollection<Item> TrackPositions { get; }
-        ObservableCollection<Item> TrackInfos { get; }
+        ObservableCollection<ItemIVM> TrackPositions { get; }
+        ObservableCollection<ItemIVM> TrackInfos { get; }
 
 
         string            IDS_Station_Comment { get; }

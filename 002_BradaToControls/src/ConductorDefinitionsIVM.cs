@@ -1,0 +1,13 @@
+namespace BradaTo.Controls
+{
+	/// <summary>
+	/// Panel to edit Conductor definitions.
+	/// </summary>
+	public abstract class ConductorDefinitionsIVM : ItemIVM
+	{
+	}
+
+	internal class ConductorDefinitionsMock : ConductorDefinitionsIVM
+	{
+	}
+}
