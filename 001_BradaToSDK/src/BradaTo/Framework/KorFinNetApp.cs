@@ -124,7 +124,7 @@ namespace BradaTo.Framework
         private void OnAppRequest(BagelHandlerArgs arg)
         {
             ILog.Assert(arg != null);
-            if (arg.Request.GetRequestType() == BagelRequestType.ShowWindow)
+            if (arg.Request.GetRequestType() == BagelRequestType.ShowMainWindow)
             {
                 vmThread.PushTask(() =>
                 {

@@ -27,7 +27,7 @@ namespace BradaTo.Framework
         private void StartHelp()
         {
             string url = @"https://helpcenter.example/kfh/";
-            Process.Start(url);
+            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
         }
 
         public class Factory

@@ -28,7 +28,7 @@ namespace BradaTo.Framework
                 var inst = new TrimThread();
                 inst.route = route;
                 inst.updateStatusText = updateStatusText;
-                string BaseAddress = "https://trim-service.example/trim-api/";
+                string BaseAddress = System.Environment.GetEnvironmentVariable("TRIM_BASE_ADDRESS") ?? "https://trim-service.example/trim-api/";
                 string User = "<trim-user>";
                 string Password = "<trim-password>";
                 inst.client = RestClient.Factory.Get(BaseAddress, User, Password);
