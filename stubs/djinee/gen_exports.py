@@ -8,26 +8,27 @@ src = open(imports, encoding="utf-8-sig").read()
 dll = re.search(r'const string DllName = "([^"]+)"', src).group(1)
 decl = re.compile(r'\[DllImport\(DllName, CallingConvention = CallingConvention\.Cdecl\)\] '
                   r'internal static extern (\S+) (\w+)\((.*)\);')
-hand = set(re.findall(r'^E \S+ (\w+)\(', open(runtime).read(), re.M))
-C = {'void': 'void', 'bool': 'int32_t', 'Boolean': 'int32_t', 'byte': 'uint8_t', 'sbyte': 'int8_t',
-     'short': 'int16_t', 'ushort': 'uint16_t', 'int': 'int32_t', 'Int32': 'int32_t', 'uint': 'uint32_t',
-     'UInt32': 'uint32_t', 'long': 'int64_t', 'ulong': 'uint64_t', 'float': 'float', 'double': 'double',
-     'Double': 'double', 'char': 'char', 'IntPtr': 'H', 'nint': 'H', 'string': 'const char*'}
+hand = set(re.findall(r'^EXPORT \S+ (\w+)\(', open(runtime).read(), re.M))
+C_TYPES = {'void': 'void', 'bool': 'int32_t', 'Boolean': 'int32_t', 'byte': 'uint8_t', 'sbyte': 'int8_t',
+           'short': 'int16_t', 'ushort': 'uint16_t', 'int': 'int32_t', 'Int32': 'int32_t', 'uint': 'uint32_t',
+           'UInt32': 'uint32_t', 'long': 'int64_t', 'ulong': 'uint64_t', 'float': 'float', 'double': 'double',
+           'Double': 'double', 'char': 'char', 'IntPtr': 'Handle', 'nint': 'Handle',
+           'string': 'const char*'}
 REAL = {'float', 'double', 'Double'}
 
 def ctype(t):
-    if t in C:
-        return C[t]
+    if t in C_TYPES:
+        return C_TYPES[t]
     if re.fullmatch(r'\w+_Callback\w*', t):  # Djinee delegate: a function pointer
         return 'void*'
     sys.exit('gen_exports.py: unknown type ' + t)
 
 def kind(t):
-    return 'h' if C.get(t) == 'H' else 'd' if t in REAL else 'i'
+    return 'handle' if C_TYPES.get(t) == 'Handle' else 'double' if t in REAL else 'int'
 
 def get(t, f, args):  # read a stored value or array item as type t
     k = kind(t)
-    return f'{f}h({args})' if k == 'h' else f'{f}d({args})' if k == 'd' else f'({C[t]}){f}i({args})'
+    return f'{f}{k}({args})' if k != 'int' else f'({C_TYPES[t]}){f}int({args})'
 
 funcs = []
 for m in decl.finditer(src):
@@ -62,31 +63,31 @@ for ret, name, params in funcs:
     if name in hand:
         continue
     cps = [ctype(t) + ('*' if mod else '') + f' a{i}' for i, (mod, t) in enumerate(params)]
-    body = ''.join(f'*a{i}={"nh()" if kind(t) == "h" else "0"};' for i, (mod, t) in enumerate(params) if mod)
+    body = ''.join(f'*a{i}={"new_handle()" if kind(t) == "handle" else "0"};' for i, (mod, t) in enumerate(params) if mod)
     n, plain = len(params), [t for mod, t in params if not mod]
     r = None
     if name.endswith('_Release') and n == 1:
-        body += 'rel(a0);'
+        body += 'release(a0);'
     elif name.endswith('_AddRef') and n == 1:
-        body += 'adr(a0);'
+        body += 'add_ref(a0);'
     elif name.startswith('T_Get_Int32') and ret == 'IntPtr':
-        r = 'tnum(a0)'
+        r = 'token_text(a0)'
     elif name.startswith('Array_') and name.endswith('_Size') and n == 1:
-        r = 'asz(a0)'
+        r = 'array_size(a0)'
     elif name.startswith('Array_') and name.endswith('_GetAt_IndexT') and n == 2 and ret != 'void':
-        r = get(ret, 'ag', 'a0,a1')
+        r = get(ret, 'array_get_', 'a0,a1')
     elif name.startswith('Array_') and name.endswith('_Clear') and n == 1:
-        body += 'acl(a0);'
+        body += 'array_clear(a0);'
     elif name.startswith('Array_') and '_Add_' in name and n == 2 and len(plain) == 2:
-        body += f'a{kind(plain[1])}(a0,a1);'
+        body += f'array_add_{kind(plain[1])}(a0,a1);'
     elif name in getters:
-        r = get(ret, 'g', f'a0,{getters[name]}')
+        r = get(ret, 'get_', f'a0,{getters[name]}')
     elif n == 2 and len(plain) == 2 and plain[0] == 'IntPtr' and prop(name) is not None:
-        body += f's{kind(plain[1])}(a0,{prop(name)},a1);'
+        body += f'set_{kind(plain[1])}(a0,{prop(name)},a1);'
     if r is None and ret != 'void':
-        r = 'nh()' if kind(ret) == 'h' else '0'
+        r = 'new_handle()' if kind(ret) == 'handle' else '0'
     if r is not None:
         body += f'return {r};'
-    lines.append(f'E {ctype(ret)} {name}({",".join(cps) or "void"}){{{body}}}')
+    lines.append(f'EXPORT {ctype(ret)} {name}({",".join(cps) or "void"}){{{body}}}')
 open(out, 'w').write('\n'.join(lines) + '\n')
 print(dll)

@@ -7,152 +7,152 @@
 #include <stdlib.h>
 #include <string.h>
 
-typedef struct { int64_t i; double d; int h; } V;
-typedef struct P { int pid; V v; struct P *nx; } P;
+typedef struct { int64_t i; double d; int h; } Value;
+typedef struct Property { int pid; Value v; struct Property *nx; } Property;
 /* zero[] comes first: reading through a handle as data sees empty text */
-typedef struct { uint64_t zero[4]; int refs, n, cap, len; uint16_t *text; P *props; V *it; } O;
+typedef struct { uint64_t zero[4]; int refs, n, cap, len; uint16_t *text; Property *props; Value *it; } Object;
 
-enum { CH = 4096, MAXCH = 1 << 14 };
-static O *ch[MAXCH];
+enum { CHUNK_SIZE = 4096, MAX_CHUNKS = 1 << 14 };
+static Object *chunks[MAX_CHUNKS];
 static long used;
-static int nch;
-static pthread_mutex_t mu = PTHREAD_MUTEX_INITIALIZER;
-#define L pthread_mutex_lock(&mu)
-#define U pthread_mutex_unlock(&mu)
+static int chunk_count;
+static pthread_mutex_t mutex = PTHREAD_MUTEX_INITIALIZER;
+#define LOCK pthread_mutex_lock(&mutex)
+#define UNLOCK pthread_mutex_unlock(&mutex)
 
-static O *obj(H h) {
+static Object *find_object(Handle h) {
     if (!h) return 0;
-    for (int c = 0; c < nch; c++) {
-        O *b = ch[c];
-        if ((O *)h >= b && (O *)h < b + CH) {
+    for (int c = 0; c < chunk_count; c++) {
+        Object *b = chunks[c];
+        if ((Object *)h >= b && (Object *)h < b + CHUNK_SIZE) {
             size_t off = (size_t)((char *)h - (char *)b);
-            if (off % sizeof(O) || (long)c * CH + (long)(off / sizeof(O)) >= used) return 0;
-            return (O *)h;
+            if (off % sizeof(Object) || (long)c * CHUNK_SIZE + (long)(off / sizeof(Object)) >= used) return 0;
+            return (Object *)h;
         }
     }
     return 0;
 }
 
-static O *new_(void) {
-    if (used == (long)nch * CH) {
-        if (nch == MAXCH) abort();
-        ch[nch++] = calloc(CH, sizeof(O));
+static Object *new_object(void) {
+    if (used == (long)chunk_count * CHUNK_SIZE) {
+        if (chunk_count == MAX_CHUNKS) abort();
+        chunks[chunk_count++] = calloc(CHUNK_SIZE, sizeof(Object));
     }
-    O *o = ch[used / CH] + used % CH;
+    Object *o = chunks[used / CHUNK_SIZE] + used % CHUNK_SIZE;
     used++;
     o->refs = 1;
     return o;
 }
 
-static void adr_(H h) { O *o = obj(h); if (o) o->refs++; }
+static void add_ref_locked(Handle h) { Object *o = find_object(h); if (o) o->refs++; }
 
-static void rel_(H h) {
-    O *o = obj(h);
+static void release_locked(Handle h) {
+    Object *o = find_object(h);
     if (!o || o->refs <= 0 || --o->refs) return;
     free(o->text); o->text = 0; o->len = 0;
-    for (P *p = o->props, *nx; p; p = nx) { nx = p->nx; if (p->v.h) rel_(p->v.i); free(p); }
+    for (Property *p = o->props, *nx; p; p = nx) { nx = p->nx; if (p->v.h) release_locked(p->v.i); free(p); }
     o->props = 0;
-    for (int i = 0; i < o->n; i++) if (o->it[i].h) rel_(o->it[i].i);
+    for (int i = 0; i < o->n; i++) if (o->it[i].h) release_locked(o->it[i].i);
     free(o->it); o->it = 0; o->n = o->cap = 0;
 }
 
-static V mk(int64_t i, double d, H h) { V v = { i, d, h && obj(h) }; return v; }
+static Value make_value(int64_t i, double d, Handle h) { Value v = { i, d, h && find_object(h) }; return v; }
 
-static P *fp(O *o, int pid) {
-    for (P *p = o ? o->props : 0; p; p = p->nx) if (p->pid == pid) return p;
+static Property *find_property(Object *o, int pid) {
+    for (Property *p = o ? o->props : 0; p; p = p->nx) if (p->pid == pid) return p;
     return 0;
 }
 
-static void sv_(H s, int pid, V v) {
-    O *o = obj(s);
+static void set_value_locked(Handle s, int pid, Value v) {
+    Object *o = find_object(s);
     if (!o || o->refs <= 0) return;
-    if (v.h) adr_(v.i);
-    P *p = fp(o, pid);
-    if (!p) { p = calloc(1, sizeof(P)); p->pid = pid; p->nx = o->props; o->props = p; }
-    else if (p->v.h) rel_(p->v.i);
+    if (v.h) add_ref_locked(v.i);
+    Property *p = find_property(o, pid);
+    if (!p) { p = calloc(1, sizeof(Property)); p->pid = pid; p->nx = o->props; o->props = p; }
+    else if (p->v.h) release_locked(p->v.i);
     p->v = v;
 }
 
-static void push_(H a, V v) {
-    O *o = obj(a);
+static void push_value_locked(Handle a, Value v) {
+    Object *o = find_object(a);
     if (!o || o->refs <= 0) return;
-    if (o->n == o->cap) { o->cap = o->cap ? 2 * o->cap : 8; o->it = realloc(o->it, o->cap * sizeof(V)); }
-    if (v.h) adr_(v.i);
+    if (o->n == o->cap) { o->cap = o->cap ? 2 * o->cap : 8; o->it = realloc(o->it, o->cap * sizeof(Value)); }
+    if (v.h) add_ref_locked(v.i);
     o->it[o->n++] = v;
 }
 
-static V at_(H a, int i) {
-    O *o = obj(a);
-    V z = { 0, 0, 0 };
+static Value item_at_locked(Handle a, int i) {
+    Object *o = find_object(a);
+    Value z = { 0, 0, 0 };
     return o && i >= 0 && i < o->n ? o->it[i] : z;
 }
 
-H nh(void) { L; H h = (H)new_(); U; return h; }
-void adr(H h) { L; adr_(h); U; }
-void rel(H h) { L; rel_(h); U; }
-int64_t gi(H s, int pid) { L; P *p = fp(obj(s), pid); int64_t r = p ? p->v.i : 0; U; return r; }
-double gd(H s, int pid) { L; P *p = fp(obj(s), pid); double r = p ? p->v.d : 0; U; return r; }
-H gh(H s, int pid) {
-    L;
-    P *p = fp(obj(s), pid);
-    H r;
-    if (p) { r = p->v.i; if (p->v.h) adr_(r); }
-    else { r = (H)new_(); sv_(s, pid, mk(r, 0, r)); }
-    U;
+Handle new_handle(void) { LOCK; Handle h = (Handle)new_object(); UNLOCK; return h; }
+void add_ref(Handle h) { LOCK; add_ref_locked(h); UNLOCK; }
+void release(Handle h) { LOCK; release_locked(h); UNLOCK; }
+int64_t get_int(Handle s, int pid) { LOCK; Property *p = find_property(find_object(s), pid); int64_t r = p ? p->v.i : 0; UNLOCK; return r; }
+double get_double(Handle s, int pid) { LOCK; Property *p = find_property(find_object(s), pid); double r = p ? p->v.d : 0; UNLOCK; return r; }
+Handle get_handle(Handle s, int pid) {
+    LOCK;
+    Property *p = find_property(find_object(s), pid);
+    Handle r;
+    if (p) { r = p->v.i; if (p->v.h) add_ref_locked(r); }
+    else { r = (Handle)new_object(); set_value_locked(s, pid, make_value(r, 0, r)); }
+    UNLOCK;
     return r;
 }
-void si(H s, int pid, int64_t v) { L; sv_(s, pid, mk(v, (double)v, 0)); U; }
-void sd(H s, int pid, double v) { L; sv_(s, pid, mk((int64_t)v, v, 0)); U; }
-void sh(H s, int pid, H v) { L; sv_(s, pid, mk(v, 0, v)); U; }
-int asz(H a) { L; O *o = obj(a); int n = o ? o->n : 0; U; return n; }
-int64_t agi(H a, int i) { L; int64_t r = at_(a, i).i; U; return r; }
-double agd(H a, int i) { L; double r = at_(a, i).d; U; return r; }
-H agh(H a, int i) { L; V v = at_(a, i); if (v.h) adr_(v.i); U; return v.i; }
-void ai(H a, int64_t v) { L; push_(a, mk(v, (double)v, 0)); U; }
-void ad(H a, double v) { L; push_(a, mk((int64_t)v, v, 0)); U; }
-void ah(H a, H v) { L; push_(a, mk(v, 0, v)); U; }
-void acl(H a) {
-    L;
-    O *o = obj(a);
-    for (int i = 0; o && i < o->n; i++) if (o->it[i].h) rel_(o->it[i].i);
+void set_int(Handle s, int pid, int64_t v) { LOCK; set_value_locked(s, pid, make_value(v, (double)v, 0)); UNLOCK; }
+void set_double(Handle s, int pid, double v) { LOCK; set_value_locked(s, pid, make_value((int64_t)v, v, 0)); UNLOCK; }
+void set_handle(Handle s, int pid, Handle v) { LOCK; set_value_locked(s, pid, make_value(v, 0, v)); UNLOCK; }
+int array_size(Handle a) { LOCK; Object *o = find_object(a); int n = o ? o->n : 0; UNLOCK; return n; }
+int64_t array_get_int(Handle a, int i) { LOCK; int64_t r = item_at_locked(a, i).i; UNLOCK; return r; }
+double array_get_double(Handle a, int i) { LOCK; double r = item_at_locked(a, i).d; UNLOCK; return r; }
+Handle array_get_handle(Handle a, int i) { LOCK; Value v = item_at_locked(a, i); if (v.h) add_ref_locked(v.i); UNLOCK; return v.i; }
+void array_add_int(Handle a, int64_t v) { LOCK; push_value_locked(a, make_value(v, (double)v, 0)); UNLOCK; }
+void array_add_double(Handle a, double v) { LOCK; push_value_locked(a, make_value((int64_t)v, v, 0)); UNLOCK; }
+void array_add_handle(Handle a, Handle v) { LOCK; push_value_locked(a, make_value(v, 0, v)); UNLOCK; }
+void array_clear(Handle a) {
+    LOCK;
+    Object *o = find_object(a);
+    for (int i = 0; o && i < o->n; i++) if (o->it[i].h) release_locked(o->it[i].i);
     if (o) o->n = 0;
-    U;
+    UNLOCK;
 }
 
-static H text_(const uint16_t *s, int len) {
-    L;
-    O *o = new_();
+static Handle new_text(const uint16_t *s, int len) {
+    LOCK;
+    Object *o = new_object();
     o->text = calloc(len + 1, 2);
     if (len) memcpy(o->text, s, len * 2u);
     o->len = len;
-    U;
-    return (H)o;
+    UNLOCK;
+    return (Handle)o;
 }
 
-H tnum(int32_t token) {
+Handle token_text(int32_t token) {
     char b[16];
     uint16_t w[16];
     int n = snprintf(b, sizeof b, "%d", token);
     for (int i = 0; i < n; i++) w[i] = (uint16_t)b[i];
-    return text_(w, n);
+    return new_text(w, n);
 }
 
-E H UString_Get_wchar_t(H p) {
+EXPORT Handle UString_Get_wchar_t(Handle p) {
     const uint16_t *s = (const uint16_t *)p;
     int n = 0;
     while (s && s[n]) n++;
-    return text_(s, n);
+    return new_text(s, n);
 }
 
 static const uint16_t none[1];
-E H UString_AsWCharPtr(H h) {
-    L;
-    O *o = obj(h);
-    H r = o ? (o->text ? (H)o->text : (H)o->zero) : (H)none;
-    U;
+EXPORT Handle UString_AsWCharPtr(Handle h) {
+    LOCK;
+    Object *o = find_object(h);
+    Handle r = o ? (o->text ? (Handle)o->text : (Handle)o->zero) : (Handle)none;
+    UNLOCK;
     return r;
 }
-E H UString_Djinee_GetData(H h) { return UString_AsWCharPtr(h); }
-E int32_t UString_IsEmpty(H h) { L; O *o = obj(h); int r = !o || !o->len; U; return r; }
+EXPORT Handle UString_Djinee_GetData(Handle h) { return UString_AsWCharPtr(h); }
+EXPORT int32_t UString_IsEmpty(Handle h) { LOCK; Object *o = find_object(h); int r = !o || !o->len; UNLOCK; return r; }
 /* reference count of a handle (-1: not a handle); not an engine entry point */
-E int32_t djinee_stub_refs(H h) { L; O *o = obj(h); int r = o ? o->refs : -1; U; return r; }
+EXPORT int32_t djinee_stub_refs(Handle h) { LOCK; Object *o = find_object(h); int r = o ? o->refs : -1; UNLOCK; return r; }
