@@ -8,7 +8,7 @@ namespace BradaTo.Tests;
 public class ProgramTests
 {
     /// <summary>Runs each pushed task at once (the real VM thread needs STA, which Linux lacks).</summary>
-    class NowThread : IVM_Thread
+    internal class NowThread : IVM_Thread
     {
         public bool IsInThread => true;
         public void PushTask(Action action) => action();

@@ -10,8 +10,6 @@ namespace BradaTo.Tests;
 
 public class TrimTests
 {
-    class NowThread : IVM_Thread { public bool IsInThread => true; public void PushTask(Action action) => action(); }
-
     // Runs TrimThread's loop as Thread does; Thread.Open can't run here (its loop's handler loads WPF's MessageBox).
     static List<string> Run(string basePath, out Trim.TrimService service)
     {
@@ -21,7 +19,7 @@ public class TrimTests
         free.Stop();
         service = new Trim.TrimService(port);
         Environment.SetEnvironmentVariable("TRIM_BASE_ADDRESS", $"http://127.0.0.1:{port}/{basePath}");
-        VMBase.SetVMThread(new NowThread());
+        VMBase.SetVMThread(new ProgramTests.NowThread());
         var statuses = new List<string>();
         var route = RoutePas.Factory.Get(SDK.Guid.CreateNew(), PointD3.Factory.Get(0, 0, 0), PointD3.Factory.Get(50, 50, 5), PointD3.Factory.Get(110, 0, 0));
         var thread = TrimThread.Factory.Get(route, statuses.Add);
