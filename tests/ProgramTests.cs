@@ -33,6 +33,24 @@ public class ProgramTests
     }
 
     [Fact]
+    public void AboutShowsTheProgramsVersionAndChangesetWhenHostedNatively()
+    {
+        var entry = System.Reflection.Assembly.GetEntryAssembly();
+        System.Reflection.Assembly.SetEntryAssembly(null);
+        try
+        {
+            var about = AboutVM.Factory.Get("KorFin.Net");
+            var program = System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(Bagel).Assembly.Location);
+            Assert.Equal(("KorFin.Net", program.FileVersion), (about.SoftwareName, about.Version));
+            Assert.Matches("^[0-9a-f]{40}$", about.Changeset);
+        }
+        finally
+        {
+            System.Reflection.Assembly.SetEntryAssembly(entry);
+        }
+    }
+
+    [Fact]
     public void LogShowsAMessageThatReachesIt()
     {
         var log = WPFLogVM.Factory.Get(BradaTo.SDK.Log.GetKFEventLogHandler());

@@ -13,6 +13,8 @@ static class Program
     {
         string path = args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "KorFinNet.dll");
         Type bagel = Assembly.LoadFrom(path).GetType("BradaTo.Framework.Bagel", true);
+        // The native host has no managed entry assembly; without one the program reads its own version.
+        Assembly.SetEntryAssembly(null);
         try
         {
             Console.WriteLine("Startup returned " + Call(bagel, "Startup"));
