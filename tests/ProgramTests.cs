@@ -33,7 +33,7 @@ public class ProgramTests
     }
 
     [Fact]
-    public void AboutShowsTheProgramsVersionAndChangesetWhenHostedNatively()
+    public void AboutShowsTheHostsVersionAndChangesetOrThePlaceholder()
     {
         var entry = System.Reflection.Assembly.GetEntryAssembly();
         System.Reflection.Assembly.SetEntryAssembly(null);
@@ -43,6 +43,10 @@ public class ProgramTests
             var program = System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(Bagel).Assembly.Location);
             Assert.Equal(("KorFin.Net", program.FileVersion), (about.SoftwareName, about.Version));
             Assert.Matches("^[0-9a-f]{40}$", about.Changeset);
+            // A managed host without a description (this test assembly) gets the placeholder changeset.
+            System.Reflection.Assembly.SetEntryAssembly(typeof(ProgramTests).Assembly);
+            about = AboutVM.Factory.Get("KorFin.Net");
+            Assert.Equal("UNKNOWN", about.Changeset);
         }
         finally
         {

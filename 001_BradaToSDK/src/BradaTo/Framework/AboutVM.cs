@@ -210,11 +210,11 @@ namespace BradaTo.Framework
                 }
 
                 // GetCustomAttributes returns an empty array rather than null when the attribute
-                // is missing. In that case the null check still passes and the index below fails.
+                // is missing, so the length is checked as well before indexing.
                 var fileVersionAttributes =
                     assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyFileVersionAttribute), true);
 
-                if (null != fileVersionAttributes)
+                if (null != fileVersionAttributes && fileVersionAttributes.Length > 0)
                 {
                     ILog.Assert(
                         1 == fileVersionAttributes.Length);
@@ -235,7 +235,7 @@ namespace BradaTo.Framework
                 var descriptionAttributes =
                     assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyDescriptionAttribute), true);
 
-                if (null != descriptionAttributes)
+                if (null != descriptionAttributes && descriptionAttributes.Length > 0)
                 {
                     ILog.Assert(descriptionAttributes != null);
                     ILog.Assert(1 == descriptionAttributes.Length);
