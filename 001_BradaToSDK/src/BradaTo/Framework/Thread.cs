@@ -227,6 +227,7 @@ namespace BradaTo.Framework
 
         private void ThreadWrapperFunction()
         {
+            System.Threading.AutoResetEvent stoppedEvent = ThreadStopped;
             // A failed ThreadPrepare skips the loop but still signals start and runs
             // ThreadShutdown, so Open never hangs on it.
             if (!ThreadPrepare()) StopThread = true;
@@ -303,7 +304,7 @@ namespace BradaTo.Framework
 
             // Signalled only after ThreadShutdown and the forced collection, so Close returns
             // after all worker cleanup.
-            ThreadStopped.Set();
+            stoppedEvent.Set();
             IsOpen = false;
         }
     }
