@@ -61,44 +61,52 @@ namespace BradaTo.Framework
         /// </summary>
         private async void InitAndStart()
         {
-            UpdateStatusInVMThread("Create Excel file");
-            string tmpPath = Path.GetTempPath();
-            // Uses a fixed file name, so each run overwrites the previous file in the temp folder.
-            string trimInputFilePath = Path.Combine(tmpPath, "trim_test.xlsx");
-            CreateExcelFile(trimInputFilePath); 
-
-
-            string excelBase64 = CreateBase64StringFromFile(trimInputFilePath);
-
-            var request = REST_SetTrailElements.Factory.Get(new REST_SetTrailElements.Request { file_string =  excelBase64, name = "bla", description = null});
-
-
-
-            JsonRestCallResult result;
-            UpdateStatusInVMThread("send 'SetTrailElements'");
-            // Null means the response status was not 200.
-            result = await client.TryRequest(request);
-            if (result == null)
+            try
             {
-                Debugging.Note(this, "Invalid REST call");
-                threadStopRequested = true;
-                return;
+                UpdateStatusInVMThread("Create Excel file");
+                string tmpPath = Path.GetTempPath();
+                // Uses a fixed file name, so each run overwrites the previous file in the temp folder.
+                string trimInputFilePath = Path.Combine(tmpPath, "trim_test.xlsx");
+                CreateExcelFile(trimInputFilePath); 
+
+
+                string excelBase64 = CreateBase64StringFromFile(trimInputFilePath);
+
+                var request = REST_SetTrailElements.Factory.Get(new REST_SetTrailElements.Request { file_string =  excelBase64, name = "bla", description = null});
+
+
+
+                JsonRestCallResult result;
+                UpdateStatusInVMThread("send 'SetTrailElements'");
+                // Null means the response status was not 200.
+                result = await client.TryRequest(request);
+                if (result == null)
+                {
+                    Debugging.Note(this, "Invalid REST call");
+                    threadStopRequested = true;
+                    return;
+                }
+                if (result is REST_SetTrailElements.Result_OK)
+                {
+                    Debugging.Note(this, (result as REST_SetTrailElements.Result_OK).message);
+                    // The next step starts only after the upload succeeded, so the optimization never
+                    // runs on data that was not uploaded.
+                    Start(); // chain
+                }
+                else if (result is REST_SetTrailElements.Result_ValidationError)
+                {
+                    Debugging.Note(this, (result as REST_SetTrailElements.Result_ValidationError).msg);
+                    threadStopRequested = true;
+                }
+                else
+                {
+                    Debugging.Note(this, result.StatusCode.ToString());
+                    threadStopRequested = true;
+                }
             }
-            if (result is REST_SetTrailElements.Result_OK)
+            catch (System.Exception e)
             {
-                Debugging.Note(this, (result as REST_SetTrailElements.Result_OK).message);
-                // The next step starts only after the upload succeeded, so the optimization never
-                // runs on data that was not uploaded.
-                Start(); // chain
-            }
-            else if (result is REST_SetTrailElements.Result_ValidationError)
-            {
-                Debugging.Note(this, (result as REST_SetTrailElements.Result_ValidationError).msg);
-                threadStopRequested = true;
-            }
-            else
-            {
-                Debugging.Note(this, result.StatusCode.ToString());
+                Debugging.Note(this, e.Message);
                 threadStopRequested = true;
             }
         }
