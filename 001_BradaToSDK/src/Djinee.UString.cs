@@ -7,6 +7,7 @@ namespace BradaTo.SDK {
 			// The returned string is a managed copy, so it stays valid after this wrapper's native
 			// handle is released.
 			var ret = System.Runtime.InteropServices.Marshal.PtrToStringUni(str.AsWCharPtr());
+			System.GC.KeepAlive(str);
 			return ret;
 		}
 
