@@ -169,7 +169,7 @@ namespace BradaTo.SDK
 			/// <returns>If meridian is not a multiple of 15 degrees an empty system is returned (if plansystem parameter is also absent).</returns>
 			public BradaTo.SDK.GeoSystem GetFromKorFin(BradaTo.SDK.UString plansystem, double meridian, BradaTo.SDK.PointD3 origin)
 			{
-				var plansystem_native = plansystem.instance;
+				var plansystem_native = plansystem != null ? plansystem.instance : IntPtr.Zero;
 				var origin_native = origin.instance;
 				var __ret = Djinee.GeoSystem_Factory_GetFromKorFin_UString_Float64_PointD3(plansystem_native, meridian, origin_native);
 				bool created = false;
