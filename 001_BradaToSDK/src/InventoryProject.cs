@@ -562,7 +562,7 @@ namespace BradaTo.SDK {
                 // replaced, so an unlocked read sees either null or the final instance.
                 InventoryProject.InventoryProjectFactory retVal = factoryInstance;
                 
-                if (((factoryInstance == null) 
+                if (((retVal == null) 
                             == true))
                 {
                     locker.EnterWriteLock();
