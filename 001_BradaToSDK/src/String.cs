@@ -16,7 +16,9 @@ namespace BradaTo.SDK
 		/// </summary>
 		static public implicit operator string(BradaTo.SDK.String str)
 		{
-			return System.Runtime.InteropServices.Marshal.PtrToStringAnsi(str.AsCharPtr());
+			string cs__result = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(str.AsCharPtr());
+			System.GC.KeepAlive(str);
+			return cs__result;
 		}
 		#endregion // Static Methods
 
