@@ -138,6 +138,8 @@ namespace BradaTo.Controls
                 // Forwarded as-is, so a Color4IVM name reaches these bindings only if it matches a
                 // property here.
                 RaisePropertyChanged(e.PropertyName);
+                RaisePropertyChanged("Brush");
+                RaisePropertyChanged("ColorText");
             }
         }
 
