@@ -50,7 +50,7 @@ namespace BradaTo.Controls
             ReleaseDC(IntPtr.Zero, desktopPtr);
             // GetPixel returns a COLORREF laid out as 0x00BBGGRR, so red is the lowest byte. For
             // example, 0x00FF8000 gives R=0x00, G=0x80, B=0xFF.
-            color.Alpha = (byte)((pixel >> 24) & 0xFF);
+            color.Alpha = 0xFF;
             color.Red = (byte)(pixel & 0xFF);
             color.Green = (byte)((pixel >> 8) & 0xFF);
             color.Blue = (byte)((pixel >> 16) & 0xFF);
