@@ -14,9 +14,13 @@ namespace BradaTo.Controls
            where TYPE : class
        {
            Point relativePosition = mouseArg.GetPosition(reference);
-           // The loop needs a hit; if nothing is under the pointer, HitTest returns null and this
-           // throws.
+           // The loop needs a hit; if nothing is under the pointer, HitTest returns null and null
+           // is returned.
            HitTestResult hitTestResult = VisualTreeHelper.HitTest(reference, relativePosition);
+           if (hitTestResult == null)
+           {
+               return null;
+           }
            // Walks up from the visual hit and stops at the reference element, so nothing outside
            // it is returned.
            for (DependencyObject d = hitTestResult.VisualHit; d != null && d != reference; d = VisualTreeHelper.GetParent(d))
