@@ -21,6 +21,7 @@ namespace BradaTo.Controls
         /// Holds the colour from before the eyedropper started, so a right click can restore it.
         /// </summary>
         private Color4IVM LastColor;
+        private System.Windows.Media.Color LastChannels;
         public Color4IVM Color
         {
             get { return (Color4IVM)GetValue(ColorProperty); }
@@ -66,6 +67,10 @@ namespace BradaTo.Controls
             // Remembers the current colour, then captures the mouse so moves over the whole screen
             // reach this control.
             LastColor = Color;
+            if (LastColor != null)
+            {
+                LastChannels = System.Windows.Media.Color.FromArgb(LastColor.Alpha, LastColor.Red, LastColor.Green, LastColor.Blue);
+            }
             HasMouseCapture = true;
         }
 
@@ -86,6 +91,13 @@ namespace BradaTo.Controls
             if (MouseButtonState.Pressed == e.RightButton)
             {
                 Color = LastColor;
+                if (LastColor != null)
+                {
+                    LastColor.Alpha = LastChannels.A;
+                    LastColor.Red = LastChannels.R;
+                    LastColor.Green = LastChannels.G;
+                    LastColor.Blue = LastChannels.B;
+                }
             }
             else if (MouseButtonState.Pressed == e.LeftButton)
             {
