@@ -83,18 +83,15 @@ namespace BradaTo.Controls {
                     if (newOtherProperty != null) this.PropertiesToDisplay.Remove(newOtherProperty);
                     break;
                 case NotifyCollectionChangedAction.Replace:
-                // Replace, Move and Reset all rebuild from NewItems alone; for Reset NewItems is
-                // null, so the panel ends up empty rather than re-reading the collection.
+                // Replace, Move and Reset all rebuild by re-reading the whole collection.
                 case NotifyCollectionChangedAction.Move:
                 case NotifyCollectionChangedAction.Reset:
                 default:
                     this.PropertiesToDisplay.Clear();
-                    if (e.NewItems != null)
+                    var currentIvm = this.DataContext as BradaTo.Controls.CompProperties_IVM;
+                    if (currentIvm != null)
                     {
-                        foreach (var property in e.NewItems)
-                        {
-                            this.PropertiesToDisplay.Add((Property_IVM)property);
-                        }
+                        InitPropertiesToDisplay(currentIvm.Properties);
                     }
 
                     break;
