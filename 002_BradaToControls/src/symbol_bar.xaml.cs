@@ -100,19 +100,17 @@ namespace BradaTo.Controls
                         }
                     }
                     break;
-                // Replace, Move and Reset land here; Reset carries no NewItems, so the display
-                // ends up empty.
+                // Replace, Move and Reset land here; the display is rebuilt from the whole
+                // source collection.
                 case NotifyCollectionChangedAction.Reset:
                 default:
                     {
                         GroupsToDisplay.Clear();
 
-                        if (e.NewItems != null)
+                        var groups = sender as IUIGroup<SymbolGroupIVM>;
+                        if (groups != null)
                         {
-                            foreach (var value in e.NewItems)
-                            {
-                                GroupsToDisplay.Add((SymbolGroupIVM)value);
-                            }
+                            InitGroupsToDisplay(groups);
                         }
                     }
                     break;
