@@ -107,18 +107,16 @@ namespace BradaTo.Controls
                     break;
 
                 // Reset, and also Replace and Move, fall here: the list is cleared and refilled
-                // from NewItems, which is null on Reset, leaving it empty.
+                // from the whole source collection of the current group.
                 case NotifyCollectionChangedAction.Reset:
                 default:
                     {
                         SymbolsToDisplay.Clear();
 
-                        if (e.NewItems != null)
+                        var dcsourceVM = DataContext as SymbolGroupIVM;
+                        if (dcsourceVM != null)
                         {
-                            foreach (var value in e.NewItems)
-                            {
-                                SymbolsToDisplay.Add((ImageButtonIVM)value);
-                            }
+                            InitSymbolsToDisplay(dcsourceVM.Symbols);
                         }
                     }
                     break;
