@@ -159,7 +159,7 @@ namespace BradaTo.SDK
 			{
 				// Double-checked creation under the write lock yields one factory for this type.
 				EventTransformerFactory ret_val = factoryInstance;
-				if(null == factoryInstance)
+				if(null == ret_val)
 				{
 					locker.EnterWriteLock();
 					if(null == factoryInstance) 

@@ -479,7 +479,7 @@ namespace BradaTo.SDK {
                 // taken while the field is still null.
                 SpotlightAlgorithmProject.SpotlightAlgorithmProjectFactory retVal = factoryInstance;
                 
-                if (((factoryInstance == null) 
+                if (((retVal == null) 
                             == true))
                 {
                     locker.EnterWriteLock();

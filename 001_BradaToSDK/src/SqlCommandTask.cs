@@ -78,7 +78,7 @@ namespace BradaTo.SDK
 				// Double-checked creation: the unlocked read is the fast path, and the second
 				// check under the write lock means only one factory is ever stored.
 				SqlCommandTaskFactory ret_val = factoryInstance;
-				if(null == factoryInstance)
+				if(null == ret_val)
 				{
 					locker.EnterWriteLock();
 					if(null == factoryInstance) 

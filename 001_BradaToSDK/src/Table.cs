@@ -450,7 +450,7 @@ namespace BradaTo.SDK
 				// Double-checked creation under the write lock, as in the other wrappers, yields a
 				// single factory per type.
 				TableFactory ret_val = factoryInstance;
-				if(null == factoryInstance)
+				if(null == ret_val)
 				{
 					locker.EnterWriteLock();
 					if(null == factoryInstance) 

@@ -208,7 +208,7 @@ namespace BradaTo.SDK
 			get
 			{
 				TransformerFactory ret_val = factoryInstance;
-				if(null == factoryInstance)
+				if(null == ret_val)
 				{
 					locker.EnterWriteLock();
 					if(null == factoryInstance) 
