@@ -48,7 +48,7 @@ namespace BradaTo.Framework
         /// Suspends the current thread for the given number of milliseconds.
         /// </summary>
         /// <param name="milliseconds">The sleeping time in milliseconds.</param>
-        public static new void Sleep(int milliseconds)
+        public static void Sleep(int milliseconds)
         {
             // Hides nothing in this class; it forwards to System.Threading.Thread.Sleep so
             // subclasses can call Sleep without qualifying the namespace.
