@@ -62,11 +62,11 @@ namespace BradaTo.Framework
             {
                 ShutdownVmThread();
                 GCHelper.ForceGarbageCollection();
-                vmThreadIsFinsished = true;
+                vmThreadIsFinished = true;
             });
 
-            // Wait until vmTread did its job
-            while (!vmThreadIsFinsished)
+            // Wait until vmThread did its job
+            while (!vmThreadIsFinished)
             {
                 Thread.Sleep(10);
             }
@@ -171,7 +171,7 @@ namespace BradaTo.Framework
         private WpfApplication WpfApp { get; set; }
         private KorFinNetWindow MainWindow { get; set; } = null;
         private ProgressWindow ProgressWindow { get; set; } = null;
-        private bool vmThreadIsFinsished = false;
+        private bool vmThreadIsFinished = false;
         private NetSqlServer DatabaseServer { get; set; }
 
         #region BAGEL HANDLER
