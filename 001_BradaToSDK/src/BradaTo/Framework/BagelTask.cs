@@ -22,7 +22,7 @@ namespace BradaTo.Framework
             State = BagelTaskState.Active;
             try
             {
-                methode();
+                action();
             }
             catch (System.Exception e)
             {
@@ -41,7 +41,7 @@ namespace BradaTo.Framework
             {
                 ILog.Check(action != null);
                 var inst = new BagelTask();
-                inst.methode = action;
+                inst.action = action;
 
                 return inst;
             }
@@ -53,7 +53,7 @@ namespace BradaTo.Framework
         #endregion
 
         #region DATA MEMBER
-        Action methode;
+        Action action;
         #endregion
     }
 
