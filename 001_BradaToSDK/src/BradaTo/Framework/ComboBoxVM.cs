@@ -82,19 +82,19 @@ namespace BradaTo.Framework
         {
             public static ComboBoxVM Get(UIGroup<ComboBoxItemIVM> itemGroup, object preselect, string description)
             {
-                ComboBoxVM onlinetextbtn = new ComboBoxVM();
+                ComboBoxVM inst = new ComboBoxVM();
 
-                onlinetextbtn.ItemGroup = itemGroup;
-                onlinetextbtn.Description = description;
+                inst.ItemGroup = itemGroup;
+                inst.Description = description;
 
                 // With an empty group or a null preselect nothing is selected and no notification
                 // fires.
-                if (onlinetextbtn.ItemGroup.Count > 0 && preselect != null)
+                if (inst.ItemGroup.Count > 0 && preselect != null)
                 {
                     // Falls back to the first item when no item's Object equals preselect.
-                    ComboBoxItemIVM selected = onlinetextbtn.ItemGroup[0];
+                    ComboBoxItemIVM selected = inst.ItemGroup[0];
 
-                    foreach (ComboBoxItemIVM item in onlinetextbtn.ItemGroup)
+                    foreach (ComboBoxItemIVM item in inst.ItemGroup)
                     {
                         // No break, so with duplicate values the last matching item wins. Equals
                         // is value-based for enums and strings, e.g. a boxed enum matches the same
@@ -105,10 +105,10 @@ namespace BradaTo.Framework
 
                     // Raises OnSelectionChanged, but inside the factory, before any caller can
                     // have subscribed.
-                    onlinetextbtn.SelectedItem = selected;
+                    inst.SelectedItem = selected;
                 }
 
-                return onlinetextbtn;
+                return inst;
             }
         }
     }

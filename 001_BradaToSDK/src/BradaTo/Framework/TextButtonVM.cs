@@ -22,21 +22,21 @@ namespace BradaTo.Framework
             /// </summary>
             public static TextButtonVM Get(string label, Action<object> cmd, bool active = true)
             {
-                TextButtonVM onlinebtn = new TextButtonVM();
-                onlinebtn.Label = label;
+                TextButtonVM inst = new TextButtonVM();
+                inst.Label = label;
                 // The action is wrapped by VMCmd.Factory.Get into the ICommand bound as CMD.
-                onlinebtn.CMD = VMCmd.Factory.Get(cmd);
-                onlinebtn.IsEnabled = active;
-                return onlinebtn;
+                inst.CMD = VMCmd.Factory.Get(cmd);
+                inst.IsEnabled = active;
+                return inst;
             }
             public static TextButtonVM Get(string label, Action<object> cmd, string tooltip, bool active = true)
             {
-                TextButtonVM onlinebtn = new TextButtonVM();
-                onlinebtn.Label = label;
-                onlinebtn.CMD = VMCmd.Factory.Get(cmd);
-                onlinebtn.Tooltip = tooltip;
-                onlinebtn.IsEnabled = active;
-                return onlinebtn;
+                TextButtonVM inst = new TextButtonVM();
+                inst.Label = label;
+                inst.CMD = VMCmd.Factory.Get(cmd);
+                inst.Tooltip = tooltip;
+                inst.IsEnabled = active;
+                return inst;
             }
         }
     }
