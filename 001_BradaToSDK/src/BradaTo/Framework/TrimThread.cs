@@ -220,9 +220,9 @@ namespace BradaTo.Framework
             // Row 1 holds the headers. The element loop increments k before writing, so the first
             // element goes to row 2.
             int k = 1;
-            foreach(var index in indices)
+            foreach(var header in columnHeaders)
             {
-                range[k, (int)index.Key] = index.Value;
+                range[k, (int)header.Key] = header.Value;
             }
 
 
@@ -277,7 +277,7 @@ namespace BradaTo.Framework
         /// <summary>
         /// Header text for each column. These are the column names written into the spreadsheet.
         /// </summary>
-        private Dictionary<Column, string> indices = new Dictionary<Column, string>
+        private Dictionary<Column, string> columnHeaders = new Dictionary<Column, string>
         {
             {Column.ID, "ID" },
             {Column.Axis,  "Achse"},
