@@ -243,21 +243,21 @@ namespace BradaTo.Framework
                 range[k, Column.Axis] = routeId.AsUString();
                 // Parameter 0 is taken as the element start and 1 as the element end, for reading
                 // the start and end curvature.
-                double parameter = 0;
-                double secondParameter = 1;
+                double startParameter = 0;
+                double endParameter = 1;
                 RouteElement2D element = curve.GetElementAt(i);
                 PointD2 p;
-                element.EvaluateParameter(out p, parameter);
+                element.EvaluateParameter(out p, startParameter);
                 range[k, Column.StartX] = p.GetX();
                 range[k, Column.StartY] = p.GetY();
-                range[k, Column.StartAngle] = element.GetTangentAngleParameter(parameter);
+                range[k, Column.StartAngle] = element.GetTangentAngleParameter(startParameter);
                 double startStation = 0;
                 double endStation = 0;
                 curve.GetElementStationRangeAt(ref startStation, ref endStation, i);
                 range[k, Column.StartStation] = startStation;
                 range[k, Column.EndStation] = endStation;
-                range[k, Column.StartCurvature] = element.GetCurvatureParameter(parameter);
-                range[k, Column.EndCurvature] = element.GetCurvatureParameter(secondParameter);
+                range[k, Column.StartCurvature] = element.GetCurvatureParameter(startParameter);
+                range[k, Column.EndCurvature] = element.GetCurvatureParameter(endParameter);
                 // Throws KeyNotFoundException for an element type that is not in elementTypes.
                 range[k, Column.ElementType] = elementTypes[element.GetElementType()];
                 // The first element has an empty Previous cell and the last element has an empty
