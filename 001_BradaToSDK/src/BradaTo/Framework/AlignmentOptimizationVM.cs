@@ -66,9 +66,9 @@ namespace BradaTo.Framework
 
             // The callback sets OptimizationStatus_Text, which raises PropertyChanged so the bound
             // status label updates.
-            TrimThread curTrimThread = TrimThread.Factory.Get(route, (string updateStatusText) =>
+            TrimThread curTrimThread = TrimThread.Factory.Get(route, (string statusText) =>
             {
-                OptimizationStatus_Text = updateStatusText;
+                OptimizationStatus_Text = statusText;
             });
             curTrimThread.Open();
 
