@@ -38,7 +38,7 @@ namespace BradaTo.Framework
 
         #endregion
 
-        #region ipmlementation
+        #region implementation
 
         /// <summary>
         /// Called repeatedly by the Thread base class. The first call starts the chain. The thread
