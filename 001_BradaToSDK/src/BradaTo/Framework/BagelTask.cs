@@ -86,8 +86,7 @@ namespace BradaTo.Framework
         public BagelTask Pop()
         {
             ILog.Check(NumPendingTasks > 0);
-            BagelTask task = PendingTasks.Dequeue();
-            return task;
+            return PendingTasks.Dequeue();
         }
         #endregion
 

@@ -30,8 +30,7 @@ namespace BradaTo.Framework
         public override HttpContent CreateContent()
         {
             var jsonContent = JsonConvert.SerializeObject(RequestObject);
-            var result = new StringContent(jsonContent, Encoding.UTF8, "application/json");
-            return result;
+            return new StringContent(jsonContent, Encoding.UTF8, "application/json");
         }
 
         /// <summary>

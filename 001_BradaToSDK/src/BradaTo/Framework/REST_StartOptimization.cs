@@ -28,8 +28,7 @@ namespace BradaTo.Framework
         {
             // Request has no members, so the body is the empty JSON object "{}".
             var jsonContent = JsonConvert.SerializeObject(RequestObject);
-            var result = new StringContent(jsonContent, Encoding.UTF8, "application/json");
-            return result;
+            return new StringContent(jsonContent, Encoding.UTF8, "application/json");
         }
 
         /// <summary>

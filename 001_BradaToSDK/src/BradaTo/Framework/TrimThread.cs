@@ -306,8 +306,7 @@ namespace BradaTo.Framework
         private string CreateBase64StringFromFile(string filename)
         {
             byte[] bytes = File.ReadAllBytes(filename);
-            string result = System.Convert.ToBase64String(bytes);
-            return result;
+            return System.Convert.ToBase64String(bytes);
         }
         #endregion
 
