@@ -39,7 +39,7 @@ namespace BradaTo.Controls
                 return;
             }
             POINT p;
-            bool got = GetCursorPos(out p);
+            GetCursorPos(out p);
             Point pt = new Point();
             pt.X = p.x; pt.Y = p.y;
 

@@ -81,7 +81,6 @@ namespace BradaTo.Controls
                     {
                         // Only the first new group is taken, and it is appended at the end
                         // regardless of the reported index.
-                        var item = e.NewItems[0];
                         var value = (SymbolGroupIVM)e.NewItems[0];
                         if (value != null)
                         {
@@ -92,7 +91,6 @@ namespace BradaTo.Controls
                 case NotifyCollectionChangedAction.Remove:
                     {
                         // Only the first removed group is handled.
-                        var item = e.OldItems[0];
                         var value = (SymbolGroupIVM)e.OldItems[0];
                         if (value != null)
                         {

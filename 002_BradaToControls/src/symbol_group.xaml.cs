@@ -82,7 +82,6 @@ namespace BradaTo.Controls
                     {
                         // Only the first added item is mirrored; a batch add of several items
                         // shows just one.
-                        var item = e.NewItems[0];
                         var value = (ImageButtonIVM)e.NewItems[0];
                         // Null items are skipped, so the local copy may hold fewer entries than
                         // the source.
@@ -97,7 +96,6 @@ namespace BradaTo.Controls
                 case NotifyCollectionChangedAction.Remove:
                     {
                         // Only the first removed item is handled for a batch remove.
-                        var item = e.OldItems[0];
                         var value = (ImageButtonIVM)e.OldItems[0];
                         if (value != null)
                         {
