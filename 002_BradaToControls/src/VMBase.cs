@@ -47,12 +47,12 @@ namespace BradaTo.Controls
         [Conditional("DEBUG")]
         public void VerifyPropertyName(string propertyName)
         {
-            bool itemExists = TypeDescriptor.GetProperties(this)[propertyName] != null;
+            _ = TypeDescriptor.GetProperties(this)[propertyName];
         }
 
         protected VMBase()
         {
-            bool isInThreadE = VMThread.IsInThread;
+            _ = VMThread.IsInThread;
         }
 
     }
