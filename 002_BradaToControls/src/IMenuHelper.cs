@@ -17,7 +17,7 @@ namespace BradaTo.Controls
             // skipped even when the model lists children for it.
             if (menu.ItemHasChilds(item) && menuItem is System.Windows.Controls.MenuItem)
             {
-                var menuItem2 = menuItem as System.Windows.Controls.MenuItem;
+                var parentMenuItem = menuItem as System.Windows.Controls.MenuItem;
                 var childs = menu.TryGetChildItems(item);
 
 
@@ -29,10 +29,10 @@ namespace BradaTo.Controls
                 for (int i = 0; i < childs.Count; i++)
                 {
                     MenuItemIVM child = childs[i];
-                    System.Windows.Controls.Control ccontrol = child.CreateControlForMenuItem();
-                    menuItem2.Items.Add(ccontrol);
+                    System.Windows.Controls.Control childControl = child.CreateControlForMenuItem();
+                    parentMenuItem.Items.Add(childControl);
                     // Recurses depth first; a cycle in the child map would recurse without end.
-                    TryAddChildItems(menu, child, ccontrol);
+                    TryAddChildItems(menu, child, childControl);
                 }
             }
         }

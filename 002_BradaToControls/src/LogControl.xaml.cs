@@ -145,10 +145,10 @@ namespace BradaTo.Controls
         private void LogControl_LayoutUpdated(object sender, EventArgs e)
         {
             // Treats each message row as 15 units high and leaves one row spare.
-            var xxx = theMessages.ActualHeight / 15 - 1;
+            var fittingRows = theMessages.ActualHeight / 15 - 1;
             // Adding 0.5 and rounding behaves like rounding up; a height of 100 gives 5.67, then
             // 6.17, then 6 rows.
-            var actuallyFitting = (int)Math.Round(xxx + 0.5);
+            var actuallyFitting = (int)Math.Round(fittingRows + 0.5);
 
             NumMessagesToDisplay = actuallyFitting;
         }

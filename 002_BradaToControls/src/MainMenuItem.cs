@@ -52,18 +52,18 @@ namespace BradaTo.Controls
                 }
 
                 //Buildin debug icon
-                System.Windows.Controls.Border b2 = new System.Windows.Controls.Border();
-                b2.Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Red);
+                System.Windows.Controls.Border border = new System.Windows.Controls.Border();
+                border.Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Red);
                 // FindResource throws when these style keys are missing, so the placeholder needs
                 // IconBorderBrush, IconCornerRadius and IconTextColor in scope.
-                b2.BorderBrush = (System.Windows.Media.Brush)menuItem.FindResource("IconBorderBrush");
-                b2.CornerRadius = (System.Windows.CornerRadius)menuItem.FindResource("IconCornerRadius");
+                border.BorderBrush = (System.Windows.Media.Brush)menuItem.FindResource("IconBorderBrush");
+                border.CornerRadius = (System.Windows.CornerRadius)menuItem.FindResource("IconCornerRadius");
 
                 System.Windows.Controls.TextBlock t = new System.Windows.Controls.TextBlock();
                 t.Text = idIcon;
                 t.Foreground = (System.Windows.Media.Brush)menuItem.FindResource("IconTextColor");
-                b2.Child = t;
-                brush = new System.Windows.Media.VisualBrush(b2);
+                border.Child = t;
+                brush = new System.Windows.Media.VisualBrush(border);
             }
 
             System.Windows.Controls.Grid icon = new System.Windows.Controls.Grid();

@@ -79,8 +79,8 @@ namespace BradaTo.Controls {
                     if (newProperty != null) this.PropertiesToDisplay.Add(newProperty);
                     break;
                 case NotifyCollectionChangedAction.Remove:
-                    var newOtherProperty = (Property_IVM)e.OldItems[0];
-                    if (newOtherProperty != null) this.PropertiesToDisplay.Remove(newOtherProperty);
+                    var oldProperty = (Property_IVM)e.OldItems[0];
+                    if (oldProperty != null) this.PropertiesToDisplay.Remove(oldProperty);
                     break;
                 case NotifyCollectionChangedAction.Replace:
                 // Replace, Move and Reset all rebuild by re-reading the whole collection.
