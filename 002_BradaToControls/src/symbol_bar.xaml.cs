@@ -59,12 +59,12 @@ namespace BradaTo.Controls
         /// <summary>
         /// Initializes the groups to display.
         /// </summary>
-        /// <param name="properties">The properties.</param>
-        private void InitGroupsToDisplay(IUIGroup<SymbolGroupIVM> properties)
+        /// <param name="groups">The groups.</param>
+        private void InitGroupsToDisplay(IUIGroup<SymbolGroupIVM> groups)
         {
-            for (int i = 0; i < properties.Count; i++)
+            for (int i = 0; i < groups.Count; i++)
             {
-                GroupsToDisplay.Add(properties[i]);
+                GroupsToDisplay.Add(groups[i]);
             }
         }
 

@@ -60,12 +60,12 @@ namespace BradaTo.Controls
         /// <summary>
         /// Initializes the symbols to display.
         /// </summary>
-        /// <param name="properties">The properties.</param>
-        private void InitSymbolsToDisplay(IUIGroup<ImageButtonIVM> properties)
+        /// <param name="symbols">The symbols.</param>
+        private void InitSymbolsToDisplay(IUIGroup<ImageButtonIVM> symbols)
         {
-            for (int i = 0; i < properties.Count; i++)
+            for (int i = 0; i < symbols.Count; i++)
             {
-                SymbolsToDisplay.Add(properties[i]);
+                SymbolsToDisplay.Add(symbols[i]);
             }
         }
 
