@@ -9,7 +9,7 @@ namespace BradaTo.SDK
     {
         internal const string DllName = "BradaTo.sdk.djinee.x64";
 
-        // Callback pairs named by BradaTo.bagel.quararen.x64.3.cs.
+        // Callback pairs named by BradaTo.bagel.quararen.x64.FormulaMappingsEventsAndEnums.cs.
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         internal delegate Boolean CreateObjectRequest_CallbackFunc(IntPtr _handler, IntPtr _container);
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
