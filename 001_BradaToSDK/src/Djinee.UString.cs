@@ -87,12 +87,12 @@ namespace BradaTo.SDK {
 		}
 		public static class Factory {
 			public static UString? Get() {
-				var shared = new UString(Djinee.UString_DefaultCTR());
-				return shared;
+				var created = new UString(Djinee.UString_DefaultCTR());
+				return created;
 			}
 			public static UString? Get(System.IntPtr ptr) {
-				var shared = new UString(Djinee.UString_Get_wchar_t(ptr));
-				return shared;
+				var created = new UString(Djinee.UString_Get_wchar_t(ptr));
+				return created;
 			}
 		}
 #pragma warning restore 1591

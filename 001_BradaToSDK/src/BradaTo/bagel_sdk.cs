@@ -330,12 +330,12 @@ namespace BradaTo.SDK
             if (instances.TryGetValue(native, out existing)) {
                 // The strong local keeps the target alive once it has been read, so it cannot be
                 // collected between the null test and returning it.
-                MANAGED resuability = (MANAGED)existing.Target;
-                if (resuability == null) {//weak reference might be dead
+                MANAGED reusable = (MANAGED)existing.Target;
+                if (reusable == null) {//weak reference might be dead
                     return false;
                 } else {
                     //can access object => Nobody dies during this method, thus just create the reference.
-                    aim = resuability;
+                    aim = reusable;
                     return true;
                 }
             } else {
@@ -361,8 +361,8 @@ namespace BradaTo.SDK
                 // ToArray copies the matches first because removing from a Dictionary while
                 // enumerating it throws.
                 var deadReferences = instances.Where(x => ! x.Value.IsAlive).ToArray();
-                foreach (var key in deadReferences) {
-                    instances.Remove(key.Key);
+                foreach (var entry in deadReferences) {
+                    instances.Remove(entry.Key);
                 }
             }
 
@@ -491,7 +491,7 @@ namespace BradaTo.SDK
             if (0 != method.DeclaringType.GetCustomAttributes(typeof(System.Runtime.CompilerServices.CompilerGeneratedAttribute), false).Length) {
                 ILog.Critical("Cannot create weak event to anonymous method with closure.");
             }
-            var typeParameters = method.GetParameters();
+            var parameters = method.GetParameters();
 
             ILog.Assert(GetTarget != (MethodInfo)null);
 
@@ -523,7 +523,7 @@ namespace BradaTo.SDK
             output.Emit(OpCodes.Ldarg_1);                              // arg 1 == args
             // Expects the listener to take its EventArgs as the first parameter. A listener
             // without parameters would throw IndexOutOfRangeException.
-            output.Emit(OpCodes.Castclass, typeParameters[0].ParameterType);    // cast args to the correct type
+            output.Emit(OpCodes.Castclass, parameters[0].ParameterType);    // cast args to the correct type
             // Call, not Callvirt. This invokes exactly the stored method, which matches how the
             // original delegate was bound.
             output.EmitCall(OpCodes.Call, method, null);            // call the original method
