@@ -484,7 +484,7 @@ namespace BradaTo.SDK
         /// <param name="method"> </param>
         private static ForwarderDelegate GetForwarder(MethodInfo method)
         {
-            ILog.Assert((MethodInfo)null != method);
+            ILog.Assert(null != method);
 
             // Compiler-generated declaring types come from closures. Their only reference would be
             // this weak one, so they would be collected almost at once.
@@ -493,7 +493,7 @@ namespace BradaTo.SDK
             }
             var parameters = method.GetParameters();
 
-            ILog.Assert(GetTarget != (MethodInfo)null);
+            ILog.Assert(GetTarget != null);
 
             //create the forwarder method
             var forwarder = new DynamicMethod("WeakEventForwardingDelegate", typeof(bool), ForwarderParameters, method.DeclaringType);
