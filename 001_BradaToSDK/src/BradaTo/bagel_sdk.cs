@@ -28,8 +28,7 @@ namespace BradaTo
         /// </summary>
         public static void TODO(this object obj, string message, params object[] args)
         {
-            string filled = null;
-            filled = string.Format(message, args);
+            string filled = string.Format(message, args);
             SDK.Log.Message(SDK.LogLevel.TODO, (SDK.UString)filled);
         }
 
@@ -40,8 +39,7 @@ namespace BradaTo
 
         public static void Print(this object obj, string message, params object[] args)
         {
-            string filled = null;
-            filled = string.Format(message, args);
+            string filled = string.Format(message, args);
             SDK.Log.Message(SDK.LogLevel.Print, (SDK.UString)filled);
         }
 
@@ -52,8 +50,7 @@ namespace BradaTo
 
         public static void Note(this object obj, string message, params object[] args)
         {
-            string filled = null;
-            filled = string.Format(message, args);
+            string filled = string.Format(message, args);
             SDK.Log.Message(SDK.LogLevel.Note, (SDK.UString)filled);
         }
 
@@ -64,8 +61,7 @@ namespace BradaTo
 
         public static void Wrong(this object obj, string message, params object[] args)
         {
-            string filled = null;
-            filled = string.Format(message, args);
+            string filled = string.Format(message, args);
             SDK.Log.Message(SDK.LogLevel.Wrong, (SDK.UString)filled);
         }
 
@@ -76,8 +72,7 @@ namespace BradaTo
 
         public static void Failed(this object obj, string message, params object[] args)
         {
-            string filled = null;
-            filled = string.Format(message, args);
+            string filled = string.Format(message, args);
             SDK.Log.Message(SDK.LogLevel.Failed, (SDK.UString)filled);
         }
 
@@ -88,8 +83,7 @@ namespace BradaTo
 
         public static void Warn(this object obj, string message, params object[] args)
         {
-            string filled = null;
-            filled = string.Format(message, args);
+            string filled = string.Format(message, args);
             SDK.Log.Message(SDK.LogLevel.Warn, (SDK.UString)filled);
         }
 
@@ -100,8 +94,7 @@ namespace BradaTo
 
         public static void Critical(this object obj, string message, params object[] args)
         {
-            string filled = null;
-            filled = string.Format(message, args);
+            string filled = string.Format(message, args);
             SDK.Log.Message(SDK.LogLevel.Critical, (SDK.UString)filled);
         }
 
@@ -551,8 +544,7 @@ namespace BradaTo.SDK
         /// </summary>
         public static void Critical(string message, params object[] args)
         {
-            string filled = null;
-            filled = string.Format (message, args);
+            string filled = string.Format (message, args);
             Critical(filled);
         }
 
