@@ -87,12 +87,10 @@ namespace BradaTo.SDK {
 		}
 		public static class Factory {
 			public static UString? Get() {
-				var created = new UString(Djinee.UString_DefaultCTR());
-				return created;
+				return new UString(Djinee.UString_DefaultCTR());
 			}
 			public static UString? Get(System.IntPtr ptr) {
-				var created = new UString(Djinee.UString_Get_wchar_t(ptr));
-				return created;
+				return new UString(Djinee.UString_Get_wchar_t(ptr));
 			}
 		}
 #pragma warning restore 1591
