@@ -97,9 +97,9 @@ namespace BradaTo.SDK
                 ALKISBuildingCategories ret = null;
                 if (IntPtr.Zero != nativeInstancePtr)
                 {
-                    bool bWasFresh = false;
-                    ret = ALKISBuildingCategories.Factory.Get(out bWasFresh, nativeInstancePtr);
-                    if (bWasFresh)
+                    bool found = false;
+                    ret = ALKISBuildingCategories.Factory.Get(out found, nativeInstancePtr);
+                    if (found)
                     {
                         // The wrapper keeps its own reference, so the extra one from this call is
                         // dropped.

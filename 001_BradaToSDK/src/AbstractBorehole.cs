@@ -130,9 +130,9 @@ namespace BradaTo.SDK
     {
       var managerIn = null != manager ? manager.instance : IntPtr.Zero;
       var optOut = Djinee.AbstractBorehole_TryGetBIMObject_BIMStorageManager(instance, managerIn);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? BIMObject.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.BIMObject_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? BIMObject.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.BIMObject_Release(optOut);
       GC.KeepAlive(this);
       if (manager != null) GC.KeepAlive(manager);
       return opt;
@@ -142,11 +142,11 @@ namespace BradaTo.SDK
     {
       var managerIn = null != manager ? manager.instance : IntPtr.Zero;
       var valueOut = Djinee.AbstractBorehole_GetOrCreateBIMObject_BIMStorageManager(instance, managerIn);
-      bool created = false;
-      var value = IntPtr.Zero != valueOut ? BIMObject.Factory.Get(out created, valueOut) : null;
-      // The created flag comes from the factory. Only a freshly made wrapper leads to the extra
-      // release here.
-      if (created) Djinee.BIMObject_Release(valueOut);
+      bool found = false;
+      var value = IntPtr.Zero != valueOut ? BIMObject.Factory.Get(out found, valueOut) : null;
+      // The found flag comes from the factory. Only a wrapper that already existed leads to the
+      // extra release here.
+      if (found) Djinee.BIMObject_Release(valueOut);
       GC.KeepAlive(this);
       if (manager != null) GC.KeepAlive(manager);
       return value;
@@ -171,9 +171,9 @@ namespace BradaTo.SDK
     public CompProperties AsType_CompProperties()
     {
       var optOut = Djinee.AbstractBorehole_AsType_CompProperties(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? CompProperties.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.CompProperties_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? CompProperties.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.CompProperties_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -188,9 +188,9 @@ namespace BradaTo.SDK
     public DomainObject AsType_DomainObject()
     {
       var optOut = Djinee.AbstractBorehole_AsType_DomainObject(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? DomainObject.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.DomainObject_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? DomainObject.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.DomainObject_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -205,9 +205,9 @@ namespace BradaTo.SDK
     public CompUpdatable AsType_CompUpdatable()
     {
       var optOut = Djinee.AbstractBorehole_AsType_CompUpdatable(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? CompUpdatable.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.CompUpdatable_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? CompUpdatable.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.CompUpdatable_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -222,9 +222,9 @@ namespace BradaTo.SDK
     public CompBIM AsType_CompBIM()
     {
       var optOut = Djinee.AbstractBorehole_AsType_CompBIM(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? CompBIM.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.CompBIM_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? CompBIM.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.CompBIM_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -243,10 +243,10 @@ namespace BradaTo.SDK
     public AbstractBorehole AsType_AbstractBorehole()
     {
       var optOut = Djinee.AbstractBorehole_AsType_AbstractBorehole(instance);
-      bool created = false;
+      bool found = false;
       // Factory here is this class's own AbstractBorehole.Factory.
-      var opt = IntPtr.Zero != optOut ? Factory.Get(out created, optOut) : null;
-      if (created) Djinee.AbstractBorehole_Release(optOut);
+      var opt = IntPtr.Zero != optOut ? Factory.Get(out found, optOut) : null;
+      if (found) Djinee.AbstractBorehole_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -265,9 +265,9 @@ namespace BradaTo.SDK
     public VirtualBorehole AsType_VirtualBorehole()
     {
       var optOut = Djinee.AbstractBorehole_AsType_VirtualBorehole(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? VirtualBorehole.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.VirtualBorehole_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? VirtualBorehole.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.VirtualBorehole_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -282,9 +282,9 @@ namespace BradaTo.SDK
     public ConePenetrationTest AsType_ConePenetrationTest()
     {
       var optOut = Djinee.AbstractBorehole_AsType_ConePenetrationTest(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? ConePenetrationTest.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.ConePenetrationTest_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? ConePenetrationTest.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.ConePenetrationTest_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -302,9 +302,9 @@ namespace BradaTo.SDK
     public Borehole AsType_Borehole()
     {
       var optOut = Djinee.AbstractBorehole_AsType_Borehole(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? Borehole.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.Borehole_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? Borehole.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.Borehole_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }

@@ -100,9 +100,9 @@ namespace BradaTo.SDK
                 AchseContainerTRA __retRet = default(AchseContainerTRA);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.AchseContainerTRA_Release(__ret);
                 }
                 System.GC.KeepAlive(file);

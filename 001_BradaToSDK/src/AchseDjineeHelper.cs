@@ -108,12 +108,12 @@ public class AchseDjineeHelper {
         }
         else
         {
-            bool isNewInstance = false;
+            bool found = false;
             // Factory.Get reports whether it built a new managed wrapper for this handle. The
             // native release call below runs only in that case; otherwise the handle is left
             // untouched.
-            returnValue = Factory.Get(out isNewInstance, unitInstance);
-            if (isNewInstance)
+            returnValue = Factory.Get(out found, unitInstance);
+            if (found)
             {
                 Djinee.AchseDjineeHelper_Release(unitInstance);
             }

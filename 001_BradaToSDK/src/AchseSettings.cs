@@ -197,9 +197,9 @@ namespace BradaTo.SDK
                 AchseSettings __retRet = default(AchseSettings);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.AchseSettings_Release(__ret);
                 }
                 return __retRet;

@@ -61,13 +61,13 @@ public class AchseVertexController {
   /// Null means native code returned no handle for this kind. The handle is released only when the
   /// factory created a new wrapper.
   /// </summary>
-  public CompProperties AsType_CompProperties() { IntPtr intPtrReturnValue = Djinee.AchseVertexController_AsType_CompProperties(instance); CompProperties returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool isNewInstance = false; returnValue = CompProperties.Factory.Get(out isNewInstance, intPtrReturnValue); if (isNewInstance) { Djinee.CompProperties_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
+  public CompProperties AsType_CompProperties() { IntPtr intPtrReturnValue = Djinee.AchseVertexController_AsType_CompProperties(instance); CompProperties returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = CompProperties.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.CompProperties_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_RouteController() { bool returnValue = Djinee.AchseVertexController_IsType_RouteController(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
   /// The returned wrapper comes from RouteController.Factory and is a separate managed object from
   /// this controller.
   /// </summary>
-  public RouteController AsType_RouteController() { IntPtr intPtrReturnValue = Djinee.AchseVertexController_AsType_RouteController(instance); RouteController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool isNewInstance = false; returnValue = RouteController.Factory.Get(out isNewInstance, intPtrReturnValue); if (isNewInstance) { Djinee.RouteController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
+  public RouteController AsType_RouteController() { IntPtr intPtrReturnValue = Djinee.AchseVertexController_AsType_RouteController(instance); RouteController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = RouteController.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.RouteController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
 
   /// <summary>
   /// Lazy factory with a double check under the write lock, so only one instance is ever stored.

@@ -64,11 +64,11 @@ public class AreaAspect
 		}
 		else
 		{
-			bool isNew;
+			bool found;
 			// The factory can return a wrapper that already exists for this pointer; the Release
 			// runs only for a new wrapper so its reference count stays balanced.
-			compProperties_Release = CompProperties.Factory.Get(out isNew, ptr);
-			if(isNew)
+			compProperties_Release = CompProperties.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.CompProperties_Release(ptr);
 			}
@@ -96,9 +96,9 @@ public class AreaAspect
 		}
 		else
 		{
-			bool isNew;
-			domainObject_Release = DomainObject.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			domainObject_Release = DomainObject.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.DomainObject_Release(ptr);
 			}
@@ -126,9 +126,9 @@ public class AreaAspect
 		}
 		else
 		{
-			bool isNew;
-			compUpdatable_Release = CompUpdatable.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			compUpdatable_Release = CompUpdatable.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.CompUpdatable_Release(ptr);
 			}
@@ -158,9 +158,9 @@ public class AreaAspect
 		}
 		else
 		{
-			bool isNew;
-			areaAspect_Release = Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			areaAspect_Release = Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.AreaAspect_Release(ptr);
 			}
@@ -188,9 +188,9 @@ public class AreaAspect
 		}
 		else
 		{
-			bool isNew;
-			materialAspect_Release = MaterialAspect.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			materialAspect_Release = MaterialAspect.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.MaterialAspect_Release(ptr);
 			}
@@ -218,9 +218,9 @@ public class AreaAspect
 		}
 		else
 		{
-			bool isNew;
-			surfaceAspect_Release = SurfaceAspect.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			surfaceAspect_Release = SurfaceAspect.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.SurfaceAspect_Release(ptr);
 			}
@@ -248,9 +248,9 @@ public class AreaAspect
 		}
 		else
 		{
-			bool isNew;
-			volumeAspect_Release = VolumeAspect.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			volumeAspect_Release = VolumeAspect.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.VolumeAspect_Release(ptr);
 			}
@@ -278,10 +278,10 @@ public class AreaAspect
 		}
 		else
 		{
-			bool isNew;
+			bool found;
 			// The reference is released only when a new wrapper takes ownership of the pointer.
-			externalObject_Release = ExternalObject.Factory.Get(out isNew, ptr);
-			if(isNew)
+			externalObject_Release = ExternalObject.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.ExternalObject_Release(ptr);
 			}

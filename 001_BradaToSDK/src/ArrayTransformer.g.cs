@@ -28,9 +28,9 @@ namespace BradaTo.SDK
 		public Transformer GetAt(int index)
 		{
 			var __ret = Djinee.Array_Transformer_GetAt_IndexT(instance, index);
-			bool created = false;
-			var ____retb = IntPtr.Zero == __ret ? null : Transformer.Factory.Get(out created, __ret);
-			if (created)
+			bool found = false;
+			var ____retb = IntPtr.Zero == __ret ? null : Transformer.Factory.Get(out found, __ret);
+			if (found)
 				Djinee.Transformer_Release(__ret);
 			GC.KeepAlive(this);
 			return ____retb;

@@ -57,11 +57,11 @@ namespace BradaTo.SDK {
         ret_val = null;
       else
       {
-        bool isNew = false;
+        bool found = false;
         // When the factory builds a new wrapper it has taken its own reference, so the reference
         // returned by GetAt is released here to keep the count balanced.
-        ret_val = AbstractBorehole.Factory.Get(out isNew, result);
-        if (isNew)
+        ret_val = AbstractBorehole.Factory.Get(out found, result);
+        if (found)
           Djinee.AbstractBorehole_Release(result);
       }
       

@@ -37,9 +37,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = BIMObject.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = BIMObject.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.BIMObject_Release(cpp_nret_fn);
                 }
 

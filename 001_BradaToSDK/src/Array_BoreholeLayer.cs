@@ -55,11 +55,11 @@ namespace BradaTo.SDK {
         ret_val = null;
       else
       {
-        bool isNew = false;
+        bool found = false;
         // A newly built wrapper holds its own reference, so the one returned by GetAt is released
         // to keep the count balanced.
-        ret_val = BoreholeLayer.Factory.Get(out isNew, result);
-        if (isNew)
+        ret_val = BoreholeLayer.Factory.Get(out found, result);
+        if (found)
           Djinee.BoreholeLayer_Release(result);
       }
       

@@ -67,11 +67,11 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
+                Boolean found = false;
                 // Reuses the existing wrapper for this handle when there is one; the surplus
                 // reference is released below when a new one was made.
-                res = BuildingGroup.Factory.Get(out isNew, native);
-                if (isNew) {
+                res = BuildingGroup.Factory.Get(out found, native);
+                if (found) {
                     Djinee.BuildingGroup_Release(native);
                 }
             }

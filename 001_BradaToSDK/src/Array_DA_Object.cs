@@ -39,9 +39,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.Array_DA_Object_GetAt_IndexT(instance, index);
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? DA_Object.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? DA_Object.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.DA_Object_Release(result);
             }

@@ -50,11 +50,11 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = Data_Alignment_Section.Factory.Get(out _created, retVal);
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = Data_Alignment_Section.Factory.Get(out found, retVal);
           // The release is done only if Data_Alignment_Section.Factory built a new wrapper for
           // this handle.
-          if (_created) Djinee.Data_Alignment_Section_Release(retVal);// release immediately, if we actually created the instance.
+          if (found) Djinee.Data_Alignment_Section_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;

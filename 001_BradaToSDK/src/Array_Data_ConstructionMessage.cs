@@ -50,11 +50,11 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = Data_ConstructionMessage.Factory.Get(out _created, retVal);
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = Data_ConstructionMessage.Factory.Get(out found, retVal);
           // The release happens only for a newly built wrapper, as reported by
           // Data_ConstructionMessage.Factory.
-          if (_created) Djinee.Data_ConstructionMessage_Release(retVal);// release immediately, if we actually created the instance.
+          if (found) Djinee.Data_ConstructionMessage_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;

@@ -50,10 +50,10 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = Data_Medium.Factory.Get(out _created, retVal);
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = Data_Medium.Factory.Get(out found, retVal);
           // The release runs only when Data_Medium.Factory built a new wrapper around the handle.
-          if (_created) Djinee.Data_Medium_Release(retVal);// release immediately, if we actually created the instance.
+          if (found) Djinee.Data_Medium_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;

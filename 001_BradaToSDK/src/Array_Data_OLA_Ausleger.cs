@@ -47,14 +47,14 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool aNewInstance = false;
+				bool found = false;
 				// Reuses the existing managed wrapper for this pointer when there is one, so the
 				// same native item maps to one managed object.
-				ret = Data_OLA_Ausleger.Factory.Get(out aNewInstance, aRes);
+				ret = Data_OLA_Ausleger.Factory.Get(out found, aRes);
 				// Returned new instances have to be released because the factory retains them,
 				// however we also need to clean up the ref we have to balance the implicit
 				// ref that comes with a new instance.
-				if(aNewInstance)
+				if(found)
 				{
 					Djinee.Data_OLA_Ausleger_Release(aRes);
 				}

@@ -49,14 +49,14 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool aNewInstance = false;
+				bool found = false;
 				// The factory either hands back the managed wrapper already tied to this pointer
 				// or makes a new one; either way one managed object per native item.
-				ret = Data_OLA_Mast.Factory.Get(out aNewInstance, aRes);
+				ret = Data_OLA_Mast.Factory.Get(out found, aRes);
 				// Returned new instances have to be released because the factory retains them,
 				// however we also need to clean up the ref we have to balance the implicit
 				// ref that comes with a new instance.
-				if(aNewInstance)
+				if(found)
 				{
 					Djinee.Data_OLA_Mast_Release(aRes);
 				}

@@ -49,11 +49,11 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = Data_PointObject.Factory.Get(out _created, retVal);
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = Data_PointObject.Factory.Get(out found, retVal);
           // The item handle is released only if Data_PointObject.Factory built a new wrapper for
           // it.
-          if (_created) Djinee.Data_PointObject_Release(retVal);// release immediately, if we actually created the instance.
+          if (found) Djinee.Data_PointObject_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;

@@ -49,10 +49,10 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = Data_Safetybarrier.Factory.Get(out _created, retVal);
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = Data_Safetybarrier.Factory.Get(out found, retVal);
           // The release happens only when Data_Safetybarrier.Factory built a new wrapper.
-          if (_created) Djinee.Data_Safetybarrier_Release(retVal);// release immediately, if we actually created the instance.
+          if (found) Djinee.Data_Safetybarrier_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;

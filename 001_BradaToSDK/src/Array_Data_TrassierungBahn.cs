@@ -50,11 +50,11 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = Data_TrassierungBahn.Factory.Get(out _created, retVal);
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = Data_TrassierungBahn.Factory.Get(out found, retVal);
           // The release runs only when Data_TrassierungBahn.Factory reports that it built a new
           // wrapper.
-          if (_created) Djinee.Data_TrassierungBahn_Release(retVal);// release immediately, if we actually created the instance.
+          if (found) Djinee.Data_TrassierungBahn_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;

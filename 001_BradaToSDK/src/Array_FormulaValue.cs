@@ -39,9 +39,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.Array_FormulaValue_GetAt_IndexT(instance, index);
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.FormulaValue_Release(result);
             }

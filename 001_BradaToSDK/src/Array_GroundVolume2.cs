@@ -55,11 +55,11 @@ namespace BradaTo.SDK {
         ret_val = null;
       else
       {
-        bool isNew = false;
+        bool found = false;
         // A newly built wrapper holds its own reference, so the one returned by GetAt is released
         // to keep the count balanced.
-        ret_val = GroundVolume2.Factory.Get(out isNew, result);
-        if (isNew)
+        ret_val = GroundVolume2.Factory.Get(out found, result);
+        if (found)
           Djinee.GroundVolume2_Release(result);
       }
       

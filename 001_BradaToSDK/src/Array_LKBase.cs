@@ -31,11 +31,11 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == _result) {
                 returnValue = null;
             } else {
-                bool __isNew = false;
+                bool found = false;
                 // When the factory builds a new wrapper it has taken its own reference, so the
                 // extra reference returned by GetAt is released here. A wrapper that already
                 // existed is returned as is.
-                returnValue = LKBase.Factory.Get(out __isNew, _result); if (__isNew) { Djinee.LKBase_Release(_result); }
+                returnValue = LKBase.Factory.Get(out found, _result); if (found) { Djinee.LKBase_Release(_result); }
             }
             GC.KeepAlive(this);
             return returnValue;

@@ -31,11 +31,11 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == _result) {
                 returnValue = null;
             } else {
-                bool __isNew = false;
+                bool found = false;
                 // The factory either reuses the existing wrapper for this pointer or creates one
                 // that takes its own reference. Only in the new case is the reference from GetAt
                 // released.
-                returnValue = LKFolgetext.Factory.Get(out __isNew, _result); if (__isNew) { Djinee.LKFolgetext_Release(_result); }
+                returnValue = LKFolgetext.Factory.Get(out found, _result); if (found) { Djinee.LKFolgetext_Release(_result); }
             }
             GC.KeepAlive(this);
             return returnValue;

@@ -31,10 +31,10 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == _result) {
                 returnValue = null;
             } else {
-                bool __isNew = false;
+                bool found = false;
                 // A newly built wrapper holds its own reference, so the reference returned by
                 // GetAt is released. An existing wrapper is reused unchanged.
-                returnValue = LKItem.Factory.Get(out __isNew, _result); if (__isNew) { Djinee.LKItem_Release(_result); }
+                returnValue = LKItem.Factory.Get(out found, _result); if (found) { Djinee.LKItem_Release(_result); }
             }
             GC.KeepAlive(this);
             return returnValue;

@@ -31,11 +31,11 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == _result) {
                 returnValue = null;
             } else {
-                bool __isNew = false;
+                bool found = false;
                 // The reference returned by GetAt is released only when the factory made a new
                 // wrapper, which holds its own reference. An existing wrapper is returned
                 // unchanged.
-                returnValue = LKPosition.Factory.Get(out __isNew, _result); if (__isNew) { Djinee.LKPosition_Release(_result); }
+                returnValue = LKPosition.Factory.Get(out found, _result); if (found) { Djinee.LKPosition_Release(_result); }
             }
             GC.KeepAlive(this);
             return returnValue;

@@ -40,13 +40,13 @@ namespace BradaTo.SDK
                 managed_retVal = null;
             else
             {
-                var isNewInstance = false;
+                var found = false;
                 // Elements come from the shared factory, and a newly created wrapper takes over
                 // the reference.
-                managed_retVal = LVBereich.Factory.Get(out isNewInstance, retVal);
+                managed_retVal = LVBereich.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!
-                if (isNewInstance)
+                if (found)
                     Djinee.LVBereich_Release(retVal);
             }
 

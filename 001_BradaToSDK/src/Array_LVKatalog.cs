@@ -39,13 +39,13 @@ namespace BradaTo.SDK
                 managed_retVal = null;
             else
             {
-                var isNewInstance = false;
+                var found = false;
                 // Goes through the shared LVKatalog factory so identical native entries map to one
                 // wrapper.
-                managed_retVal = LVKatalog.Factory.Get(out isNewInstance, retVal);
+                managed_retVal = LVKatalog.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!
-                if (isNewInstance)
+                if (found)
                     Djinee.LVKatalog_Release(retVal);
             }
 

@@ -40,13 +40,13 @@ namespace BradaTo.SDK
                 managed_retVal = null;
             else
             {
-                var isNewInstance = false;
+                var found = false;
                 // Elements resolve through the shared factory, so the same native element yields
                 // the same wrapper.
-                managed_retVal = LVOZGlied.Factory.Get(out isNewInstance, retVal);
+                managed_retVal = LVOZGlied.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!
-                if (isNewInstance)
+                if (found)
                     Djinee.LVOZGlied_Release(retVal);
             }
 

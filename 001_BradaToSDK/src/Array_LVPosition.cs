@@ -39,13 +39,13 @@ namespace BradaTo.SDK
                 managed_retVal = null;
             else
             {
-                var isNewInstance = false;
+                var found = false;
                 // The shared factory dedupes wrappers per native pointer; the extra reference is
                 // released only when a wrapper was newly created.
-                managed_retVal = LVPosition.Factory.Get(out isNewInstance, retVal);
+                managed_retVal = LVPosition.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!
-                if (isNewInstance)
+                if (found)
                     Djinee.LVPosition_Release(retVal);
             }
 

@@ -40,13 +40,13 @@ namespace BradaTo.SDK
                 managed_retVal = null;
             else
             {
-                var isNewInstance = false;
+                var found = false;
                 // Wrappers are shared per native pointer through the factory, and ownership moves
                 // to a newly created one.
-                managed_retVal = LVTeilmenge.Factory.Get(out isNewInstance, retVal);
+                managed_retVal = LVTeilmenge.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!
-                if (isNewInstance)
+                if (found)
                     Djinee.LVTeilmenge_Release(retVal);
             }
 

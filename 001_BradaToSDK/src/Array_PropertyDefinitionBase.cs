@@ -57,9 +57,9 @@ namespace BradaTo.SDK
       {
         // When the factory creates a new wrapper, the returned reference is released here, so the
         // wrapper is taken to hold its own reference; an existing wrapper is reused.
-        bool isNew = false;
-        __result2 = PropertyDefinitionBase.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = PropertyDefinitionBase.Factory.Get(out found, __result);
+        if (found)
           Djinee.PropertyDefinitionBase_Release(__result);
       }
       GC.KeepAlive(this);

@@ -51,11 +51,11 @@ namespace BradaTo.SDK
          }
          else
          {
-            bool isNewInstance = false;
-            ret = PylonTopHamper.Factory.Get(out isNewInstance, tempValue);
+            bool found = false;
+            ret = PylonTopHamper.Factory.Get(out found, tempValue);
             // When the factory wraps the handle in a new object, the extra reference this call
             // returned is dropped so the wrapper holds only one.
-            if (isNewInstance) // calls directly from sdk always have a reference, but out of safety we count referenc down to one if we create a new instance.
+            if (found) // calls directly from sdk always have a reference, but out of safety we count referenc down to one if we reuse an existing instance.
             {
                Djinee.PylonTopHamper_Release(tempValue);
             }

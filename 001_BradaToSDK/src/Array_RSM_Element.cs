@@ -52,10 +52,10 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
+                    bool found = false;
                     // The handle is released only when Get reports a newly created wrapper.
-                    result = RSM_Element.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    result = RSM_Element.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.RSM_Element_Release(_result);
                     }

@@ -24,8 +24,8 @@ public class Array_SDK_Attribute : System.Collections.Generic.IEnumerable<SDK_At
 		if( System.IntPtr.Zero != tmp_ret_1 ) {
 			// Goes through the factory so that one native object maps to a shared wrapper; the
 			// extra reference is dropped when the wrapper is new.
-			tmp_ret_0 = SDK_Attribute.Factory.Get( out System.Boolean tmp_isNew_OptionalOutparam_2, tmp_ret_1 );
-			if( tmp_isNew_OptionalOutparam_2 ) { Djinee.SDK_Attribute_Release( tmp_ret_1 ); }
+			tmp_ret_0 = SDK_Attribute.Factory.Get( out System.Boolean found, tmp_ret_1 );
+			if( found ) { Djinee.SDK_Attribute_Release( tmp_ret_1 ); }
 		}
 		System.GC.KeepAlive( this );
 		return tmp_ret_0;

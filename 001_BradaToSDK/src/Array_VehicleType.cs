@@ -66,10 +66,10 @@ public class Array_VehicleType : IEnumerable<VehicleType> {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = VehicleType.Factory.Get(out new_instance, native_result);
+            bool found = false;
+            result = VehicleType.Factory.Get(out found, native_result);
             // Releases the extra reference only when the factory has just made a new wrapper.
-            if (new_instance) {
+            if (found) {
                 Djinee.VehicleType_Release(native_result);
             }
         }

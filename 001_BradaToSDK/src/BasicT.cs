@@ -60,11 +60,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool returnValueWasFresh = false;
+                bool found = false;
                 // A fresh wrapper owns its own reference, so the one handed out by GetAt is
                 // released.
-                returnValue = EmissionSection.Factory.Get(out returnValueWasFresh, returnValuenative);
-                if (returnValueWasFresh)
+                returnValue = EmissionSection.Factory.Get(out found, returnValuenative);
+                if (found)
                 {
                     Djinee.EmissionSection_Release(returnValuenative);
                 }
@@ -186,11 +186,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool returnValueWasFresh = false;
+                bool found = false;
                 // When the wrapper is new, the reference returned by GetAt is released because the
                 // wrapper holds its own.
-                returnValue = RoadJunctionPoint.Factory.Get(out returnValueWasFresh, returnValuenative);
-                if (returnValueWasFresh)
+                returnValue = RoadJunctionPoint.Factory.Get(out found, returnValuenative);
+                if (found)
                 {
                     Djinee.RoadJunctionPoint_Release(returnValuenative);
                 }

@@ -43,9 +43,9 @@ namespace BradaTo.SDK
             RouteController result = null;
             if (IntPtr.Zero != result_)
             {
-                bool create = false;
-                result = RouteController.Factory.Get(out create, result_);
-                if (create)
+                bool found = false;
+                result = RouteController.Factory.Get(out found, result_);
+                if (found)
                 {
                     Djinee.RouteController_Release(result_);
                 }
@@ -74,9 +74,9 @@ namespace BradaTo.SDK
             RouteControl result = null;
             if (IntPtr.Zero != result_cast_)
             {
-                bool create = false;
-                result = RouteControl.Factory.Get(out create, result_cast_);
-                if (create)
+                bool found = false;
+                result = RouteControl.Factory.Get(out found, result_cast_);
+                if (found)
                 {
                     Djinee.RouteControl_Release(result_cast_);
                 }
@@ -103,9 +103,9 @@ namespace BradaTo.SDK
                 Me_ result = null;
                 if (IntPtr.Zero != result_)
                 {
-                    bool create = false;
-                    result = Me_.Factory.Get(out create, result_);
-                    if (create)
+                    bool found = false;
+                    result = Me_.Factory.Get(out found, result_);
+                    if (found)
                     {
                         // Release the spare native reference only when a fresh wrapper took
                         // ownership.

@@ -83,11 +83,11 @@ namespace BradaTo.SDK
             CompProperties result = null;
             if (IntPtr.Zero != result_cast_)
             {
-                bool create = false;
+                bool found = false;
                 // Fresh wrappers take ownership and the extra reference from the cast is released;
                 // null when the cast fails.
-                result = CompProperties.Factory.Get(out create, result_cast_);
-                if (create)
+                result = CompProperties.Factory.Get(out found, result_cast_);
+                if (found)
                 {
                     Djinee.CompProperties_Release(result_cast_);
                 }
@@ -107,10 +107,10 @@ namespace BradaTo.SDK
             RouteController result = null;
             if (IntPtr.Zero != result_cast_)
             {
-                bool create = false;
+                bool found = false;
                 // Same ownership rule as the CompProperties cast.
-                result = RouteController.Factory.Get(out create, result_cast_);
-                if (create)
+                result = RouteController.Factory.Get(out found, result_cast_);
+                if (found)
                 {
                     Djinee.RouteController_Release(result_cast_);
                 }

@@ -53,9 +53,9 @@ namespace BradaTo.SDK
             RoutePas result = null;
             if (IntPtr.Zero != result_)
             {
-                bool create = false;
-                result = RoutePas.Factory.Get(out create, result_);
-                if (create)
+                bool found = false;
+                result = RoutePas.Factory.Get(out found, result_);
+                if (found)
                 {
                     Djinee.RoutePas_Release(result_);
                 }

@@ -103,9 +103,9 @@ namespace BradaTo.SDK
             CompProperties result = null;
             if (IntPtr.Zero != result_cast_)
             {
-                bool create = false;
-                result = CompProperties.Factory.Get(out create, result_cast_);
-                if (create)
+                bool found = false;
+                result = CompProperties.Factory.Get(out found, result_cast_);
+                if (found)
                 {
                     Djinee.CompProperties_Release(result_cast_);
                 }
@@ -126,9 +126,9 @@ namespace BradaTo.SDK
             RouteController result = null;
             if (IntPtr.Zero != result_cast_)
             {
-                bool create = false;
-                result = RouteController.Factory.Get(out create, result_cast_);
-                if (create)
+                bool found = false;
+                result = RouteController.Factory.Get(out found, result_cast_);
+                if (found)
                 {
                     Djinee.RouteController_Release(result_cast_);
                 }

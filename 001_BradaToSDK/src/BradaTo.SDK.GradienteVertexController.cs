@@ -151,12 +151,12 @@ namespace BradaTo.SDK
             CompProperties result = null;
             if (IntPtr.Zero != result_cast_)
             {
-                bool create = false;
+                bool found = false;
                 // When the factory reports it created a new wrapper, the extra native reference
                 // from the cast is released, so the wrapper stays the single owner of one
                 // reference.
-                result = CompProperties.Factory.Get(out create, result_cast_);
-                if (create)
+                result = CompProperties.Factory.Get(out found, result_cast_);
+                if (found)
                 {
                     Djinee.CompProperties_Release(result_cast_);
                 }
@@ -176,11 +176,11 @@ namespace BradaTo.SDK
             RouteController result = null;
             if (IntPtr.Zero != result_cast_)
             {
-                bool create = false;
+                bool found = false;
                 // Same ownership rule as the CompProperties cast: a fresh wrapper takes over, and
                 // the surplus reference is released.
-                result = RouteController.Factory.Get(out create, result_cast_);
-                if (create)
+                result = RouteController.Factory.Get(out found, result_cast_);
+                if (found)
                 {
                     Djinee.RouteController_Release(result_cast_);
                 }

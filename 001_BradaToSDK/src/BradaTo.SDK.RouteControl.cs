@@ -44,11 +44,11 @@ namespace BradaTo.SDK
             RouteController result = null;
             if (IntPtr.Zero != result_)
             {
-                bool create = false;
-                result = RouteController.Factory.Get(out create, result_);
+                bool found = false;
+                result = RouteController.Factory.Get(out found, result_);
                 // The surplus reference is dropped only when a new wrapper took over; an existing
                 // wrapper keeps its own.
-                if (create)
+                if (found)
                 {
                     Djinee.RouteController_Release(result_);
                 }
@@ -78,11 +78,11 @@ namespace BradaTo.SDK
             RouteControl result = null;
             if (IntPtr.Zero != result_cast_)
             {
-                bool create = false;
+                bool found = false;
                 // Uses this class's own factory, so the result may be the same wrapper already
                 // held for that pointer.
-                result = Factory.Get(out create, result_cast_);
-                if (create)
+                result = Factory.Get(out found, result_cast_);
+                if (found)
                 {
                     Djinee.RouteControl_Release(result_cast_);
                 }
@@ -105,9 +105,9 @@ namespace BradaTo.SDK
             AchseControl result = null;
             if (IntPtr.Zero != result_cast_)
             {
-                bool create = false;
-                result = AchseControl.Factory.Get(out create, result_cast_);
-                if (create)
+                bool found = false;
+                result = AchseControl.Factory.Get(out found, result_cast_);
+                if (found)
                 {
                     Djinee.AchseControl_Release(result_cast_);
                 }
@@ -130,9 +130,9 @@ namespace BradaTo.SDK
             GradienteControl result = null;
             if (IntPtr.Zero != result_cast_)
             {
-                bool create = false;
-                result = GradienteControl.Factory.Get(out create, result_cast_);
-                if (create)
+                bool found = false;
+                result = GradienteControl.Factory.Get(out found, result_cast_);
+                if (found)
                 {
                     Djinee.GradienteControl_Release(result_cast_);
                 }

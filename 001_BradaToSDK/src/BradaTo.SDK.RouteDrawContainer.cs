@@ -110,9 +110,9 @@ namespace BradaTo.SDK
                 Me_ result = null;
                 if (IntPtr.Zero != result_)
                 {
-                    bool create = false;
-                    result = Me_.Factory.Get(out create, result_);
-                    if (create)
+                    bool found = false;
+                    result = Me_.Factory.Get(out found, result_);
+                    if (found)
                     {
                         // When the wrapper was newly created the surplus native reference is
                         // released, leaving one owner.

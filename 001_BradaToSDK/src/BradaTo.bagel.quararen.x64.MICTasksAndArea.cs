@@ -48,13 +48,13 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
+                var found = false;
                 // Factory.Get reports whether it had to create a new wrapper. Only in that case is
                 // the reference returned by the native getter released here. When an existing
                 // wrapper is reused, nothing is released. Keep this pairing exactly as it is, or
                 // the native reference count will drift.
-                result_translated = MICMesh.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                result_translated = MICMesh.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.MICMesh_Release(result);
                 }
@@ -163,9 +163,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
-                result_translated = CompProperties.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                var found = false;
+                result_translated = CompProperties.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.CompProperties_Release(result);
                 }
@@ -189,9 +189,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
-                result_translated = DomainObject.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                var found = false;
+                result_translated = DomainObject.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.DomainObject_Release(result);
                 }
@@ -307,12 +307,12 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
+                    var found = false;
                     // Results go through MICTask.Factory, the same cache used everywhere, so a
                     // native task that is already wrapped comes back as the existing managed
                     // object.
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -337,9 +337,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -362,9 +362,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -386,9 +386,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -410,9 +410,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -439,9 +439,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -468,9 +468,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -497,9 +497,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -526,9 +526,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -555,9 +555,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -586,9 +586,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -616,9 +616,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -637,9 +637,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -661,9 +661,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -689,9 +689,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICTask_Release(result);
                     }
@@ -737,9 +737,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
-                result_translated = MICTask.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                var found = false;
+                result_translated = MICTask.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.MICTask_Release(result);
                 }
@@ -770,9 +770,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
-                result_translated = MICTask.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                var found = false;
+                result_translated = MICTask.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.MICTask_Release(result);
                 }
@@ -837,9 +837,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICMultiUnionTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICMultiUnionTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICMultiUnionTask_Release(result);
                     }
@@ -883,9 +883,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
-                result_translated = MICTask.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                var found = false;
+                result_translated = MICTask.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.MICTask_Release(result);
                 }
@@ -913,9 +913,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
-                result_translated = MICTask.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                var found = false;
+                result_translated = MICTask.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.MICTask_Release(result);
                 }
@@ -934,9 +934,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
-                result_translated = MICTask.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                var found = false;
+                result_translated = MICTask.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.MICTask_Release(result);
                 }
@@ -1010,9 +1010,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    var result_is_new = false;
-                    result_translated = MICMultiDifferenceTask.Factory.Get(out result_is_new, result);
-                    if(result_is_new)
+                    var found = false;
+                    result_translated = MICMultiDifferenceTask.Factory.Get(out found, result);
+                    if(found)
                     {
                         Djinee.MICMultiDifferenceTask_Release(result);
                     }
@@ -1184,9 +1184,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
-                result_translated = CompProperties.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                var found = false;
+                result_translated = CompProperties.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.CompProperties_Release(result);
                 }
@@ -1210,9 +1210,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
-                result_translated = DomainObject.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                var found = false;
+                result_translated = DomainObject.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.DomainObject_Release(result);
                 }
@@ -1236,9 +1236,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                var result_is_new = false;
-                result_translated = CompExport.Factory.Get(out result_is_new, result);
-                if(result_is_new)
+                var found = false;
+                result_translated = CompExport.Factory.Get(out found, result);
+                if(found)
                 {
                     Djinee.CompExport_Release(result);
                 }

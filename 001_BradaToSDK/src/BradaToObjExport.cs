@@ -32,10 +32,10 @@ public class BradaToObjExport {
 			nint tmp_ret_1 = Djinee.BradaToObjExport_Factory_GetExporter_Location(tmp_csobjFile);
 			BradaToObjExport tmp_ret_0 = null;
 			if( System.IntPtr.Zero != tmp_ret_1 ) {
-				tmp_ret_0 = BradaToObjExport.Factory.Get( out System.Boolean tmp_isNew_OptionalOutparam_2, tmp_ret_1 );
+				tmp_ret_0 = BradaToObjExport.Factory.Get( out System.Boolean found, tmp_ret_1 );
 				// Releases the extra native reference when the wrapper is new, so only the wrapper
 				// holds one.
-				if( tmp_isNew_OptionalOutparam_2 ) { Djinee.BradaToObjExport_Release( tmp_ret_1 ); }
+				if( found ) { Djinee.BradaToObjExport_Release( tmp_ret_1 ); }
 			}
 			System.GC.KeepAlive( objFile );
 			return tmp_ret_0;

@@ -53,10 +53,10 @@ public class BradaToObjImport {
 		nint tmp_ret_1 = Djinee.BradaToObjImport_TryGetPetNodeFromFile_Array_PetMaterial_Location(ref tmp_csaimMaterials, tmp_csfile);
 		PetNode tmp_ret_0 = null;
 		if( System.IntPtr.Zero != tmp_ret_1 ) {
-			tmp_ret_0 = PetNode.Factory.Get( out System.Boolean tmp_isNew_OptionalOutparam_2, tmp_ret_1 );
+			tmp_ret_0 = PetNode.Factory.Get( out System.Boolean found, tmp_ret_1 );
 			// Drops the extra native reference when the factory made a new wrapper, so the wrapper
 			// owns exactly one.
-			if( tmp_isNew_OptionalOutparam_2 ) { Djinee.PetNode_Release( tmp_ret_1 ); }
+			if( found ) { Djinee.PetNode_Release( tmp_ret_1 ); }
 		}
 		System.GC.KeepAlive(aimMaterials);
 		System.GC.KeepAlive( file );

@@ -93,11 +93,11 @@ namespace BradaTo.SDK
             if (IntPtr.Zero == id) {
                 result = null;
             } else {
-                bool resultNew = false; // remove duplicate and release
-                // resultNew tells whether a wrapper already existed. If so, the extra native
+                bool found = false; // remove duplicate and release
+                // found tells whether a wrapper already existed. If so, the extra native
                 // reference from the cast is released.
-                result = CompProperties.Factory.Get(out resultNew, id);
-                if (resultNew)
+                result = CompProperties.Factory.Get(out found, id);
+                if (found)
                     Djinee.CompProperties_Release(id);
             }
             GC.KeepAlive(this);
@@ -120,9 +120,9 @@ namespace BradaTo.SDK
             if (IntPtr.Zero == id) {
                 result = null;
             } else {
-                bool resultNew = false; // remove duplicate and release
-                result = DomainObject.Factory.Get(out resultNew, id);
-                if (resultNew)
+                bool found = false; // remove duplicate and release
+                result = DomainObject.Factory.Get(out found, id);
+                if (found)
                     Djinee.DomainObject_Release(id);
             }
             GC.KeepAlive(this);
@@ -146,9 +146,9 @@ namespace BradaTo.SDK
             if (IntPtr.Zero == id) {
                 result = null;
             } else {
-                bool resultNew = false; // remove duplicate and release
-                result = CompUpdatable.Factory.Get(out resultNew, id);
-                if (resultNew)
+                bool found = false; // remove duplicate and release
+                result = CompUpdatable.Factory.Get(out found, id);
+                if (found)
                     Djinee.CompUpdatable_Release(id);
             }
             GC.KeepAlive(this);
@@ -187,9 +187,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == id) {
                     result = null;
                 } else {
-                    bool resultNew = false; // remove duplicate and release
-                    result = BridgePrototyp.Factory.Get(out resultNew, id);
-                    if (resultNew)
+                    bool found = false; // remove duplicate and release
+                    result = BridgePrototyp.Factory.Get(out found, id);
+                    if (found)
                         Djinee.BridgePrototyp_Release(id);
                 }
                 // Both arguments are kept alive past the native call so their finalizers cannot
@@ -208,9 +208,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == id) {
                     result = null;
                 } else {
-                    bool resultNew = false; // remove duplicate and release
-                    result = BridgePrototyp.Factory.Get(out resultNew, id);
-                    if (resultNew)
+                    bool found = false; // remove duplicate and release
+                    result = BridgePrototyp.Factory.Get(out found, id);
+                    if (found)
                         Djinee.BridgePrototyp_Release(id);
                 }
                 GC.KeepAlive(prototypFile);
@@ -225,9 +225,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == id) {
                     result = null;
                 } else {
-                    bool resultNew = false; // remove duplicate and release
-                    result = BridgePrototyp.Factory.Get(out resultNew, id);
-                    if (resultNew)
+                    bool found = false; // remove duplicate and release
+                    result = BridgePrototyp.Factory.Get(out found, id);
+                    if (found)
                         Djinee.BridgePrototyp_Release(id);
                 }
                 if (null != tclStream)

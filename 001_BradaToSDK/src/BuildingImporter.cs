@@ -48,11 +48,11 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
+                Boolean found = false;
                 // Existing wrappers are reused per handle; the surplus native reference is
                 // released only when a new wrapper was made.
-                res = GeoSystem.Factory.Get(out isNew, native);
-                if (isNew) {
+                res = GeoSystem.Factory.Get(out found, native);
+                if (found) {
                     Djinee.GeoSystem_Release(native);
                 }
             }
@@ -107,9 +107,9 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = Building.Factory.Get(out isNew, native);
-                if (isNew) {
+                Boolean found = false;
+                res = Building.Factory.Get(out found, native);
+                if (found) {
                     Djinee.Building_Release(native);
                 }
             }
@@ -143,9 +143,9 @@ namespace BradaTo.SDK {
                 if (IntPtr.Zero == native) {
                     res = null;
                 } else {
-                    Boolean isNew = false;
-                    res = BuildingImporter.Factory.Get(out isNew, native);
-                    if (isNew) {
+                    Boolean found = false;
+                    res = BuildingImporter.Factory.Get(out found, native);
+                    if (found) {
                         Djinee.BuildingImporter_Release(native);
                     }
                 }
@@ -162,9 +162,9 @@ namespace BradaTo.SDK {
                 if (IntPtr.Zero == native) {
                     res = null;
                 } else {
-                    Boolean isNew = false;
-                    res = BuildingImporter.Factory.Get(out isNew, native);
-                    if (isNew) {
+                    Boolean found = false;
+                    res = BuildingImporter.Factory.Get(out found, native);
+                    if (found) {
                         Djinee.BuildingImporter_Release(native);
                     }
                 }
@@ -188,9 +188,9 @@ namespace BradaTo.SDK {
                 if (IntPtr.Zero == native) {
                     res = null;
                 } else {
-                    Boolean isNew = false;
-                    res = BuildingImporter.Factory.Get(out isNew, native);
-                    if (isNew) {
+                    Boolean found = false;
+                    res = BuildingImporter.Factory.Get(out found, native);
+                    if (found) {
                         Djinee.BuildingImporter_Release(native);
                     }
                 }

@@ -44,10 +44,10 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
+        bool found = false;
         // A new wrapper keeps its own reference, so the cast's reference is released.
-        __result2 = DataBlobStore.Factory.Get(out isNew, __result);
-        if (isNew)
+        __result2 = DataBlobStore.Factory.Get(out found, __result);
+        if (found)
           Djinee.DataBlobStore_Release(__result);
       }
       GC.KeepAlive(this);
@@ -72,9 +72,9 @@ namespace BradaTo.SDK
           __result2 = null;
         else
         {
-          bool isNew = false;
-          __result2 = CachedBlobStore.Factory.Get(out isNew, __result);
-          if (isNew)
+          bool found = false;
+          __result2 = CachedBlobStore.Factory.Get(out found, __result);
+          if (found)
             Djinee.CachedBlobStore_Release(__result);
         }
         // Keeps storageDir alive until the native call has finished with its handle.

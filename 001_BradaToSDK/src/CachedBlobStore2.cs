@@ -44,11 +44,11 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
+        bool found = false;
         // A new wrapper keeps its own reference, so the cast's reference is released; an existing
         // wrapper is returned unchanged.
-        __result2 = DataBlobStore.Factory.Get(out isNew, __result);
-        if (isNew)
+        __result2 = DataBlobStore.Factory.Get(out found, __result);
+        if (found)
           Djinee.DataBlobStore_Release(__result);
       }
       GC.KeepAlive(this);
@@ -73,9 +73,9 @@ namespace BradaTo.SDK
           __result2 = null;
         else
         {
-          bool isNew = false;
-          __result2 = CachedBlobStore2.Factory.Get(out isNew, __result);
-          if (isNew)
+          bool found = false;
+          __result2 = CachedBlobStore2.Factory.Get(out found, __result);
+          if (found)
             Djinee.CachedBlobStore2_Release(__result);
         }
         // Keeps storageDir's handle valid for the duration of the native call.

@@ -47,11 +47,11 @@ namespace BradaTo.SDK
                 IntPtr point_native = augpoint.instance;
                 IntPtr viewingDirection_native = viewingDirection.instance;
                 IntPtr result = Djinee.CameraForceField_Factory_Get_PointD3_VectorD3_Float64_Float64(point_native, viewingDirection_native, frontClippingDistance, backClippingDistance);
-                // The factory reports through return_created whether it made a new wrapper for
+                // The factory reports through found whether it already had a wrapper for
                 // this handle. Only in that case is the returned handle released here.
-                bool return_created = false;
-                CameraForceField ret_val2 = (IntPtr.Zero == result) ? null : CameraForceField.Factory.Get(out return_created, result);
-                if (return_created) { Djinee.CameraForceField_Release(result); }
+                bool found = false;
+                CameraForceField ret_val2 = (IntPtr.Zero == result) ? null : CameraForceField.Factory.Get(out found, result);
+                if (found) { Djinee.CameraForceField_Release(result); }
                 // Keeps both arguments reachable until the native call has returned, so their
                 // finalizers cannot release the handles it is using.
                 GC.KeepAlive(augpoint);

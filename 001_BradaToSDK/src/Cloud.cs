@@ -90,9 +90,9 @@ namespace BradaTo.SDK
         public CompProperties AsType_CompProperties()
         {
             IntPtr result = Djinee.Cloud_AsType_CompProperties(instance);
-            bool return_created = false;
-            CompProperties ret_val6 = (IntPtr.Zero == result) ? null : CompProperties.Factory.Get(out return_created, result);
-            if (return_created) { Djinee.CompProperties_Release(result); }
+            bool found = false;
+            CompProperties ret_val6 = (IntPtr.Zero == result) ? null : CompProperties.Factory.Get(out found, result);
+            if (found) { Djinee.CompProperties_Release(result); }
             GC.KeepAlive(this);
             return ret_val6;
         }
@@ -107,9 +107,9 @@ namespace BradaTo.SDK
         public DomainObject AsType_DomainObject()
         {
             IntPtr result = Djinee.Cloud_AsType_DomainObject(instance);
-            bool return_created = false;
-            DomainObject ret_val7 = (IntPtr.Zero == result) ? null : DomainObject.Factory.Get(out return_created, result);
-            if (return_created) { Djinee.DomainObject_Release(result); }
+            bool found = false;
+            DomainObject ret_val7 = (IntPtr.Zero == result) ? null : DomainObject.Factory.Get(out found, result);
+            if (found) { Djinee.DomainObject_Release(result); }
             GC.KeepAlive(this);
             return ret_val7;
         }
@@ -124,9 +124,9 @@ namespace BradaTo.SDK
         public CompUpdatable AsType_CompUpdatable()
         {
             IntPtr result = Djinee.Cloud_AsType_CompUpdatable(instance);
-            bool return_created = false;
-            CompUpdatable ret_val8 = (IntPtr.Zero == result) ? null : CompUpdatable.Factory.Get(out return_created, result);
-            if (return_created) { Djinee.CompUpdatable_Release(result); }
+            bool found = false;
+            CompUpdatable ret_val8 = (IntPtr.Zero == result) ? null : CompUpdatable.Factory.Get(out found, result);
+            if (found) { Djinee.CompUpdatable_Release(result); }
             GC.KeepAlive(this);
             return ret_val8;
         }
@@ -165,9 +165,9 @@ namespace BradaTo.SDK
             {
                 IntPtr id_native = id.instance;
                 IntPtr result = Djinee.Cloud_Factory_Get_Guid(id_native);
-                bool return_created = false;
-                Cloud ret_val2 = (IntPtr.Zero == result) ? null : Cloud.Factory.Get(out return_created, result);
-                if (return_created) { Djinee.Cloud_Release(result); }
+                bool found = false;
+                Cloud ret_val2 = (IntPtr.Zero == result) ? null : Cloud.Factory.Get(out found, result);
+                if (found) { Djinee.Cloud_Release(result); }
                 GC.KeepAlive(id);
                 return ret_val2;
             }
@@ -181,11 +181,11 @@ namespace BradaTo.SDK
                 IntPtr id_native = id.instance;
                 IntPtr geoSystem_native = geoSystem == null ? IntPtr.Zero : geoSystem.instance;
                 IntPtr result = Djinee.Cloud_Factory_Get_Guid_GeoSystem(id_native, geoSystem_native);
-                bool return_created = false;
-                // The factory reports through return_created whether it made a new wrapper for
+                bool found = false;
+                // The factory reports through found whether it already had a wrapper for
                 // this handle. Only then is the returned handle released here.
-                Cloud ret_val2 = (IntPtr.Zero == result) ? null : Cloud.Factory.Get(out return_created, result);
-                if (return_created) { Djinee.Cloud_Release(result); }
+                Cloud ret_val2 = (IntPtr.Zero == result) ? null : Cloud.Factory.Get(out found, result);
+                if (found) { Djinee.Cloud_Release(result); }
                 GC.KeepAlive(id);
                 // Only a non-null geoSystem has a handle that must outlive the native call.
                 if (geoSystem != null)

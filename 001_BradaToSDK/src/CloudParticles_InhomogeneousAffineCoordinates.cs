@@ -15,9 +15,9 @@ namespace BradaTo.SDK
         public CloudParticles GetRawCoordinates()
         {
             IntPtr result = Djinee.CloudParticles_InhomogeneousAffineCoordinates_GetRawCoordinates(instance);
-            bool return_created = false;
-            CloudParticles ret_val1 = (IntPtr.Zero == result) ? null : CloudParticles.Factory.Get(out return_created, result);
-            if (return_created) { Djinee.CloudParticles_Release(result); }
+            bool found = false;
+            CloudParticles ret_val1 = (IntPtr.Zero == result) ? null : CloudParticles.Factory.Get(out found, result);
+            if (found) { Djinee.CloudParticles_Release(result); }
             GC.KeepAlive(this);
             return ret_val1;
         }

@@ -41,11 +41,11 @@ namespace BradaTo.SDK
         public CompProperties AsType_CompProperties()
         {
             IntPtr result = Djinee.CloudResource_AsType_CompProperties(instance);
-            // The factory reports through return_created whether it made a new wrapper for this
+            // The factory reports through found whether it already had a wrapper for this
             // handle. Only then is the returned handle released here.
-            bool return_created = false;
-            CompProperties ret_val1 = (IntPtr.Zero == result) ? null : CompProperties.Factory.Get(out return_created, result);
-            if (return_created) { Djinee.CompProperties_Release(result); }
+            bool found = false;
+            CompProperties ret_val1 = (IntPtr.Zero == result) ? null : CompProperties.Factory.Get(out found, result);
+            if (found) { Djinee.CompProperties_Release(result); }
             GC.KeepAlive(this);
             return ret_val1;
         }
@@ -63,9 +63,9 @@ namespace BradaTo.SDK
         public DomainObject AsType_DomainObject()
         {
             IntPtr result = Djinee.CloudResource_AsType_DomainObject(instance);
-            bool return_created = false;
-            DomainObject ret_val6 = (IntPtr.Zero == result) ? null : DomainObject.Factory.Get(out return_created, result);
-            if (return_created) { Djinee.DomainObject_Release(result); }
+            bool found = false;
+            DomainObject ret_val6 = (IntPtr.Zero == result) ? null : DomainObject.Factory.Get(out found, result);
+            if (found) { Djinee.DomainObject_Release(result); }
             GC.KeepAlive(this);
             return ret_val6;
         }
@@ -104,9 +104,9 @@ namespace BradaTo.SDK
             {
                 IntPtr sourceFile_native = sourceFile.instance;
                 IntPtr result = Djinee.CloudResource_Factory_Get_Location(sourceFile_native);
-                bool return_created = false;
-                CloudResource ret_val2 = (IntPtr.Zero == result) ? null : CloudResource.Factory.Get(out return_created, result);
-                if (return_created) { Djinee.CloudResource_Release(result); }
+                bool found = false;
+                CloudResource ret_val2 = (IntPtr.Zero == result) ? null : CloudResource.Factory.Get(out found, result);
+                if (found) { Djinee.CloudResource_Release(result); }
                 // Keeps the location alive until the native call is done with its handle.
                 GC.KeepAlive(sourceFile);
                 return ret_val2;

@@ -21,10 +21,10 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = ReachExtenderAction.Factory.Get(out __wasCreated, native);
+                bool found;
+                __result0 = ReachExtenderAction.Factory.Get(out found, native);
                 // The engine reference is released only when a new wrapper took its own.
-                if (__wasCreated)
+                if (found)
                     Djinee.ReachExtenderAction_Release(native);
             }
             // The handles must stay valid until the native call returns.
@@ -50,9 +50,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = CompInteractive.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = CompInteractive.Factory.Get(out found, native);
+                if (found)
                     Djinee.CompInteractive_Release(native);
             }
             GC.KeepAlive(this);
@@ -101,10 +101,10 @@ namespace BradaTo.SDK
                 else
                 {
                     var native = __ret;
-                    bool __wasCreated;
+                    bool found;
                     // Routed through the shared singleton to keep wrappers unique per pointer.
-                    __result0 = CloudSpatManifestation.Factory.Get(out __wasCreated, native);
-                    if (__wasCreated)
+                    __result0 = CloudSpatManifestation.Factory.Get(out found, native);
+                    if (found)
                         Djinee.CloudSpatManifestation_Release(native);
                 }
                 // KeepAlive is only needed when a model handle was actually passed.

@@ -100,11 +100,11 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
+        bool found = false;
         // A new wrapper keeps its own reference, so the cast's reference is released; for an
         // existing wrapper it is released as well, leaving the count unchanged.
-        __result2 = CompProperties.Factory.Get(out isNew, __result);
-        if (isNew)
+        __result2 = CompProperties.Factory.Get(out found, __result);
+        if (found)
           Djinee.CompProperties_Release(__result);
       }
       GC.KeepAlive(this);
@@ -126,9 +126,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = DomainObject.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = DomainObject.Factory.Get(out found, __result);
+        if (found)
           Djinee.DomainObject_Release(__result);
       }
       GC.KeepAlive(this);
@@ -150,9 +150,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = CompUpdatable.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = CompUpdatable.Factory.Get(out found, __result);
+        if (found)
           Djinee.CompUpdatable_Release(__result);
       }
       GC.KeepAlive(this);
@@ -178,9 +178,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = CompDataProvider.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = CompDataProvider.Factory.Get(out found, __result);
+        if (found)
           Djinee.CompDataProvider_Release(__result);
       }
       GC.KeepAlive(this);
@@ -202,9 +202,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = EnergyImportObject.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = EnergyImportObject.Factory.Get(out found, __result);
+        if (found)
           Djinee.EnergyImportObject_Release(__result);
       }
       GC.KeepAlive(this);

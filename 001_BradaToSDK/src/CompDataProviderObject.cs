@@ -95,11 +95,11 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
+        bool found = false;
         // A new wrapper holds its own reference, so the cast's reference is released here; an
         // existing wrapper is reused.
-        __result2 = CompProperties.Factory.Get(out isNew, __result);
-        if (isNew)
+        __result2 = CompProperties.Factory.Get(out found, __result);
+        if (found)
           Djinee.CompProperties_Release(__result);
       }
       GC.KeepAlive(this);
@@ -121,9 +121,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = DomainObject.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = DomainObject.Factory.Get(out found, __result);
+        if (found)
           Djinee.DomainObject_Release(__result);
       }
       GC.KeepAlive(this);
@@ -145,9 +145,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = CompUpdatable.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = CompUpdatable.Factory.Get(out found, __result);
+        if (found)
           Djinee.CompUpdatable_Release(__result);
       }
       GC.KeepAlive(this);
@@ -172,9 +172,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = CompDataProviderObject.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = CompDataProviderObject.Factory.Get(out found, __result);
+        if (found)
           Djinee.CompDataProviderObject_Release(__result);
       }
       GC.KeepAlive(this);
@@ -199,9 +199,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = ConductorCalculationState.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = ConductorCalculationState.Factory.Get(out found, __result);
+        if (found)
           Djinee.ConductorCalculationState_Release(__result);
       }
       GC.KeepAlive(this);
@@ -226,9 +226,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = Conductor2.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = Conductor2.Factory.Get(out found, __result);
+        if (found)
           Djinee.Conductor2_Release(__result);
       }
       GC.KeepAlive(this);
@@ -253,9 +253,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = ConductorDefinition2.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = ConductorDefinition2.Factory.Get(out found, __result);
+        if (found)
           Djinee.ConductorDefinition2_Release(__result);
       }
       GC.KeepAlive(this);
@@ -281,9 +281,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = ConductorCatenary.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = ConductorCatenary.Factory.Get(out found, __result);
+        if (found)
           Djinee.ConductorCatenary_Release(__result);
       }
       GC.KeepAlive(this);
@@ -308,9 +308,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = CompGeometry3DObject.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = CompGeometry3DObject.Factory.Get(out found, __result);
+        if (found)
           Djinee.CompGeometry3DObject_Release(__result);
       }
       GC.KeepAlive(this);
@@ -332,9 +332,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = ConductorFieldCatenary.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = ConductorFieldCatenary.Factory.Get(out found, __result);
+        if (found)
           Djinee.ConductorFieldCatenary_Release(__result);
       }
       GC.KeepAlive(this);
@@ -359,9 +359,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = Pole2.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = Pole2.Factory.Get(out found, __result);
+        if (found)
           Djinee.Pole2_Release(__result);
       }
       GC.KeepAlive(this);

@@ -107,12 +107,12 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          // _created reports whether Factory.Get built a new wrapper around retVal.
-          _retVal = CompProperties.Factory.Get(out _created, retVal);
-          // There is one release per newly built wrapper. When no new wrapper was built, the
+          bool found=false;//keeping track whether managed instance was found
+          // found reports whether Factory.Get returned an existing wrapper around retVal.
+          _retVal = CompProperties.Factory.Get(out found, retVal);
+          // There is one release per reused wrapper. When a new wrapper was built, the
           // handle is left as it is.
-          if (_created) Djinee.CompProperties_Release(retVal);// release immediately, if we actually created the instance.
+          if (found) Djinee.CompProperties_Release(retVal);// release immediately, if we actually found the instance.
       }
       // Placed after the factory call, so this object cannot be finalized while the cast result is
       // being wrapped.
@@ -144,9 +144,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = DomainObject.Factory.Get(out _created, retVal);
-          if (_created) Djinee.DomainObject_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = DomainObject.Factory.Get(out found, retVal);
+          if (found) Djinee.DomainObject_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -174,11 +174,11 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
+          bool found=false;//keeping track whether managed instance was found
           // The unqualified Factory resolves to CompExport.Factory, because the cast target is
           // this class itself.
-          _retVal = Factory.Get(out _created, retVal);
-          if (_created) Djinee.CompExport_Release(retVal);// release immediately, if we actually created the instance.
+          _retVal = Factory.Get(out found, retVal);
+          if (found) Djinee.CompExport_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -207,9 +207,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = Area.Factory.Get(out _created, retVal);
-          if (_created) Djinee.Area_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = Area.Factory.Get(out found, retVal);
+          if (found) Djinee.Area_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -237,11 +237,11 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
+          bool found=false;//keeping track whether managed instance was found
           // Each cast must pair a type's Factory with that same type's _Release call, here
           // SimplePylonBase.
-          _retVal = SimplePylonBase.Factory.Get(out _created, retVal);
-          if (_created) Djinee.SimplePylonBase_Release(retVal);// release immediately, if we actually created the instance.
+          _retVal = SimplePylonBase.Factory.Get(out found, retVal);
+          if (found) Djinee.SimplePylonBase_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -270,9 +270,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = PylonBase.Factory.Get(out _created, retVal);
-          if (_created) Djinee.PylonBase_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = PylonBase.Factory.Get(out found, retVal);
+          if (found) Djinee.PylonBase_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -301,9 +301,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = PylonVariantKorFin.Factory.Get(out _created, retVal);
-          if (_created) Djinee.PylonVariantKorFin_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = PylonVariantKorFin.Factory.Get(out found, retVal);
+          if (found) Djinee.PylonVariantKorFin_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -332,9 +332,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = PylonBaseGeneric.Factory.Get(out _created, retVal);
-          if (_created) Djinee.PylonBaseGeneric_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = PylonBaseGeneric.Factory.Get(out found, retVal);
+          if (found) Djinee.PylonBaseGeneric_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -363,9 +363,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = PylonVariantGeneric.Factory.Get(out _created, retVal);
-          if (_created) Djinee.PylonVariantGeneric_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = PylonVariantGeneric.Factory.Get(out found, retVal);
+          if (found) Djinee.PylonVariantGeneric_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -394,9 +394,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = SimplePylonBaseGeneric.Factory.Get(out _created, retVal);
-          if (_created) Djinee.SimplePylonBaseGeneric_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = SimplePylonBaseGeneric.Factory.Get(out found, retVal);
+          if (found) Djinee.SimplePylonBaseGeneric_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -425,9 +425,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = PylonBasement.Factory.Get(out _created, retVal);
-          if (_created) Djinee.PylonBasement_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = PylonBasement.Factory.Get(out found, retVal);
+          if (found) Djinee.PylonBasement_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -456,9 +456,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = PylonFoot.Factory.Get(out _created, retVal);
-          if (_created) Djinee.PylonFoot_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = PylonFoot.Factory.Get(out found, retVal);
+          if (found) Djinee.PylonFoot_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -487,9 +487,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = PylonPoleSection.Factory.Get(out _created, retVal);
-          if (_created) Djinee.PylonPoleSection_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = PylonPoleSection.Factory.Get(out found, retVal);
+          if (found) Djinee.PylonPoleSection_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -518,9 +518,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = CompPropertyChanged.Factory.Get(out _created, retVal);
-          if (_created) Djinee.CompPropertyChanged_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = CompPropertyChanged.Factory.Get(out found, retVal);
+          if (found) Djinee.CompPropertyChanged_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -549,9 +549,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = Hedge.Factory.Get(out _created, retVal);
-          if (_created) Djinee.Hedge_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = Hedge.Factory.Get(out found, retVal);
+          if (found) Djinee.Hedge_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;
@@ -580,9 +580,9 @@ namespace BradaTo.SDK {
       if (IntPtr.Zero == retVal) _retVal = null;
       else
       {
-          bool _created=false;//keeping track whether managed instance was created
-          _retVal = Forest.Factory.Get(out _created, retVal);
-          if (_created) Djinee.Forest_Release(retVal);// release immediately, if we actually created the instance.
+          bool found=false;//keeping track whether managed instance was found
+          _retVal = Forest.Factory.Get(out found, retVal);
+          if (found) Djinee.Forest_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);
       return _retVal;

@@ -22,11 +22,11 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = ReachExtenderAction.Factory.Get(out __wasCreated, native);
+                bool found;
+                __result0 = ReachExtenderAction.Factory.Get(out found, native);
                 // A new wrapper holds its own reference, so the engine's returned reference is
                 // released.
-                if (__wasCreated)
+                if (found)
                     Djinee.ReachExtenderAction_Release(native);
             }
             // This object, the matrix and the ray must all outlive the native call.
@@ -52,9 +52,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = Factory.Get(out found, native);
+                if (found)
                     Djinee.CompInteractive_Release(native);
             }
             GC.KeepAlive(this);
@@ -77,9 +77,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = CloudSpatManifestation.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = CloudSpatManifestation.Factory.Get(out found, native);
+                if (found)
                     Djinee.CloudSpatManifestation_Release(native);
             }
             GC.KeepAlive(this);

@@ -12,12 +12,12 @@ namespace BradaTo.SDK {
 		public SDK_Material TryGetMaterial()
 		{
 			var __ret = Djinee.CompMaterial_TryGetMaterial(instance);
-			bool __retNew = false;
+			bool found = false;
 			// A zero result means there is no material, and the caller receives null.
-			var ret = (IntPtr.Zero != __ret) ? SDK_Material.Factory.Get(out __retNew, __ret) : null;
+			var ret = (IntPtr.Zero != __ret) ? SDK_Material.Factory.Get(out found, __ret) : null;
 			// For a new wrapper the returned native reference is released; if the wrapper was
 			// cached it keeps its own, so this reference is not released here.
-			if(__retNew) { Djinee.SDK_Material_Release(__ret); }
+			if(found) { Djinee.SDK_Material_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -45,9 +45,9 @@ namespace BradaTo.SDK {
 		public CompProperties AsType_CompProperties()
 		{
 			var __ret = Djinee.CompMaterial_AsType_CompProperties(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? CompProperties.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompProperties_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? CompProperties.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompProperties_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -60,9 +60,9 @@ namespace BradaTo.SDK {
 		public DomainObject AsType_DomainObject()
 		{
 			var __ret = Djinee.CompMaterial_AsType_DomainObject(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? DomainObject.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.DomainObject_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? DomainObject.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.DomainObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -75,9 +75,9 @@ namespace BradaTo.SDK {
 		public CompUpdatable AsType_CompUpdatable()
 		{
 			var __ret = Djinee.CompMaterial_AsType_CompUpdatable(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? CompUpdatable.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompUpdatable_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? CompUpdatable.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompUpdatable_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -90,11 +90,11 @@ namespace BradaTo.SDK {
 		public CompBIM AsType_CompBIM()
 		{
 			var __ret = Djinee.CompMaterial_AsType_CompBIM(instance);
-			bool __retNew = false;
+			bool found = false;
 			// The reuse-or-create rule matches the other casts, so two calls may return the same
 			// wrapper instance.
-			var ret = (IntPtr.Zero != __ret) ? CompBIM.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompBIM_Release(__ret); }
+			var ret = (IntPtr.Zero != __ret) ? CompBIM.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompBIM_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -107,10 +107,10 @@ namespace BradaTo.SDK {
 		public CompMaterial AsType_CompMaterial()
 		{
 			var __ret = Djinee.CompMaterial_AsType_CompMaterial(instance);
-			bool __retNew = false;
+			bool found = false;
 			// Uses this class's own factory, so a self-cast can hand back the same cached wrapper.
-			var ret = (IntPtr.Zero != __ret) ? Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompMaterial_Release(__ret); }
+			var ret = (IntPtr.Zero != __ret) ? Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompMaterial_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -123,9 +123,9 @@ namespace BradaTo.SDK {
 		public BoreholeLayer AsType_BoreholeLayer()
 		{
 			var __ret = Djinee.CompMaterial_AsType_BoreholeLayer(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? BoreholeLayer.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.BoreholeLayer_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? BoreholeLayer.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.BoreholeLayer_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}

@@ -48,11 +48,11 @@ namespace BradaTo.SDK {
 		public CompProperties AsType_CompProperties()
 		{
 			var __ret = Djinee.CompPointObject_AsType_CompProperties(instance);
-			bool __retNew = false;
+			bool found = false;
 			// When the factory reports a new wrapper, the extra native reference returned by the
 			// call is released at once, so exactly one reference is held per managed wrapper.
-			var ret = (IntPtr.Zero != __ret) ? CompProperties.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompProperties_Release(__ret); }
+			var ret = (IntPtr.Zero != __ret) ? CompProperties.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompProperties_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -65,9 +65,9 @@ namespace BradaTo.SDK {
 		public DomainObject AsType_DomainObject()
 		{
 			var __ret = Djinee.CompPointObject_AsType_DomainObject(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? DomainObject.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.DomainObject_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? DomainObject.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.DomainObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}

@@ -47,13 +47,13 @@ namespace BradaTo.SDK {
 		public CompProperties AsType_CompProperties()
 		{
 			var __ret = Djinee.CompPointSourceObject_AsType_CompProperties(instance);
-			bool __retNew = false;
+			bool found = false;
 			// Get may return a wrapper that already exists for this native pointer; in that case
 			// the wrapper keeps its earlier reference and this one is not released here.
-			var ret = (IntPtr.Zero != __ret) ? CompProperties.Factory.Get(out __retNew, __ret) : null;
+			var ret = (IntPtr.Zero != __ret) ? CompProperties.Factory.Get(out found, __ret) : null;
 			// Only a newly created wrapper triggers the release, which balances the reference the
 			// native cast handed back.
-			if(__retNew) { Djinee.CompProperties_Release(__ret); }
+			if(found) { Djinee.CompProperties_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -66,9 +66,9 @@ namespace BradaTo.SDK {
 		public DomainObject AsType_DomainObject()
 		{
 			var __ret = Djinee.CompPointSourceObject_AsType_DomainObject(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? DomainObject.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.DomainObject_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? DomainObject.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.DomainObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -81,11 +81,11 @@ namespace BradaTo.SDK {
 		public CompPointSourceObject AsType_CompPointSourceObject()
 		{
 			var __ret = Djinee.CompPointSourceObject_AsType_CompPointSourceObject(instance);
-			bool __retNew = false;
+			bool found = false;
 			// A cast to its own type goes through this class's own Factory, so existing wrappers
 			// are reused in the same way.
-			var ret = (IntPtr.Zero != __ret) ? Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompPointSourceObject_Release(__ret); }
+			var ret = (IntPtr.Zero != __ret) ? Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompPointSourceObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -98,9 +98,9 @@ namespace BradaTo.SDK {
 		public CompUpdatable AsType_CompUpdatable()
 		{
 			var __ret = Djinee.CompPointSourceObject_AsType_CompUpdatable(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? CompUpdatable.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompUpdatable_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? CompUpdatable.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompUpdatable_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -113,9 +113,9 @@ namespace BradaTo.SDK {
 		public ImportPointsObject AsType_ImportPointsObject()
 		{
 			var __ret = Djinee.CompPointSourceObject_AsType_ImportPointsObject(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? ImportPointsObject.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.ImportPointsObject_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? ImportPointsObject.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.ImportPointsObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -128,9 +128,9 @@ namespace BradaTo.SDK {
 		public SpatSencil AsType_SpatSencil()
 		{
 			var __ret = Djinee.CompPointSourceObject_AsType_SpatSencil(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? SpatSencil.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.SpatSencil_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? SpatSencil.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.SpatSencil_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -143,9 +143,9 @@ namespace BradaTo.SDK {
 		public BallStencil AsType_BallStencil()
 		{
 			var __ret = Djinee.CompPointSourceObject_AsType_BallStencil(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? BallStencil.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.BallStencil_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? BallStencil.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.BallStencil_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -158,9 +158,9 @@ namespace BradaTo.SDK {
 		public LongitudinalSection AsType_LongitudinalSection()
 		{
 			var __ret = Djinee.CompPointSourceObject_AsType_LongitudinalSection(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? LongitudinalSection.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.LongitudinalSection_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? LongitudinalSection.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.LongitudinalSection_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}

@@ -2263,18 +2263,18 @@ namespace BradaTo.SDK
             );
 
 
-      // isNew starts false so that the release below is skipped when the result is null and the
+      // found starts false so that the release below is skipped when the result is null and the
       // factory is never called.
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : DomainObject.Factory.Get(out isNew, retVal_);
+        : DomainObject.Factory.Get(out found, retVal_);
 
       // The handle is released only when the factory reports a new wrapper. When an existing
       // wrapper is returned, this method makes no release call.
-      if(isNew)
+      if(found)
         Djinee.DomainObject_Release(retVal_);
 
 
@@ -2499,16 +2499,16 @@ namespace BradaTo.SDK
             );
 
 
-      // isNew stays false on a failed cast, so no release is attempted on a zero handle.
-      bool isNew = false;
+      // found stays false on a failed cast, so no release is attempted on a zero handle.
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Factory.Get(out isNew, retVal_);
+        : Factory.Get(out found, retVal_);
 
       // The release applies only to a newly created wrapper, and is matched to the wrapper's type.
-      if(isNew)
+      if(found)
         Djinee.CompProperties_Release(retVal_);
 
 
@@ -2547,16 +2547,16 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : DomainObject.Factory.Get(out isNew, retVal_);
+        : DomainObject.Factory.Get(out found, retVal_);
 
       // Each cast calls the release function that matches its target type, not
       // CompProperties_Release.
-      if(isNew)
+      if(found)
         Djinee.DomainObject_Release(retVal_);
 
 
@@ -2594,14 +2594,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompUpdatable.Factory.Get(out isNew, retVal_);
+        : CompUpdatable.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompUpdatable_Release(retVal_);
 
 
@@ -2636,14 +2636,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : BridgePrototyp.Factory.Get(out isNew, retVal_);
+        : BridgePrototyp.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.BridgePrototyp_Release(retVal_);
 
 
@@ -2678,14 +2678,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : BridgeSetting.Factory.Get(out isNew, retVal_);
+        : BridgeSetting.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.BridgeSetting_Release(retVal_);
 
 
@@ -2720,14 +2720,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : BridgePierSetting.Factory.Get(out isNew, retVal_);
+        : BridgePierSetting.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.BridgePierSetting_Release(retVal_);
 
 
@@ -2766,14 +2766,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ObjectProvider.Factory.Get(out isNew, retVal_);
+        : ObjectProvider.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ObjectProvider_Release(retVal_);
 
 
@@ -2808,14 +2808,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ObjectContainer.Factory.Get(out isNew, retVal_);
+        : ObjectContainer.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ObjectContainer_Release(retVal_);
 
 
@@ -2850,14 +2850,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : BaseProject.Factory.Get(out isNew, retVal_);
+        : BaseProject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.BaseProject_Release(retVal_);
 
 
@@ -2892,14 +2892,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : EnergyDefinitionProject.Factory.Get(out isNew, retVal_);
+        : EnergyDefinitionProject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.EnergyDefinitionProject_Release(retVal_);
 
 
@@ -2934,14 +2934,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CollaborationItem.Factory.Get(out isNew, retVal_);
+        : CollaborationItem.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CollaborationItem_Release(retVal_);
 
 
@@ -2976,14 +2976,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CollaborationComment.Factory.Get(out isNew, retVal_);
+        : CollaborationComment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CollaborationComment_Release(retVal_);
 
 
@@ -3018,14 +3018,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CollaborationViewpoint.Factory.Get(out isNew, retVal_);
+        : CollaborationViewpoint.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CollaborationViewpoint_Release(retVal_);
 
 
@@ -3060,14 +3060,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CollaborationCamera.Factory.Get(out isNew, retVal_);
+        : CollaborationCamera.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CollaborationCamera_Release(retVal_);
 
 
@@ -3102,14 +3102,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompBIM.Factory.Get(out isNew, retVal_);
+        : CompBIM.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompBIM_Release(retVal_);
 
 
@@ -3144,14 +3144,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : IfcObject.Factory.Get(out isNew, retVal_);
+        : IfcObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.IfcObject_Release(retVal_);
 
 
@@ -3186,14 +3186,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : MapGist.Factory.Get(out isNew, retVal_);
+        : MapGist.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.MapGist_Release(retVal_);
 
 
@@ -3228,14 +3228,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : FolderObject.Factory.Get(out isNew, retVal_);
+        : FolderObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.FolderObject_Release(retVal_);
 
 
@@ -3270,14 +3270,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompAreaObject.Factory.Get(out isNew, retVal_);
+        : CompAreaObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompAreaObject_Release(retVal_);
 
 
@@ -3312,14 +3312,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompMeshObject.Factory.Get(out isNew, retVal_);
+        : CompMeshObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompMeshObject_Release(retVal_);
 
 
@@ -3354,14 +3354,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : RequestDomainObject.Factory.Get(out isNew, retVal_);
+        : RequestDomainObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.RequestDomainObject_Release(retVal_);
 
 
@@ -3396,14 +3396,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompGeometry3DObject.Factory.Get(out isNew, retVal_);
+        : CompGeometry3DObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompGeometry3DObject_Release(retVal_);
 
 
@@ -3438,14 +3438,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompShapeObject.Factory.Get(out isNew, retVal_);
+        : CompShapeObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompShapeObject_Release(retVal_);
 
 
@@ -3480,14 +3480,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : OmniObject.Factory.Get(out isNew, retVal_);
+        : OmniObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.OmniObject_Release(retVal_);
 
 
@@ -3522,14 +3522,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompDataProviderObject.Factory.Get(out isNew, retVal_);
+        : CompDataProviderObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompDataProviderObject_Release(retVal_);
 
 
@@ -3564,14 +3564,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ConductorFieldCatenary.Factory.Get(out isNew, retVal_);
+        : ConductorFieldCatenary.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ConductorFieldCatenary_Release(retVal_);
 
 
@@ -3606,14 +3606,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ConductorEncasing.Factory.Get(out isNew, retVal_);
+        : ConductorEncasing.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ConductorEncasing_Release(retVal_);
 
 
@@ -3648,14 +3648,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : DelaunaySurfaceObject.Factory.Get(out isNew, retVal_);
+        : DelaunaySurfaceObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.DelaunaySurfaceObject_Release(retVal_);
 
 
@@ -3690,14 +3690,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ImportSurfaceObject.Factory.Get(out isNew, retVal_);
+        : ImportSurfaceObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ImportSurfaceObject_Release(retVal_);
 
 
@@ -3732,14 +3732,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : InterpolatedSurfaceObject.Factory.Get(out isNew, retVal_);
+        : InterpolatedSurfaceObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.InterpolatedSurfaceObject_Release(retVal_);
 
 
@@ -3774,14 +3774,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GroundVolume2.Factory.Get(out isNew, retVal_);
+        : GroundVolume2.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GroundVolume2_Release(retVal_);
 
 
@@ -3816,14 +3816,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GroundSurface2.Factory.Get(out isNew, retVal_);
+        : GroundSurface2.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GroundSurface2_Release(retVal_);
 
 
@@ -3858,14 +3858,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GroundWaterSurface.Factory.Get(out isNew, retVal_);
+        : GroundWaterSurface.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GroundWaterSurface_Release(retVal_);
 
 
@@ -3900,14 +3900,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompPointObject.Factory.Get(out isNew, retVal_);
+        : CompPointObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompPointObject_Release(retVal_);
 
 
@@ -3942,14 +3942,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompPointSourceObject.Factory.Get(out isNew, retVal_);
+        : CompPointSourceObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompPointSourceObject_Release(retVal_);
 
 
@@ -3984,14 +3984,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ImportPointsObject.Factory.Get(out isNew, retVal_);
+        : ImportPointsObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ImportPointsObject_Release(retVal_);
 
 
@@ -4026,14 +4026,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : SpatSencil.Factory.Get(out isNew, retVal_);
+        : SpatSencil.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.SpatSencil_Release(retVal_);
 
 
@@ -4068,14 +4068,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : BallStencil.Factory.Get(out isNew, retVal_);
+        : BallStencil.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.BallStencil_Release(retVal_);
 
 
@@ -4110,14 +4110,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LongitudinalSection.Factory.Get(out isNew, retVal_);
+        : LongitudinalSection.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LongitudinalSection_Release(retVal_);
 
 
@@ -4152,14 +4152,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : IsoGeneratorObject.Factory.Get(out isNew, retVal_);
+        : IsoGeneratorObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.IsoGeneratorObject_Release(retVal_);
 
 
@@ -4194,14 +4194,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompMaterial.Factory.Get(out isNew, retVal_);
+        : CompMaterial.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompMaterial_Release(retVal_);
 
 
@@ -4236,14 +4236,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : BoreholeLayer.Factory.Get(out isNew, retVal_);
+        : BoreholeLayer.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.BoreholeLayer_Release(retVal_);
 
 
@@ -4282,14 +4282,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : DJINEE_TEST_Object.Factory.Get(out isNew, retVal_);
+        : DJINEE_TEST_Object.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.DJINEE_TEST_Object_Release(retVal_);
 
 
@@ -4324,14 +4324,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompDataProvider.Factory.Get(out isNew, retVal_);
+        : CompDataProvider.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompDataProvider_Release(retVal_);
 
 
@@ -4366,14 +4366,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : EnergyImportObject.Factory.Get(out isNew, retVal_);
+        : EnergyImportObject.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.EnergyImportObject_Release(retVal_);
 
 
@@ -4408,14 +4408,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ConductorCalculationState.Factory.Get(out isNew, retVal_);
+        : ConductorCalculationState.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ConductorCalculationState_Release(retVal_);
 
 
@@ -4450,14 +4450,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Conductor2.Factory.Get(out isNew, retVal_);
+        : Conductor2.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Conductor2_Release(retVal_);
 
 
@@ -4492,14 +4492,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ConductorDefinition2.Factory.Get(out isNew, retVal_);
+        : ConductorDefinition2.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ConductorDefinition2_Release(retVal_);
 
 
@@ -4534,14 +4534,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ConductorCatenary.Factory.Get(out isNew, retVal_);
+        : ConductorCatenary.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ConductorCatenary_Release(retVal_);
 
 
@@ -4576,14 +4576,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Pole2.Factory.Get(out isNew, retVal_);
+        : Pole2.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Pole2_Release(retVal_);
 
 
@@ -4618,14 +4618,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : SDK_Material.Factory.Get(out isNew, retVal_);
+        : SDK_Material.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.SDK_Material_Release(retVal_);
 
 
@@ -4660,14 +4660,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : SDK_Texture.Factory.Get(out isNew, retVal_);
+        : SDK_Texture.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.SDK_Texture_Release(retVal_);
 
 
@@ -4702,14 +4702,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : MICTask.Factory.Get(out isNew, retVal_);
+        : MICTask.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.MICTask_Release(retVal_);
 
 
@@ -4744,14 +4744,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompExport.Factory.Get(out isNew, retVal_);
+        : CompExport.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompExport_Release(retVal_);
 
 
@@ -4786,14 +4786,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Area.Factory.Get(out isNew, retVal_);
+        : Area.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Area_Release(retVal_);
 
 
@@ -4828,14 +4828,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CompPropertyChanged.Factory.Get(out isNew, retVal_);
+        : CompPropertyChanged.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CompPropertyChanged_Release(retVal_);
 
 
@@ -4870,14 +4870,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Building.Factory.Get(out isNew, retVal_);
+        : Building.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Building_Release(retVal_);
 
 
@@ -4912,14 +4912,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : BuildingGroup.Factory.Get(out isNew, retVal_);
+        : BuildingGroup.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.BuildingGroup_Release(retVal_);
 
 
@@ -4954,14 +4954,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : DAProjekt.Factory.Get(out isNew, retVal_);
+        : DAProjekt.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.DAProjekt_Release(retVal_);
 
 
@@ -4996,14 +4996,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : DA_Object.Factory.Get(out isNew, retVal_);
+        : DA_Object.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.DA_Object_Release(retVal_);
 
 
@@ -5038,14 +5038,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : DA_Comment.Factory.Get(out isNew, retVal_);
+        : DA_Comment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.DA_Comment_Release(retVal_);
 
 
@@ -5080,14 +5080,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : DA_Formula.Factory.Get(out isNew, retVal_);
+        : DA_Formula.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.DA_Formula_Release(retVal_);
 
 
@@ -5122,14 +5122,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GeoRefImage.Factory.Get(out isNew, retVal_);
+        : GeoRefImage.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GeoRefImage_Release(retVal_);
 
 
@@ -5164,14 +5164,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PointsFile.Factory.Get(out isNew, retVal_);
+        : PointsFile.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PointsFile_Release(retVal_);
 
 
@@ -5206,14 +5206,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ShapeGist.Factory.Get(out isNew, retVal_);
+        : ShapeGist.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ShapeGist_Release(retVal_);
 
 
@@ -5248,14 +5248,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GroundType2.Factory.Get(out isNew, retVal_);
+        : GroundType2.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GroundType2_Release(retVal_);
 
 
@@ -5290,14 +5290,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GroundLayer2.Factory.Get(out isNew, retVal_);
+        : GroundLayer2.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GroundLayer2_Release(retVal_);
 
 
@@ -5332,14 +5332,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GroundModel2.Factory.Get(out isNew, retVal_);
+        : GroundModel2.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GroundModel2_Release(retVal_);
 
 
@@ -5378,14 +5378,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : AbstractBorehole.Factory.Get(out isNew, retVal_);
+        : AbstractBorehole.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.AbstractBorehole_Release(retVal_);
 
 
@@ -5420,14 +5420,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : VirtualBorehole.Factory.Get(out isNew, retVal_);
+        : VirtualBorehole.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.VirtualBorehole_Release(retVal_);
 
 
@@ -5462,14 +5462,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ConePenetrationTest.Factory.Get(out isNew, retVal_);
+        : ConePenetrationTest.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ConePenetrationTest_Release(retVal_);
 
 
@@ -5504,14 +5504,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Borehole.Factory.Get(out isNew, retVal_);
+        : Borehole.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Borehole_Release(retVal_);
 
 
@@ -5546,14 +5546,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : BoreholeView.Factory.Get(out isNew, retVal_);
+        : BoreholeView.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.BoreholeView_Release(retVal_);
 
 
@@ -5588,14 +5588,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GroundSection.Factory.Get(out isNew, retVal_);
+        : GroundSection.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GroundSection_Release(retVal_);
 
 
@@ -5630,14 +5630,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GroundWaterType.Factory.Get(out isNew, retVal_);
+        : GroundWaterType.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GroundWaterType_Release(retVal_);
 
 
@@ -5672,14 +5672,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVProjekt.Factory.Get(out isNew, retVal_);
+        : LVProjekt.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVProjekt_Release(retVal_);
 
 
@@ -5714,14 +5714,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVAN.Factory.Get(out isNew, retVal_);
+        : LVAN.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVAN_Release(retVal_);
 
 
@@ -5756,14 +5756,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVAG.Factory.Get(out isNew, retVal_);
+        : LVAG.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVAG_Release(retVal_);
 
 
@@ -5798,14 +5798,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVKontakt.Factory.Get(out isNew, retVal_);
+        : LVKontakt.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVKontakt_Release(retVal_);
 
 
@@ -5840,14 +5840,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVProjektinfo.Factory.Get(out isNew, retVal_);
+        : LVProjektinfo.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVProjektinfo_Release(retVal_);
 
 
@@ -5882,14 +5882,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVVergabeinfo.Factory.Get(out isNew, retVal_);
+        : LVVergabeinfo.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVVergabeinfo_Release(retVal_);
 
 
@@ -5924,14 +5924,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVLeistungsverzeichnis.Factory.Get(out isNew, retVal_);
+        : LVLeistungsverzeichnis.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVLeistungsverzeichnis_Release(retVal_);
 
 
@@ -5966,14 +5966,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVInfo.Factory.Get(out isNew, retVal_);
+        : LVInfo.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVInfo_Release(retVal_);
 
 
@@ -6008,14 +6008,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVBereich.Factory.Get(out isNew, retVal_);
+        : LVBereich.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVBereich_Release(retVal_);
 
 
@@ -6050,14 +6050,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVPosition.Factory.Get(out isNew, retVal_);
+        : LVPosition.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVPosition_Release(retVal_);
 
 
@@ -6092,14 +6092,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVTeilmenge.Factory.Get(out isNew, retVal_);
+        : LVTeilmenge.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVTeilmenge_Release(retVal_);
 
 
@@ -6134,14 +6134,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVKatalog.Factory.Get(out isNew, retVal_);
+        : LVKatalog.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVKatalog_Release(retVal_);
 
 
@@ -6176,14 +6176,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LVOZGlied.Factory.Get(out isNew, retVal_);
+        : LVOZGlied.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LVOZGlied_Release(retVal_);
 
 
@@ -6218,14 +6218,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PetNodeMDL.Factory.Get(out isNew, retVal_);
+        : PetNodeMDL.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PetNodeMDL_Release(retVal_);
 
 
@@ -6260,14 +6260,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ObjectLibrary.Factory.Get(out isNew, retVal_);
+        : ObjectLibrary.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ObjectLibrary_Release(retVal_);
 
 
@@ -6302,14 +6302,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CloudResource.Factory.Get(out isNew, retVal_);
+        : CloudResource.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CloudResource_Release(retVal_);
 
 
@@ -6344,14 +6344,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Cloud.Factory.Get(out isNew, retVal_);
+        : Cloud.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Cloud_Release(retVal_);
 
 
@@ -6386,14 +6386,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : SimplePylonBase.Factory.Get(out isNew, retVal_);
+        : SimplePylonBase.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.SimplePylonBase_Release(retVal_);
 
 
@@ -6428,14 +6428,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonBase.Factory.Get(out isNew, retVal_);
+        : PylonBase.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonBase_Release(retVal_);
 
 
@@ -6470,14 +6470,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonVariantKorFin.Factory.Get(out isNew, retVal_);
+        : PylonVariantKorFin.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonVariantKorFin_Release(retVal_);
 
 
@@ -6512,14 +6512,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonBaseGeneric.Factory.Get(out isNew, retVal_);
+        : PylonBaseGeneric.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonBaseGeneric_Release(retVal_);
 
 
@@ -6554,14 +6554,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonVariantGeneric.Factory.Get(out isNew, retVal_);
+        : PylonVariantGeneric.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonVariantGeneric_Release(retVal_);
 
 
@@ -6596,14 +6596,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : SimplePylonBaseGeneric.Factory.Get(out isNew, retVal_);
+        : SimplePylonBaseGeneric.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.SimplePylonBaseGeneric_Release(retVal_);
 
 
@@ -6638,14 +6638,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonBasement.Factory.Get(out isNew, retVal_);
+        : PylonBasement.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonBasement_Release(retVal_);
 
 
@@ -6680,14 +6680,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonFoot.Factory.Get(out isNew, retVal_);
+        : PylonFoot.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonFoot_Release(retVal_);
 
 
@@ -6722,14 +6722,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonPoleSection.Factory.Get(out isNew, retVal_);
+        : PylonPoleSection.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonPoleSection_Release(retVal_);
 
 
@@ -6764,14 +6764,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonTopHamper.Factory.Get(out isNew, retVal_);
+        : PylonTopHamper.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonTopHamper_Release(retVal_);
 
 
@@ -6806,14 +6806,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonTop.Factory.Get(out isNew, retVal_);
+        : PylonTop.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonTop_Release(retVal_);
 
 
@@ -6848,14 +6848,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonTraverse.Factory.Get(out isNew, retVal_);
+        : PylonTraverse.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonTraverse_Release(retVal_);
 
 
@@ -6890,14 +6890,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonTraverseGeneric.Factory.Get(out isNew, retVal_);
+        : PylonTraverseGeneric.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonTraverseGeneric_Release(retVal_);
 
 
@@ -6932,14 +6932,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonPoint.Factory.Get(out isNew, retVal_);
+        : PylonPoint.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonPoint_Release(retVal_);
 
 
@@ -6974,14 +6974,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonTraversePoint.Factory.Get(out isNew, retVal_);
+        : PylonTraversePoint.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonTraversePoint_Release(retVal_);
 
 
@@ -7016,14 +7016,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonTopHamperPoint.Factory.Get(out isNew, retVal_);
+        : PylonTopHamperPoint.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonTopHamperPoint_Release(retVal_);
 
 
@@ -7058,14 +7058,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonDefinition.Factory.Get(out isNew, retVal_);
+        : PylonDefinition.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonDefinition_Release(retVal_);
 
 
@@ -7100,14 +7100,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonDefinitionKorFin.Factory.Get(out isNew, retVal_);
+        : PylonDefinitionKorFin.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonDefinitionKorFin_Release(retVal_);
 
 
@@ -7142,14 +7142,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonDefinitionGeneric.Factory.Get(out isNew, retVal_);
+        : PylonDefinitionGeneric.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonDefinitionGeneric_Release(retVal_);
 
 
@@ -7184,14 +7184,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PylonGroup.Factory.Get(out isNew, retVal_);
+        : PylonGroup.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PylonGroup_Release(retVal_);
 
 
@@ -7226,14 +7226,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CatenaryPylon.Factory.Get(out isNew, retVal_);
+        : CatenaryPylon.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CatenaryPylon_Release(retVal_);
 
 
@@ -7268,14 +7268,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PowerLineSegment.Factory.Get(out isNew, retVal_);
+        : PowerLineSegment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PowerLineSegment_Release(retVal_);
 
 
@@ -7310,14 +7310,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Pole.Factory.Get(out isNew, retVal_);
+        : Pole.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Pole_Release(retVal_);
 
 
@@ -7352,14 +7352,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Conductor.Factory.Get(out isNew, retVal_);
+        : Conductor.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Conductor_Release(retVal_);
 
 
@@ -7394,14 +7394,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ConductorAnchor.Factory.Get(out isNew, retVal_);
+        : ConductorAnchor.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ConductorAnchor_Release(retVal_);
 
 
@@ -7436,14 +7436,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : IsolatorDefinition.Factory.Get(out isNew, retVal_);
+        : IsolatorDefinition.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.IsolatorDefinition_Release(retVal_);
 
 
@@ -7478,14 +7478,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Isolator.Factory.Get(out isNew, retVal_);
+        : Isolator.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Isolator_Release(retVal_);
 
 
@@ -7520,14 +7520,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ConductorDefinition.Factory.Get(out isNew, retVal_);
+        : ConductorDefinition.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ConductorDefinition_Release(retVal_);
 
 
@@ -7562,14 +7562,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ConductorType.Factory.Get(out isNew, retVal_);
+        : ConductorType.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ConductorType_Release(retVal_);
 
 
@@ -7604,14 +7604,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : RoutePas.Factory.Get(out isNew, retVal_);
+        : RoutePas.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.RoutePas_Release(retVal_);
 
 
@@ -7646,14 +7646,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GNDMDL.Factory.Get(out isNew, retVal_);
+        : GNDMDL.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GNDMDL_Release(retVal_);
 
 
@@ -7688,14 +7688,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PlanProMDL.Factory.Get(out isNew, retVal_);
+        : PlanProMDL.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PlanProMDL_Release(retVal_);
 
 
@@ -7730,14 +7730,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : RailMLMDL.Factory.Get(out isNew, retVal_);
+        : RailMLMDL.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.RailMLMDL_Release(retVal_);
 
 
@@ -7772,14 +7772,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : RailNetwork.Factory.Get(out isNew, retVal_);
+        : RailNetwork.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.RailNetwork_Release(retVal_);
 
 
@@ -7818,14 +7818,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : IAlignment.Factory.Get(out isNew, retVal_);
+        : IAlignment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.IAlignment_Release(retVal_);
 
 
@@ -7860,14 +7860,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : IHorizontalAlignment.Factory.Get(out isNew, retVal_);
+        : IHorizontalAlignment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.IHorizontalAlignment_Release(retVal_);
 
 
@@ -7902,14 +7902,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Route2DAlignment.Factory.Get(out isNew, retVal_);
+        : Route2DAlignment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Route2DAlignment_Release(retVal_);
 
 
@@ -7944,14 +7944,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Polyline2DAlignment.Factory.Get(out isNew, retVal_);
+        : Polyline2DAlignment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Polyline2DAlignment_Release(retVal_);
 
 
@@ -7986,14 +7986,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : IVerticalAlignment.Factory.Get(out isNew, retVal_);
+        : IVerticalAlignment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.IVerticalAlignment_Release(retVal_);
 
 
@@ -8028,14 +8028,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ISpatialAlignment.Factory.Get(out isNew, retVal_);
+        : ISpatialAlignment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ISpatialAlignment_Release(retVal_);
 
 
@@ -8070,14 +8070,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : DiscreteAlignment.Factory.Get(out isNew, retVal_);
+        : DiscreteAlignment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.DiscreteAlignment_Release(retVal_);
 
 
@@ -8112,14 +8112,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ProjectedPolyline2DAlignment.Factory.Get(out isNew, retVal_);
+        : ProjectedPolyline2DAlignment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ProjectedPolyline2DAlignment_Release(retVal_);
 
 
@@ -8154,14 +8154,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : BBSplineAlignment.Factory.Get(out isNew, retVal_);
+        : BBSplineAlignment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.BBSplineAlignment_Release(retVal_);
 
 
@@ -8196,14 +8196,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Route3DAlignment.Factory.Get(out isNew, retVal_);
+        : Route3DAlignment.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Route3DAlignment_Release(retVal_);
 
 
@@ -8238,14 +8238,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : AlignmentApproximator.Factory.Get(out isNew, retVal_);
+        : AlignmentApproximator.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.AlignmentApproximator_Release(retVal_);
 
 
@@ -8280,14 +8280,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GradienteGenerator.Factory.Get(out isNew, retVal_);
+        : GradienteGenerator.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GradienteGenerator_Release(retVal_);
 
 
@@ -8322,14 +8322,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CableSystemCrossingSetting.Factory.Get(out isNew, retVal_);
+        : CableSystemCrossingSetting.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CableSystemCrossingSetting_Release(retVal_);
 
 
@@ -8364,14 +8364,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : HDDBoringSetting.Factory.Get(out isNew, retVal_);
+        : HDDBoringSetting.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.HDDBoringSetting_Release(retVal_);
 
 
@@ -8406,14 +8406,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : ThrustBoringSetting.Factory.Get(out isNew, retVal_);
+        : ThrustBoringSetting.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.ThrustBoringSetting_Release(retVal_);
 
 
@@ -8448,14 +8448,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : PitSetting.Factory.Get(out isNew, retVal_);
+        : PitSetting.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.PitSetting_Release(retVal_);
 
 
@@ -8490,14 +8490,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GradienteGeneratorSetting.Factory.Get(out isNew, retVal_);
+        : GradienteGeneratorSetting.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GradienteGeneratorSetting_Release(retVal_);
 
 
@@ -8532,14 +8532,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : CableRouteMDL.Factory.Get(out isNew, retVal_);
+        : CableRouteMDL.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.CableRouteMDL_Release(retVal_);
 
 
@@ -8574,14 +8574,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : TerrainMDL.Factory.Get(out isNew, retVal_);
+        : TerrainMDL.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.TerrainMDL_Release(retVal_);
 
 
@@ -8616,14 +8616,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : SimpleTerrainMDL.Factory.Get(out isNew, retVal_);
+        : SimpleTerrainMDL.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.SimpleTerrainMDL_Release(retVal_);
 
 
@@ -8658,14 +8658,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : VegetationTree.Factory.Get(out isNew, retVal_);
+        : VegetationTree.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.VegetationTree_Release(retVal_);
 
 
@@ -8700,14 +8700,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : TreeGroup.Factory.Get(out isNew, retVal_);
+        : TreeGroup.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.TreeGroup_Release(retVal_);
 
 
@@ -8742,14 +8742,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Hedge.Factory.Get(out isNew, retVal_);
+        : Hedge.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Hedge_Release(retVal_);
 
 
@@ -8784,14 +8784,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : Forest.Factory.Get(out isNew, retVal_);
+        : Forest.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.Forest_Release(retVal_);
 
 
@@ -8826,14 +8826,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : VegetationGroup.Factory.Get(out isNew, retVal_);
+        : VegetationGroup.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.VegetationGroup_Release(retVal_);
 
 
@@ -8868,14 +8868,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LKBase.Factory.Get(out isNew, retVal_);
+        : LKBase.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LKBase_Release(retVal_);
 
 
@@ -8910,14 +8910,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LKItem.Factory.Get(out isNew, retVal_);
+        : LKItem.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LKItem_Release(retVal_);
 
 
@@ -8952,14 +8952,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LKFolgetext.Factory.Get(out isNew, retVal_);
+        : LKFolgetext.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LKFolgetext_Release(retVal_);
 
 
@@ -8994,14 +8994,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LKPosition.Factory.Get(out isNew, retVal_);
+        : LKPosition.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LKPosition_Release(retVal_);
 
 
@@ -9036,14 +9036,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LKEval.Factory.Get(out isNew, retVal_);
+        : LKEval.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LKEval_Release(retVal_);
 
 
@@ -9078,14 +9078,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : LKConnection.Factory.Get(out isNew, retVal_);
+        : LKConnection.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.LKConnection_Release(retVal_);
 
 
@@ -9120,14 +9120,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GeoSystem.Factory.Get(out isNew, retVal_);
+        : GeoSystem.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GeoSystem_Release(retVal_);
 
 
@@ -9162,14 +9162,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : AlignmentApproximationSettings.Factory.Get(out isNew, retVal_);
+        : AlignmentApproximationSettings.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.AlignmentApproximationSettings_Release(retVal_);
 
 
@@ -9204,14 +9204,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : RouteController.Factory.Get(out isNew, retVal_);
+        : RouteController.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.RouteController_Release(retVal_);
 
 
@@ -9246,14 +9246,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : AchseVertexController.Factory.Get(out isNew, retVal_);
+        : AchseVertexController.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.AchseVertexController_Release(retVal_);
 
 
@@ -9288,14 +9288,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GradienteVertexController.Factory.Get(out isNew, retVal_);
+        : GradienteVertexController.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GradienteVertexController_Release(retVal_);
 
 
@@ -9330,14 +9330,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : GradienteParabelController.Factory.Get(out isNew, retVal_);
+        : GradienteParabelController.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.GradienteParabelController_Release(retVal_);
 
 
@@ -9372,14 +9372,14 @@ namespace BradaTo.SDK
             );
 
 
-      bool isNew = false;
+      bool found = false;
 
       var returnValue =
           IntPtr.Zero == retVal_
         ? null
-        : AchseVertexParameterController.Factory.Get(out isNew, retVal_);
+        : AchseVertexParameterController.Factory.Get(out found, retVal_);
 
-      if(isNew)
+      if(found)
         Djinee.AchseVertexParameterController_Release(retVal_);
 
 

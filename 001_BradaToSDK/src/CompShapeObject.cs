@@ -46,9 +46,9 @@ namespace BradaTo.SDK {
 		public CompProperties AsType_CompProperties()
 		{
 			var __ret = Djinee.CompShapeObject_AsType_CompProperties(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? CompProperties.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompProperties_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? CompProperties.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompProperties_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -61,11 +61,11 @@ namespace BradaTo.SDK {
 		public DomainObject AsType_DomainObject()
 		{
 			var __ret = Djinee.CompShapeObject_AsType_DomainObject(instance);
-			bool __retNew = false;
+			bool found = false;
 			// The factory decides whether the pointer is new; releasing only in that case keeps
 			// the reference count at one per wrapper.
-			var ret = (IntPtr.Zero != __ret) ? DomainObject.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.DomainObject_Release(__ret); }
+			var ret = (IntPtr.Zero != __ret) ? DomainObject.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.DomainObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -78,9 +78,9 @@ namespace BradaTo.SDK {
 		public CompUpdatable AsType_CompUpdatable()
 		{
 			var __ret = Djinee.CompShapeObject_AsType_CompUpdatable(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? CompUpdatable.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompUpdatable_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? CompUpdatable.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompUpdatable_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -93,10 +93,10 @@ namespace BradaTo.SDK {
 		public CompShapeObject AsType_CompShapeObject()
 		{
 			var __ret = Djinee.CompShapeObject_AsType_CompShapeObject(instance);
-			bool __retNew = false;
+			bool found = false;
 			// Casting to its own type can still return null if the native side refuses the cast.
-			var ret = (IntPtr.Zero != __ret) ? Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompShapeObject_Release(__ret); }
+			var ret = (IntPtr.Zero != __ret) ? Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompShapeObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -109,9 +109,9 @@ namespace BradaTo.SDK {
 		public IsoGeneratorObject AsType_IsoGeneratorObject()
 		{
 			var __ret = Djinee.CompShapeObject_AsType_IsoGeneratorObject(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? IsoGeneratorObject.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.IsoGeneratorObject_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? IsoGeneratorObject.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.IsoGeneratorObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -124,9 +124,9 @@ namespace BradaTo.SDK {
 		public CompGeometry3DObject AsType_CompGeometry3DObject()
 		{
 			var __ret = Djinee.CompShapeObject_AsType_CompGeometry3DObject(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? CompGeometry3DObject.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompGeometry3DObject_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? CompGeometry3DObject.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompGeometry3DObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -139,9 +139,9 @@ namespace BradaTo.SDK {
 		public OmniObject AsType_OmniObject()
 		{
 			var __ret = Djinee.CompShapeObject_AsType_OmniObject(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? OmniObject.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.OmniObject_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? OmniObject.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.OmniObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}

@@ -48,10 +48,10 @@ namespace BradaTo.SDK
 			IntPtr result = BradaTo.SDK.Djinee. ContractChannel_TakeNextContract(instance);
 			if (IntPtr.Zero == result)
 				return null;
-			bool created0;
-			Contract managedResult = Contract.Factory.Get(out created0, result);
+			bool found;
+			Contract managedResult = Contract.Factory.Get(out found, result);
 			// The extra native reference is dropped only when a new wrapper now owns the handle.
-			if (created0)
+			if (found)
 				BradaTo.SDK.Djinee.Contract_Release(result);
 			GC.KeepAlive(this);
 			return managedResult;
@@ -105,9 +105,9 @@ namespace BradaTo.SDK
 				IntPtr result = BradaTo.SDK.Djinee. ContractChannel_Factory_Get_String(ptrclientType);
 				if (IntPtr.Zero == result)
 					return null;
-				bool created0;
-				ContractChannel managedResult = ContractChannel.Factory.Get(out created0, result);
-				if (created0)
+				bool found;
+				ContractChannel managedResult = ContractChannel.Factory.Get(out found, result);
+				if (found)
 					BradaTo.SDK.Djinee.ContractChannel_Release(result);
 				// The client type must stay reachable until the native call has returned.
 				GC.KeepAlive(clientType);

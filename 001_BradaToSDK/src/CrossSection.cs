@@ -25,7 +25,7 @@ namespace BradaTo.SDK
 			GC.KeepAlive(this);
 			// As with the returned wrappers, the native reference is released only when the
 			// factory has just created a new wrapper.
-			if (IntPtr.Zero == aimParticles_) aimParticles = null; else { aimParticles = DelayedCloudProspect.Factory.Get(out var isNew, aimParticles_); if (isNew) Djinee.DelayedCloudProspect_Release(aimParticles_); }
+			if (IntPtr.Zero == aimParticles_) aimParticles = null; else { aimParticles = DelayedCloudProspect.Factory.Get(out var found, aimParticles_); if (found) Djinee.DelayedCloudProspect_Release(aimParticles_); }
 		}
 
 
@@ -55,7 +55,7 @@ namespace BradaTo.SDK
 			IntPtr aimParticles_ = new IntPtr();
 			var returnValue = Djinee.CrossSection_TryCreateVersioned_CrossProfile_CloudParticles_InhomogeneousAffineCoordinates(instance, ref aimParticles_);
 			GC.KeepAlive(this);
-			if (IntPtr.Zero == aimParticles_) aimParticles = null; else { aimParticles = CloudParticles_InhomogeneousAffineCoordinates.Factory.Get(out var isNew, aimParticles_); if (isNew) Djinee.CloudParticles_InhomogeneousAffineCoordinates_Release(aimParticles_); }
+			if (IntPtr.Zero == aimParticles_) aimParticles = null; else { aimParticles = CloudParticles_InhomogeneousAffineCoordinates.Factory.Get(out var found, aimParticles_); if (found) Djinee.CloudParticles_InhomogeneousAffineCoordinates_Release(aimParticles_); }
 			return returnValue;
 		}
 
@@ -133,7 +133,7 @@ namespace BradaTo.SDK
 		public CompProperties AsType_CompProperties()
 		{
 			var native = Djinee.CrossSection_AsType_CompProperties(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CompProperties.Factory.Get(out isNew, native); if (isNew) Djinee.CompProperties_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : CompProperties.Factory.Get(out found, native); if (found) Djinee.CompProperties_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -150,7 +150,7 @@ namespace BradaTo.SDK
 		public DomainObject AsType_DomainObject()
 		{
 			var native = Djinee.CrossSection_AsType_DomainObject(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : DomainObject.Factory.Get(out isNew, native); if (isNew) Djinee.DomainObject_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : DomainObject.Factory.Get(out found, native); if (found) Djinee.DomainObject_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -167,7 +167,7 @@ namespace BradaTo.SDK
 		public PointSourceAspect AsType_PointSourceAspect()
 		{
 			var native = Djinee.CrossSection_AsType_PointSourceAspect(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : PointSourceAspect.Factory.Get(out isNew, native); if (isNew) Djinee.PointSourceAspect_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : PointSourceAspect.Factory.Get(out found, native); if (found) Djinee.PointSourceAspect_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -184,7 +184,7 @@ namespace BradaTo.SDK
 		public CompUpdatable AsType_CompUpdatable()
 		{
 			var native = Djinee.CrossSection_AsType_CompUpdatable(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CompUpdatable.Factory.Get(out isNew, native); if (isNew) Djinee.CompUpdatable_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : CompUpdatable.Factory.Get(out found, native); if (found) Djinee.CompUpdatable_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -237,7 +237,7 @@ namespace BradaTo.SDK
 				var id__ = id.instance;
 				var original__ = original != null ? original.instance : IntPtr.Zero;
 				var native = Djinee.CrossSection_Factory_ConvertFromOld_Guid_SpatStencil(id__, original__);
-				bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CrossSection.Factory.Get(out isNew, native); if (isNew) Djinee.CrossSection_Release(native);
+				bool found = false; var returnValue = IntPtr.Zero == native ? null : CrossSection.Factory.Get(out found, native); if (found) Djinee.CrossSection_Release(native);
 				GC.KeepAlive(id);
 				if (original != null) GC.KeepAlive(original);
 				return returnValue;
@@ -255,7 +255,7 @@ namespace BradaTo.SDK
 				var support__ = support.instance;
 				var direction__ = direction.instance;
 				var native = Djinee.CrossSection_Factory_Delphi_GetCrossSection_WithSomePropertiesHidden_Guid_PointD3_VectorD2_Float64_Float64_Float64_Float64_Float64_Float64(id__, support__, direction__, front_width, back_width, left_lenght, right_lenght, height, deepness);
-				bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CrossSection.Factory.Get(out isNew, native); if (isNew) Djinee.CrossSection_Release(native);
+				bool found = false; var returnValue = IntPtr.Zero == native ? null : CrossSection.Factory.Get(out found, native); if (found) Djinee.CrossSection_Release(native);
 				// support and direction were dereferenced before the call. They must stay
 				// reachable until it returns, which is why KeepAlive follows it.
 				GC.KeepAlive(id);
@@ -274,7 +274,7 @@ namespace BradaTo.SDK
 				var id__ = id.instance;
 				var original__ = original != null ? original.instance : IntPtr.Zero;
 				var native = Djinee.CrossSection_Factory_Copy_Guid_CrossSection(id__, original__);
-				bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CrossSection.Factory.Get(out isNew, native); if (isNew) Djinee.CrossSection_Release(native);
+				bool found = false; var returnValue = IntPtr.Zero == native ? null : CrossSection.Factory.Get(out found, native); if (found) Djinee.CrossSection_Release(native);
 				GC.KeepAlive(id);
 				if (original != null) GC.KeepAlive(original);
 				return returnValue;

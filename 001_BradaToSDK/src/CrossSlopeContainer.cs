@@ -100,8 +100,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = CrossSlopeContainer.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = CrossSlopeContainer.Factory.Get(out var found, native);
+                if (found)
                     Djinee.CrossSlopeContainer_Release(native);
 
                 return managed;

@@ -50,14 +50,14 @@ namespace BradaTo.SDK
 
         // The factory reports whether it built a new wrapper for this handle or returned one it
         // already tracks.
-        bool haveCreated;
+        bool found;
         returnValue =
         RouteElement2D.Factory.Get(
-          out haveCreated,
+          out found,
           returnValueNative);
         // When a new wrapper was made, the handle returned here is released once, so the native
         // object is not counted twice; a reused wrapper skips this step.
-        if (haveCreated)
+        if (found)
       {
           Djinee.RouteElement2D_Release(returnValueNative);
       }
@@ -236,12 +236,12 @@ namespace BradaTo.SDK
       if (System.IntPtr.Zero != returnValueNative)
       {
 
-        bool haveCreated;
+        bool found;
         returnValue =
         Discretization.Factory.Get(
-          out haveCreated,
+          out found,
           returnValueNative);
-        if (haveCreated)
+        if (found)
       {
           Djinee.Discretization_Release(returnValueNative);
       }
@@ -672,12 +672,12 @@ namespace BradaTo.SDK
       if (System.IntPtr.Zero != returnValueNative)
       {
 
-        bool haveCreated;
+        bool found;
         returnValue =
         RouteElement2D.Factory.Get(
-          out haveCreated,
+          out found,
           returnValueNative);
-        if (haveCreated)
+        if (found)
       {
           Djinee.RouteElement2D_Release(returnValueNative);
       }
@@ -769,12 +769,12 @@ namespace BradaTo.SDK
       if (System.IntPtr.Zero != returnValueNative)
       {
 
-        bool haveCreated;
+        bool found;
         returnValue =
         RouteElement2D.Factory.Get(
-          out haveCreated,
+          out found,
           returnValueNative);
-        if (haveCreated)
+        if (found)
       {
           Djinee.RouteElement2D_Release(returnValueNative);
       }
@@ -849,12 +849,12 @@ namespace BradaTo.SDK
         if (System.IntPtr.Zero != returnValueNative)
         {
 
-          bool haveCreated;
+          bool found;
           returnValue =
           Curve2D.Factory.Get(
-            out haveCreated,
+            out found,
             returnValueNative);
-          if (haveCreated)
+          if (found)
         {
             Djinee.Curve2D_Release(returnValueNative);
         }
@@ -901,12 +901,12 @@ namespace BradaTo.SDK
         if (System.IntPtr.Zero != returnValueNative)
         {
 
-          bool haveCreated;
+          bool found;
           returnValue =
           Curve2D.Factory.Get(
-            out haveCreated,
+            out found,
             returnValueNative);
-          if (haveCreated)
+          if (found)
         {
             Djinee.Curve2D_Release(returnValueNative);
         }

@@ -48,9 +48,9 @@ public class D3Viewport {
 		nint tmp_ret_1 = Djinee.D3Viewport_GetSettings(instance);
 		D3ViewportSettings tmp_ret_0 = null;
 		if( System.IntPtr.Zero != tmp_ret_1 ) {
-			tmp_ret_0 = SDK.D3ViewportSettings.Factory.Get( out System.Boolean tmp_isNew_OptionalOutparam_2, tmp_ret_1 );
+			tmp_ret_0 = SDK.D3ViewportSettings.Factory.Get( out System.Boolean found, tmp_ret_1 );
 			// Releases the extra native reference when the factory made a new wrapper.
-			if( tmp_isNew_OptionalOutparam_2 ) { Djinee.D3ViewportSettings_Release( tmp_ret_1 ); }
+			if( found ) { Djinee.D3ViewportSettings_Release( tmp_ret_1 ); }
 		}
 		System.GC.KeepAlive( this );
 		return tmp_ret_0;
@@ -74,9 +74,9 @@ public class D3Viewport {
 		nint tmp_ret_1 = Djinee.D3Viewport_AsType_Viewport(instance);
 		Viewport tmp_ret_0 = null;
 		if( System.IntPtr.Zero != tmp_ret_1 ) {
-			tmp_ret_0 = SDK.Viewport.Factory.Get( out System.Boolean tmp_isNew_OptionalOutparam_2, tmp_ret_1 );
+			tmp_ret_0 = SDK.Viewport.Factory.Get( out System.Boolean found, tmp_ret_1 );
 			// Drops the extra reference when the base wrapper is new.
-			if( tmp_isNew_OptionalOutparam_2 ) { Djinee.Viewport_Release( tmp_ret_1 ); }
+			if( found ) { Djinee.Viewport_Release( tmp_ret_1 ); }
 		}
 		System.GC.KeepAlive( this );
 		return tmp_ret_0;

@@ -105,9 +105,9 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = DA_Object.Factory.Get(out isNew, native);
-                if (isNew) {
+                Boolean found = false;
+                res = DA_Object.Factory.Get(out found, native);
+                if (found) {
                     Djinee.DA_Object_Release(native);
                 }
             }
@@ -186,11 +186,11 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
+                Boolean found = false;
                 // Reuses the shared wrapper for this handle and releases the surplus reference
                 // when a new one was made.
-                res = CompProperties.Factory.Get(out isNew, native);
-                if (isNew) {
+                res = CompProperties.Factory.Get(out found, native);
+                if (found) {
                     Djinee.CompProperties_Release(native);
                 }
             }
@@ -208,9 +208,9 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = DomainObject.Factory.Get(out isNew, native);
-                if (isNew) {
+                Boolean found = false;
+                res = DomainObject.Factory.Get(out found, native);
+                if (found) {
                     Djinee.DomainObject_Release(native);
                 }
             }
@@ -228,9 +228,9 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = CompUpdatable.Factory.Get(out isNew, native);
-                if (isNew) {
+                Boolean found = false;
+                res = CompUpdatable.Factory.Get(out found, native);
+                if (found) {
                     Djinee.CompUpdatable_Release(native);
                 }
             }
@@ -261,11 +261,11 @@ namespace BradaTo.SDK {
                 if (IntPtr.Zero == native) {
                     res = null;
                 } else {
-                    Boolean isNew = false;
+                    Boolean found = false;
                     // Goes through the shared factory, so an existing project for the same handle
                     // returns the same wrapper.
-                    res = DAProjekt.Factory.Get(out isNew, native);
-                    if (isNew) {
+                    res = DAProjekt.Factory.Get(out found, native);
+                    if (found) {
                         Djinee.DAProjekt_Release(native);
                     }
                 }

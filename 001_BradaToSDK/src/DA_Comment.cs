@@ -127,12 +127,12 @@ namespace BradaTo.SDK
         {
             var result = Djinee.DA_Comment_AsType_CompProperties(instance);
         
-            bool isNew = false;
-            // The factory reports isNew when it built a fresh wrapper around this handle; that
+            bool found = false;
+            // The factory reports found when it already had a wrapper around this handle; that
             // wrapper then holds a reference of its own, so the extra reference returned by the
             // native cast is released below to keep the count balanced.
-            var prop_result = (IntPtr.Zero != result) ? CompProperties.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            var prop_result = (IntPtr.Zero != result) ? CompProperties.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.CompProperties_Release(result);
             }
@@ -152,9 +152,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.DA_Comment_AsType_DomainObject(instance);
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? DomainObject.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? DomainObject.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.DomainObject_Release(result);
             }
@@ -174,9 +174,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.DA_Comment_AsType_DA_Object(instance);
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? DA_Object.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? DA_Object.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.DA_Object_Release(result);
             }
@@ -242,11 +242,11 @@ namespace BradaTo.SDK
         		var param_id_nativeHandle = id.instance;
         		var result = Djinee.DA_Comment_Factory_Get_Guid(param_id_nativeHandle);
         
-        		bool isNew = false;
+        		bool found = false;
         		// Goes through the shared factory so that every handle to the same native object
         		// gets the same managed wrapper.
-        		var prop_result = (IntPtr.Zero != result) ? DA_Comment.Factory.Get(out isNew, result) : null;
-        		if (isNew)
+        		var prop_result = (IntPtr.Zero != result) ? DA_Comment.Factory.Get(out found, result) : null;
+        		if (found)
         		{
         			Djinee.DA_Comment_Release(result);
         		}

@@ -99,9 +99,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.DA_Formula_GetFormulaValueAt_IndexT(instance, position);
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.FormulaValue_Release(result);
             }
@@ -262,9 +262,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.DA_Formula_AsType_CompProperties(instance);
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? CompProperties.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? CompProperties.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.CompProperties_Release(result);
             }
@@ -284,9 +284,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.DA_Formula_AsType_DomainObject(instance);
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? DomainObject.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? DomainObject.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.DomainObject_Release(result);
             }
@@ -306,9 +306,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.DA_Formula_AsType_DA_Object(instance);
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? DA_Object.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? DA_Object.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.DA_Object_Release(result);
             }
@@ -367,9 +367,9 @@ namespace BradaTo.SDK
         		var param_id_nativeHandle = id.instance;
         		var result = Djinee.DA_Formula_Factory_Get_Guid_Int32(param_id_nativeHandle, formelNr);
         
-        		bool isNew = false;
-        		var prop_result = (IntPtr.Zero != result) ? DA_Formula.Factory.Get(out isNew, result) : null;
-        		if (isNew)
+        		bool found = false;
+        		var prop_result = (IntPtr.Zero != result) ? DA_Formula.Factory.Get(out found, result) : null;
+        		if (found)
         		{
         			Djinee.DA_Formula_Release(result);
         		}

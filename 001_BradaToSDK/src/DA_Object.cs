@@ -119,9 +119,9 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = CompProperties.Factory.Get(out isNew, native);
-                if (isNew) {
+                Boolean found = false;
+                res = CompProperties.Factory.Get(out found, native);
+                if (found) {
                     Djinee.CompProperties_Release(native);
                 }
             }
@@ -139,9 +139,9 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = DomainObject.Factory.Get(out isNew, native);
-                if (isNew) {
+                Boolean found = false;
+                res = DomainObject.Factory.Get(out found, native);
+                if (found) {
                     Djinee.DomainObject_Release(native);
                 }
             }
@@ -161,9 +161,9 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = BradaTo.SDK.DA_Object.Factory.Get(out isNew, native);
-                if (isNew) {
+                Boolean found = false;
+                res = BradaTo.SDK.DA_Object.Factory.Get(out found, native);
+                if (found) {
                     Djinee.DA_Object_Release(native);
                 }
             }
@@ -182,9 +182,9 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = DA_Comment.Factory.Get(out isNew, native);
-                if (isNew) {
+                Boolean found = false;
+                res = DA_Comment.Factory.Get(out found, native);
+                if (found) {
                     Djinee.DA_Comment_Release(native);
                 }
             }
@@ -203,9 +203,9 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = DA_Formula.Factory.Get(out isNew, native);
-                if (isNew) {
+                Boolean found = false;
+                res = DA_Formula.Factory.Get(out found, native);
+                if (found) {
                     Djinee.DA_Formula_Release(native);
                 }
             }

@@ -45,11 +45,11 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
+        bool found = false;
         // A newly created wrapper is given its own reference, so the one returned by the cast is
         // released; a cached wrapper is returned as is.
-        __result2 = DataBlobStore.Factory.Get(out isNew, __result);
-        if (isNew)
+        __result2 = DataBlobStore.Factory.Get(out found, __result);
+        if (found)
           Djinee.DataBlobStore_Release(__result);
       }
       GC.KeepAlive(this);
@@ -75,9 +75,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = CachedBlobStore.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = CachedBlobStore.Factory.Get(out found, __result);
+        if (found)
           Djinee.CachedBlobStore_Release(__result);
       }
       GC.KeepAlive(this);
@@ -102,9 +102,9 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
-        __result2 = CachedBlobStore2.Factory.Get(out isNew, __result);
-        if (isNew)
+        bool found = false;
+        __result2 = CachedBlobStore2.Factory.Get(out found, __result);
+        if (found)
           Djinee.CachedBlobStore2_Release(__result);
       }
       GC.KeepAlive(this);

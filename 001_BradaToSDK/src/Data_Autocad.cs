@@ -57,9 +57,9 @@ namespace BradaTo.SDK
                 // When the factory reports a new wrapper, it releases the pointer it was handed
                 // here, so the new wrapper does not hold an extra reference on top of its own.
                 IntPtr result = Djinee.Data_Autocad_Factory_Get();
-                bool wasCreated = false;
-                Data_Autocad value = IntPtr.Zero != result ? Data_Autocad.Factory.Get(out wasCreated, result) : null;
-                if (wasCreated)
+                bool found = false;
+                Data_Autocad value = IntPtr.Zero != result ? Data_Autocad.Factory.Get(out found, result) : null;
+                if (found)
                 {
                     Djinee.Data_Autocad_Release(result);
                 }
@@ -71,9 +71,9 @@ namespace BradaTo.SDK
                 IntPtr ptrAutocadSource = autocadSource.instance;
                 IntPtr ptrAutocadHandle = autocadHandle.instance;
                 IntPtr result = Djinee.Data_Autocad_Factory_Get_UString_UString(ptrAutocadSource, ptrAutocadHandle);
-                bool wasCreated = false;
-                Data_Autocad value = IntPtr.Zero != result ? Data_Autocad.Factory.Get(out wasCreated, result) : null;
-                if (wasCreated)
+                bool found = false;
+                Data_Autocad value = IntPtr.Zero != result ? Data_Autocad.Factory.Get(out found, result) : null;
+                if (found)
                 {
                     Djinee.Data_Autocad_Release(result);
                 }

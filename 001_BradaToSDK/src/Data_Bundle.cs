@@ -74,9 +74,9 @@ namespace BradaTo.SDK
             public Data_Bundle GetSingle()
             {
                 IntPtr result = Djinee.Data_Bundle_Factory_GetSingle();
-                bool wasCreated = false;
-                Data_Bundle value = IntPtr.Zero != result ? Data_Bundle.Factory.Get(out wasCreated, result) : null;
-                if (wasCreated)
+                bool found = false;
+                Data_Bundle value = IntPtr.Zero != result ? Data_Bundle.Factory.Get(out found, result) : null;
+                if (found)
                 {
                     Djinee.Data_Bundle_Release(result);
                 }
@@ -90,9 +90,9 @@ namespace BradaTo.SDK
                 IntPtr ptrLichterAbstand = lichterAbstand.instance;
                 IntPtr ptrProfilVerschiebung = profilVerschiebung.instance;
                 IntPtr result = Djinee.Data_Bundle_Factory_GetBundle_UInt32_UInt32_VectorD2_VectorD2(anzahlX, anzahlY, ptrLichterAbstand, ptrProfilVerschiebung);
-                bool wasCreated = false;
-                Data_Bundle value = IntPtr.Zero != result ? Data_Bundle.Factory.Get(out wasCreated, result) : null;
-                if (wasCreated)
+                bool found = false;
+                Data_Bundle value = IntPtr.Zero != result ? Data_Bundle.Factory.Get(out found, result) : null;
+                if (found)
                 {
                     Djinee.Data_Bundle_Release(result);
                 }

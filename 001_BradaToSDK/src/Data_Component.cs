@@ -17,11 +17,11 @@ namespace BradaTo.SDK {
                 IntPtr nativeRet = Djinee.Data_Component_Factory_GetComponent_UString( nativename  );
                 Data_Component managedRet = null;
                 if ( IntPtr.Zero != nativeRet ) {
-                    bool createdStandalone = false;
-                    managedRet = Data_Component.Factory.Get( out createdStandalone, nativeRet );
+                    bool found = false;
+                    managedRet = Data_Component.Factory.Get( out found, nativeRet );
                     // Released only in the standalone case. Any other choice changes the native
                     // reference count for every returned handle.
-                    if ( createdStandalone ) {
+                    if ( found ) {
                         Djinee.Data_Component_Release( nativeRet );
                     }
                 }
@@ -38,9 +38,9 @@ namespace BradaTo.SDK {
                 IntPtr nativeRet = Djinee.Data_Component_Factory_GetComponentArrangment_UString( nativename  );
                 Data_Component managedRet = null;
                 if ( IntPtr.Zero != nativeRet ) {
-                    bool createdStandalone = false;
-                    managedRet = Data_Component.Factory.Get( out createdStandalone, nativeRet );
-                    if ( createdStandalone ) {
+                    bool found = false;
+                    managedRet = Data_Component.Factory.Get( out found, nativeRet );
+                    if ( found ) {
                         Djinee.Data_Component_Release( nativeRet );
                     }
                 }
@@ -52,9 +52,9 @@ namespace BradaTo.SDK {
                 IntPtr nativeRet = Djinee.Data_Component_Factory_GetSource_UString( nativename  );
                 Data_Component managedRet = null;
                 if ( IntPtr.Zero != nativeRet ) {
-                    bool createdStandalone = false;
-                    managedRet = Data_Component.Factory.Get( out createdStandalone, nativeRet );
-                    if ( createdStandalone ) {
+                    bool found = false;
+                    managedRet = Data_Component.Factory.Get( out found, nativeRet );
+                    if ( found ) {
                         Djinee.Data_Component_Release( nativeRet );
                     }
                 }
@@ -81,9 +81,9 @@ namespace BradaTo.SDK {
             IntPtr nativeRet = Djinee.Data_Component_AsType_Data_Component( instance );
             Data_Component managedRet = null;
             if ( IntPtr.Zero != nativeRet ) {
-                bool createdStandalone = false;
-                managedRet = Factory.Get( out createdStandalone, nativeRet );
-                if ( createdStandalone ) {
+                bool found = false;
+                managedRet = Factory.Get( out found, nativeRet );
+                if ( found ) {
                     Djinee.Data_Component_Release( nativeRet );
                 }
             }
@@ -105,9 +105,9 @@ namespace BradaTo.SDK {
             IntPtr nativeRet = Djinee.Data_Component_AsType_Data_Component_Component( instance );
             Data_Component_Component managedRet = null;
             if ( IntPtr.Zero != nativeRet ) {
-                bool createdStandalone = false;
-                managedRet = Data_Component_Component.Factory.Get( out createdStandalone, nativeRet );
-                if ( createdStandalone ) {
+                bool found = false;
+                managedRet = Data_Component_Component.Factory.Get( out found, nativeRet );
+                if ( found ) {
                     Djinee.Data_Component_Component_Release( nativeRet );
                 }
             }
@@ -129,9 +129,9 @@ namespace BradaTo.SDK {
             IntPtr nativeRet = Djinee.Data_Component_AsType_Data_Component_ComponentArrangement( instance );
             Data_Component_ComponentArrangement managedRet = null;
             if ( IntPtr.Zero != nativeRet ) {
-                bool createdStandalone = false;
-                managedRet = Data_Component_ComponentArrangement.Factory.Get( out createdStandalone, nativeRet );
-                if ( createdStandalone ) {
+                bool found = false;
+                managedRet = Data_Component_ComponentArrangement.Factory.Get( out found, nativeRet );
+                if ( found ) {
                     Djinee.Data_Component_ComponentArrangement_Release( nativeRet );
                 }
             }
@@ -152,9 +152,9 @@ namespace BradaTo.SDK {
             IntPtr nativeRet = Djinee.Data_Component_AsType_Data_Component_Source( instance );
             Data_Component_Source managedRet = null;
             if ( IntPtr.Zero != nativeRet ) {
-                bool createdStandalone = false;
-                managedRet = Data_Component_Source.Factory.Get( out createdStandalone, nativeRet );
-                if ( createdStandalone ) {
+                bool found = false;
+                managedRet = Data_Component_Source.Factory.Get( out found, nativeRet );
+                if ( found ) {
                     Djinee.Data_Component_Source_Release( nativeRet );
                 }
             }

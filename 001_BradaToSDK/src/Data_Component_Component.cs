@@ -28,9 +28,9 @@ namespace BradaTo.SDK {
             IntPtr nativeRet = Djinee.Data_Component_Component_AsType_Data_Component( instance );
             Data_Component managedRet = null;
             if ( IntPtr.Zero != nativeRet ) {
-                bool createdStandalone = false;
-                managedRet = Data_Component.Factory.Get( out createdStandalone, nativeRet );
-                if ( createdStandalone ) {
+                bool found = false;
+                managedRet = Data_Component.Factory.Get( out found, nativeRet );
+                if ( found ) {
                     Djinee.Data_Component_Release( nativeRet );
                 }
             }

@@ -74,9 +74,9 @@ namespace BradaTo.SDK
 				global::BradaTo.SDK.Data_Document returnValue = null;
 				if (global::System.IntPtr.Zero != OuificationResult)
 				{
-					bool OuificationResultCreated;
-					returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out OuificationResultCreated, OuificationResult);
-					if(OuificationResultCreated)
+					bool found;
+					returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out found, OuificationResult);
+					if(found)
 					{
 						Djinee.Data_Document_Release(OuificationResult);
 					}
@@ -95,9 +95,9 @@ namespace BradaTo.SDK
 				global::BradaTo.SDK.Data_Document returnValue = null;
 				if (global::System.IntPtr.Zero != OuificationResult)
 				{
-					bool OuificationResultCreated;
-					returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out OuificationResultCreated, OuificationResult);
-					if(OuificationResultCreated)
+					bool found;
+					returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out found, OuificationResult);
+					if(found)
 					{
 						Djinee.Data_Document_Release(OuificationResult);
 					}
@@ -153,9 +153,9 @@ namespace BradaTo.SDK
 			global::BradaTo.SDK.Data_Document returnValue = null;
 			if (global::System.IntPtr.Zero != OuificationResult)
 			{
-				bool OuificationResultCreated;
-				returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out OuificationResultCreated, OuificationResult);
-				if(OuificationResultCreated)
+				bool found;
+				returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out found, OuificationResult);
+				if(found)
 				{
 					Djinee.Data_Document_Release(OuificationResult);
 				}
@@ -249,9 +249,9 @@ namespace BradaTo.SDK
 				global::BradaTo.SDK.Data_Base returnValue = null;
 				if (global::System.IntPtr.Zero != OuificationResult)
 				{
-					bool OuificationResultCreated;
-					returnValue = global::BradaTo.SDK.Data_Base.Factory.Get(out OuificationResultCreated, OuificationResult);
-					if(OuificationResultCreated)
+					bool found;
+					returnValue = global::BradaTo.SDK.Data_Base.Factory.Get(out found, OuificationResult);
+					if(found)
 					{
 						Djinee.Data_Base_Release(OuificationResult);
 					}
@@ -275,9 +275,9 @@ namespace BradaTo.SDK
 				global::BradaTo.SDK.Data_Base returnValue = null;
 				if (global::System.IntPtr.Zero != OuificationResult)
 				{
-					bool OuificationResultCreated;
-					returnValue = global::BradaTo.SDK.Data_Base.Factory.Get(out OuificationResultCreated, OuificationResult);
-					if(OuificationResultCreated)
+					bool found;
+					returnValue = global::BradaTo.SDK.Data_Base.Factory.Get(out found, OuificationResult);
+					if(found)
 					{
 						Djinee.Data_Base_Release(OuificationResult);
 					}
@@ -352,9 +352,9 @@ namespace BradaTo.SDK
 				global::BradaTo.SDK.Data_Base_Object returnValue = null;
 				if (global::System.IntPtr.Zero != OuificationResult)
 				{
-					bool OuificationResultCreated;
-					returnValue = global::BradaTo.SDK.Data_Base_Object.Factory.Get(out OuificationResultCreated, OuificationResult);
-					if(OuificationResultCreated)
+					bool found;
+					returnValue = global::BradaTo.SDK.Data_Base_Object.Factory.Get(out found, OuificationResult);
+					if(found)
 					{
 						Djinee.Data_Base_Object_Release(OuificationResult);
 					}
@@ -394,11 +394,11 @@ namespace BradaTo.SDK
 			global::BradaTo.SDK.Data_HeightDefinition returnValue = null;
 			if (global::System.IntPtr.Zero != OuificationResult)
 			{
-				bool OuificationResultCreated;
-				returnValue = global::BradaTo.SDK.Data_HeightDefinition.Factory.Get(out OuificationResultCreated, OuificationResult);
+				bool found;
+				returnValue = global::BradaTo.SDK.Data_HeightDefinition.Factory.Get(out found, OuificationResult);
 				// As with the other lookups, the handle is released only when a new wrapper was
 				// created.
-				if(OuificationResultCreated)
+				if(found)
 				{
 					Djinee.Data_HeightDefinition_Release(OuificationResult);
 				}
@@ -418,9 +418,9 @@ namespace BradaTo.SDK
 			global::BradaTo.SDK.Data_PO_HeightDefinition returnValue = null;
 			if (global::System.IntPtr.Zero != OuificationResult)
 			{
-				bool OuificationResultCreated;
-				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition.Factory.Get(out OuificationResultCreated, OuificationResult);
-				if(OuificationResultCreated)
+				bool found;
+				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition.Factory.Get(out found, OuificationResult);
+				if(found)
 				{
 					Djinee.Data_PO_HeightDefinition_Release(OuificationResult);
 				}
@@ -440,9 +440,9 @@ namespace BradaTo.SDK
 			global::BradaTo.SDK.Data_PO_HeightDefinition_RelativePO returnValue = null;
 			if (global::System.IntPtr.Zero != OuificationResult)
 			{
-				bool OuificationResultCreated;
-				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_RelativePO.Factory.Get(out OuificationResultCreated, OuificationResult);
-				if(OuificationResultCreated)
+				bool found;
+				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_RelativePO.Factory.Get(out found, OuificationResult);
+				if(found)
 				{
 					Djinee.Data_PO_HeightDefinition_RelativePO_Release(OuificationResult);
 				}
@@ -462,9 +462,9 @@ namespace BradaTo.SDK
 			global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionDown returnValue = null;
 			if (global::System.IntPtr.Zero != OuificationResult)
 			{
-				bool OuificationResultCreated;
-				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionDown.Factory.Get(out OuificationResultCreated, OuificationResult);
-				if(OuificationResultCreated)
+				bool found;
+				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionDown.Factory.Get(out found, OuificationResult);
+				if(found)
 				{
 					Djinee.Data_PO_HeightDefinition_ObjectProjectionDown_Release(OuificationResult);
 				}
@@ -484,9 +484,9 @@ namespace BradaTo.SDK
 			global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionUp returnValue = null;
 			if (global::System.IntPtr.Zero != OuificationResult)
 			{
-				bool OuificationResultCreated;
-				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionUp.Factory.Get(out OuificationResultCreated, OuificationResult);
-				if(OuificationResultCreated)
+				bool found;
+				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionUp.Factory.Get(out found, OuificationResult);
+				if(found)
 				{
 					Djinee.Data_PO_HeightDefinition_ObjectProjectionUp_Release(OuificationResult);
 				}
@@ -506,9 +506,9 @@ namespace BradaTo.SDK
 			global::BradaTo.SDK.Data_LO_HeightDefinition returnValue = null;
 			if (global::System.IntPtr.Zero != OuificationResult)
 			{
-				bool OuificationResultCreated;
-				returnValue = global::BradaTo.SDK.Data_LO_HeightDefinition.Factory.Get(out OuificationResultCreated, OuificationResult);
-				if(OuificationResultCreated)
+				bool found;
+				returnValue = global::BradaTo.SDK.Data_LO_HeightDefinition.Factory.Get(out found, OuificationResult);
+				if(found)
 				{
 					Djinee.Data_LO_HeightDefinition_Release(OuificationResult);
 				}
@@ -528,9 +528,9 @@ namespace BradaTo.SDK
 			global::BradaTo.SDK.Data_LO_HeightDefinition_ObjectProjection returnValue = null;
 			if (global::System.IntPtr.Zero != OuificationResult)
 			{
-				bool OuificationResultCreated;
-				returnValue = global::BradaTo.SDK.Data_LO_HeightDefinition_ObjectProjection.Factory.Get(out OuificationResultCreated, OuificationResult);
-				if(OuificationResultCreated)
+				bool found;
+				returnValue = global::BradaTo.SDK.Data_LO_HeightDefinition_ObjectProjection.Factory.Get(out found, OuificationResult);
+				if(found)
 				{
 					Djinee.Data_LO_HeightDefinition_ObjectProjection_Release(OuificationResult);
 				}

@@ -18,14 +18,14 @@ namespace BradaTo.SDK {
                 IntPtr nativeRet = Djinee.Data_LO_SiteDefinition_Factory_GetByType_SiteDefinitionType( nativeSiteDefinitionType  );
                 Data_LO_SiteDefinition managedRet = null;
                 if ( IntPtr.Zero != nativeRet ) {
-                    bool createdStandalone = false;
-                    // Get reports through createdStandalone whether it built a new wrapper for
+                    bool found = false;
+                    // Get reports through found whether it already had a wrapper for
                     // this handle.
-                    managedRet = Data_LO_SiteDefinition.Factory.Get( out createdStandalone, nativeRet );
-                    // The handle is released here only in the standalone case. Releasing it
+                    managedRet = Data_LO_SiteDefinition.Factory.Get( out found, nativeRet );
+                    // The handle is released here only in the found case. Releasing it
                     // always, or never, would change the native reference count for every object
                     // returned here.
-                    if ( createdStandalone ) {
+                    if ( found ) {
                         Djinee.Data_LO_SiteDefinition_Release( nativeRet );
                     }
                 }
@@ -38,9 +38,9 @@ namespace BradaTo.SDK {
                 IntPtr nativeRet = Djinee.Data_LO_SiteDefinition_Factory_GetAbsolute_UString( nativepositionAbsolute  );
                 Data_LO_SiteDefinition managedRet = null;
                 if ( IntPtr.Zero != nativeRet ) {
-                    bool createdStandalone = false;
-                    managedRet = Data_LO_SiteDefinition.Factory.Get( out createdStandalone, nativeRet );
-                    if ( createdStandalone ) {
+                    bool found = false;
+                    managedRet = Data_LO_SiteDefinition.Factory.Get( out found, nativeRet );
+                    if ( found ) {
                         Djinee.Data_LO_SiteDefinition_Release( nativeRet );
                     }
                 }
@@ -60,9 +60,9 @@ namespace BradaTo.SDK {
                 IntPtr nativeRet = Djinee.Data_LO_SiteDefinition_Factory_GetRelativeLO_UString_UString_UString( nativestartStation , nativeendStation , nativedistance  );
                 Data_LO_SiteDefinition managedRet = null;
                 if ( IntPtr.Zero != nativeRet ) {
-                    bool createdStandalone = false;
-                    managedRet = Data_LO_SiteDefinition.Factory.Get( out createdStandalone, nativeRet );
-                    if ( createdStandalone ) {
+                    bool found = false;
+                    managedRet = Data_LO_SiteDefinition.Factory.Get( out found, nativeRet );
+                    if ( found ) {
                         Djinee.Data_LO_SiteDefinition_Release( nativeRet );
                     }
                 }
@@ -101,9 +101,9 @@ namespace BradaTo.SDK {
             IntPtr nativeRet = Djinee.Data_LO_SiteDefinition_AsType_Data_LO_SiteDefinition( instance );
             Data_LO_SiteDefinition managedRet = null;
             if ( IntPtr.Zero != nativeRet ) {
-                bool createdStandalone = false;
-                managedRet = Factory.Get( out createdStandalone, nativeRet );
-                if ( createdStandalone ) {
+                bool found = false;
+                managedRet = Factory.Get( out found, nativeRet );
+                if ( found ) {
                     Djinee.Data_LO_SiteDefinition_Release( nativeRet );
                 }
             }
@@ -121,12 +121,12 @@ namespace BradaTo.SDK {
             IntPtr nativeRet = Djinee.Data_LO_SiteDefinition_AsType_Data_LO_SiteDefinition_Absolute( instance );
             Data_LO_SiteDefinition_Absolute managedRet = null;
             if ( IntPtr.Zero != nativeRet ) {
-                bool createdStandalone = false;
+                bool found = false;
                 // The result is wrapped by the Absolute factory and released with the Absolute
                 // release call. Mixing up the type pairs would release through the wrong native
                 // entry point.
-                managedRet = Data_LO_SiteDefinition_Absolute.Factory.Get( out createdStandalone, nativeRet );
-                if ( createdStandalone ) {
+                managedRet = Data_LO_SiteDefinition_Absolute.Factory.Get( out found, nativeRet );
+                if ( found ) {
                     Djinee.Data_LO_SiteDefinition_Absolute_Release( nativeRet );
                 }
             }
@@ -144,9 +144,9 @@ namespace BradaTo.SDK {
             IntPtr nativeRet = Djinee.Data_LO_SiteDefinition_AsType_Data_LO_SiteDefinition_Relative_LO( instance );
             Data_LO_SiteDefinition_Relative_LO managedRet = null;
             if ( IntPtr.Zero != nativeRet ) {
-                bool createdStandalone = false;
-                managedRet = Data_LO_SiteDefinition_Relative_LO.Factory.Get( out createdStandalone, nativeRet );
-                if ( createdStandalone ) {
+                bool found = false;
+                managedRet = Data_LO_SiteDefinition_Relative_LO.Factory.Get( out found, nativeRet );
+                if ( found ) {
                     Djinee.Data_LO_SiteDefinition_Relative_LO_Release( nativeRet );
                 }
             }

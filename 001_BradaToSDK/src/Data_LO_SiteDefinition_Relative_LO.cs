@@ -32,9 +32,9 @@ namespace BradaTo.SDK {
             IntPtr nativeRet = Djinee.Data_LO_SiteDefinition_Relative_LO_AsType_Data_LO_SiteDefinition( instance );
             Data_LO_SiteDefinition managedRet = null;
             if ( IntPtr.Zero != nativeRet ) {
-                bool createdStandalone = false;
-                managedRet = Data_LO_SiteDefinition.Factory.Get( out createdStandalone, nativeRet );
-                if ( createdStandalone ) {
+                bool found = false;
+                managedRet = Data_LO_SiteDefinition.Factory.Get( out found, nativeRet );
+                if ( found ) {
                     Djinee.Data_LO_SiteDefinition_Release( nativeRet );
                 }
             }

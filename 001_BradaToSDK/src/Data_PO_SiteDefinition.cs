@@ -22,14 +22,14 @@ namespace BradaTo.SDK
     /// </summary>
     public Data_PO_SiteDefinition AsType_Data_PO_SiteDefinition() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_AsType_Data_PO_SiteDefinition(instance);
-      bool did_create = false;
+      bool found = false;
       // Factory.Get may hand back an existing wrapper for the same native object instead of making
-      // a new one; did_create tells the two cases apart.
-      Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Factory.Get(out did_create, native_ret);
-      // When a new wrapper was made, the extra reference the native call returned is released
+      // a new one; found tells the two cases apart.
+      Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Factory.Get(out found, native_ret);
+      // When an existing wrapper was returned, the extra reference the native call returned is released
       // here, so the count stays at exactly one per wrapper. Skipping this leaks one native
       // reference per conversion.
-      if (did_create) {
+      if (found) {
         Djinee.Data_PO_SiteDefinition_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -47,9 +47,9 @@ namespace BradaTo.SDK
     /// </summary>
     public Data_PO_SiteDefinition_Position AsType_Data_PO_SiteDefinition_Position() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_AsType_Data_PO_SiteDefinition_Position(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_Position managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Position.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_Position managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Position.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_Position_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -63,9 +63,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_Absolute AsType_Data_PO_SiteDefinition_Absolute() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_AsType_Data_PO_SiteDefinition_Absolute(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_Absolute managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Absolute.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_Absolute managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Absolute.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_Absolute_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -79,9 +79,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_Geographic AsType_Data_PO_SiteDefinition_Geographic() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_AsType_Data_PO_SiteDefinition_Geographic(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_Geographic managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Geographic.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_Geographic managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Geographic.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_Geographic_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -99,9 +99,9 @@ namespace BradaTo.SDK
     /// </summary>
     public Data_PO_SiteDefinition_AbsoluteToNorth AsType_Data_PO_SiteDefinition_AbsoluteToNorth() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_AsType_Data_PO_SiteDefinition_AbsoluteToNorth(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_AbsoluteToNorth managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_AbsoluteToNorth.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_AbsoluteToNorth managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_AbsoluteToNorth.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_AbsoluteToNorth_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -115,9 +115,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_RelativePO AsType_Data_PO_SiteDefinition_RelativePO() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_AsType_Data_PO_SiteDefinition_RelativePO(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_RelativePO managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_RelativePO.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_RelativePO managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_RelativePO.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_RelativePO_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -131,9 +131,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_RelativePORotated AsType_Data_PO_SiteDefinition_RelativePORotated() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_AsType_Data_PO_SiteDefinition_RelativePORotated(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_RelativePORotated managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_RelativePORotated.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_RelativePORotated managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_RelativePORotated.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_RelativePORotated_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -151,9 +151,9 @@ namespace BradaTo.SDK
     /// </summary>
     public Data_PO_SiteDefinition_Relative_LO AsType_Data_PO_SiteDefinition_Relative_LO() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_AsType_Data_PO_SiteDefinition_Relative_LO(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_Relative_LO managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Relative_LO.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_Relative_LO managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Relative_LO.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_Relative_LO_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -167,9 +167,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_Relative_LO_North AsType_Data_PO_SiteDefinition_Relative_LO_North() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_AsType_Data_PO_SiteDefinition_Relative_LO_North(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_Relative_LO_North managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Relative_LO_North.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_Relative_LO_North managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Relative_LO_North.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_Relative_LO_North_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -187,9 +187,9 @@ namespace BradaTo.SDK
         // NullReferenceException here, before any native work.
         System.IntPtr native_position = position.instance;
         System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Factory_GetAbsolute_PointD2(native_position);
-        bool did_create = false;
-        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out did_create, native_ret);
-        if (did_create) {
+        bool found = false;
+        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
+        if (found) {
           Djinee.Data_PO_SiteDefinition_Release(native_ret);
         }
         // The arguments must outlive the native call, because only their raw handles were passed
@@ -201,9 +201,9 @@ namespace BradaTo.SDK
         System.IntPtr native_position = position.instance;
         System.IntPtr native_direction = direction.instance;
         System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Factory_GetAbsolute_PointD2_VectorD2(native_position, native_direction);
-        bool did_create = false;
-        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out did_create, native_ret);
-        if (did_create) {
+        bool found = false;
+        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
+        if (found) {
           Djinee.Data_PO_SiteDefinition_Release(native_ret);
         }
         GC.KeepAlive(position);
@@ -214,9 +214,9 @@ namespace BradaTo.SDK
         System.IntPtr native_position = position.instance;
         System.IntPtr native_direction = direction.instance;
         System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Factory_GetAbsoluteToNorth_PointD2_VectorD2(native_position, native_direction);
-        bool did_create = false;
-        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out did_create, native_ret);
-        if (did_create) {
+        bool found = false;
+        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
+        if (found) {
           Djinee.Data_PO_SiteDefinition_Release(native_ret);
         }
         GC.KeepAlive(position);
@@ -227,9 +227,9 @@ namespace BradaTo.SDK
         System.IntPtr native_position = position.instance;
         System.IntPtr native_direction = direction.instance;
         System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Factory_GetGeographic_PointD2_VectorD2(native_position, native_direction);
-        bool did_create = false;
-        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out did_create, native_ret);
-        if (did_create) {
+        bool found = false;
+        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
+        if (found) {
           Djinee.Data_PO_SiteDefinition_Release(native_ret);
         }
         GC.KeepAlive(position);
@@ -240,9 +240,9 @@ namespace BradaTo.SDK
         System.IntPtr native_position = position.instance;
         System.IntPtr native_reference = reference.instance;
         System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Factory_GetRelativePO_PointD2_UString(native_position, native_reference);
-        bool did_create = false;
-        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out did_create, native_ret);
-        if (did_create) {
+        bool found = false;
+        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
+        if (found) {
           Djinee.Data_PO_SiteDefinition_Release(native_ret);
         }
         GC.KeepAlive(position);
@@ -253,9 +253,9 @@ namespace BradaTo.SDK
         System.IntPtr native_position = position.instance;
         System.IntPtr native_reference = reference.instance;
         System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Factory_GetRelativePORotated_PointD2_UString(native_position, native_reference);
-        bool did_create = false;
-        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out did_create, native_ret);
-        if (did_create) {
+        bool found = false;
+        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
+        if (found) {
           Djinee.Data_PO_SiteDefinition_Release(native_ret);
         }
         GC.KeepAlive(position);
@@ -269,9 +269,9 @@ namespace BradaTo.SDK
       public Data_PO_SiteDefinition GetRelativeLO(UString station, double distance) {
         System.IntPtr native_station = station.instance;
         System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Factory_GetRelativeLO_UString_Float64(native_station, distance);
-        bool did_create = false;
-        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out did_create, native_ret);
-        if (did_create) {
+        bool found = false;
+        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
+        if (found) {
           Djinee.Data_PO_SiteDefinition_Release(native_ret);
         }
         GC.KeepAlive(station);
@@ -280,9 +280,9 @@ namespace BradaTo.SDK
       public Data_PO_SiteDefinition GetRelativeLONorth(UString station, double distance) {
         System.IntPtr native_station = station.instance;
         System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Factory_GetRelativeLONorth_UString_Float64(native_station, distance);
-        bool did_create = false;
-        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out did_create, native_ret);
-        if (did_create) {
+        bool found = false;
+        Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
+        if (found) {
           Djinee.Data_PO_SiteDefinition_Release(native_ret);
         }
         GC.KeepAlive(station);

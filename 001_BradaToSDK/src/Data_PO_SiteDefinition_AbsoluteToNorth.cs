@@ -35,11 +35,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                // isNew tells whether the factory created a new wrapper for this pointer. Release
+                bool found = false;
+                // found tells whether the factory already had a wrapper for this pointer. Release
                 // happens only in that case.
-                returned = Data_PO_SiteDefinition.Factory.Get(out isNew, native);
-                if (isNew)
+                returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Release(native);
@@ -74,11 +74,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
+                bool found = false;
                 // When the factory reports an existing wrapper, this pointer is left unreleased
                 // here.
-                returned = Data_PO_SiteDefinition_Position.Factory.Get(out isNew, native);
-                if (isNew)
+                returned = Data_PO_SiteDefinition_Position.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Position_Release(native);
@@ -112,9 +112,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                returned = Data_PO_SiteDefinition_Absolute.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                returned = Data_PO_SiteDefinition_Absolute.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Absolute_Release(native);

@@ -36,11 +36,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                // The factory maps the native pointer to a managed wrapper. isNew reports whether
-                // a new wrapper was made for it.
-                returned = Data_PO_SiteDefinition.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                // The factory maps the native pointer to a managed wrapper. found reports whether
+                // a wrapper already existed for it.
+                returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Release(native);
@@ -76,10 +76,10 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                // When isNew is false, the pointer is not released in this method.
-                returned = Data_PO_SiteDefinition_Position.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                // When found is false, the pointer is not released in this method.
+                returned = Data_PO_SiteDefinition_Position.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Position_Release(native);
@@ -113,9 +113,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                returned = Data_PO_SiteDefinition_Absolute.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                returned = Data_PO_SiteDefinition_Absolute.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Absolute_Release(native);

@@ -17,11 +17,11 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition AsType_Data_PO_SiteDefinition() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Position_AsType_Data_PO_SiteDefinition(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out did_create, native_ret);
+      bool found = false;
+      Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
       // Drops the duplicate native reference when Get created a fresh wrapper that took its own; a
       // reused wrapper already holds one.
-      if (did_create) {
+      if (found) {
         Djinee.Data_PO_SiteDefinition_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -35,9 +35,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_Position AsType_Data_PO_SiteDefinition_Position() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Position_AsType_Data_PO_SiteDefinition_Position(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_Position managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Position.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_Position managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Position.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_Position_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -51,9 +51,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_Absolute AsType_Data_PO_SiteDefinition_Absolute() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Position_AsType_Data_PO_SiteDefinition_Absolute(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_Absolute managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Absolute.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_Absolute managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Absolute.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_Absolute_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -67,9 +67,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_Geographic AsType_Data_PO_SiteDefinition_Geographic() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Position_AsType_Data_PO_SiteDefinition_Geographic(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_Geographic managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Geographic.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_Geographic managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_Geographic.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_Geographic_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -83,9 +83,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_AbsoluteToNorth AsType_Data_PO_SiteDefinition_AbsoluteToNorth() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Position_AsType_Data_PO_SiteDefinition_AbsoluteToNorth(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_AbsoluteToNorth managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_AbsoluteToNorth.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_AbsoluteToNorth managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_AbsoluteToNorth.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_AbsoluteToNorth_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -99,9 +99,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_RelativePO AsType_Data_PO_SiteDefinition_RelativePO() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Position_AsType_Data_PO_SiteDefinition_RelativePO(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_RelativePO managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_RelativePO.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_RelativePO managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_RelativePO.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_RelativePO_Release(native_ret);
       }
       GC.KeepAlive(this);
@@ -115,9 +115,9 @@ namespace BradaTo.SDK
     }
     public Data_PO_SiteDefinition_RelativePORotated AsType_Data_PO_SiteDefinition_RelativePORotated() {
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Position_AsType_Data_PO_SiteDefinition_RelativePORotated(instance);
-      bool did_create = false;
-      Data_PO_SiteDefinition_RelativePORotated managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_RelativePORotated.Factory.Get(out did_create, native_ret);
-      if (did_create) {
+      bool found = false;
+      Data_PO_SiteDefinition_RelativePORotated managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition_RelativePORotated.Factory.Get(out found, native_ret);
+      if (found) {
         Djinee.Data_PO_SiteDefinition_RelativePORotated_Release(native_ret);
       }
       GC.KeepAlive(this);

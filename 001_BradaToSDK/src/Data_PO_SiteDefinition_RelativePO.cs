@@ -34,11 +34,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                // isNew is true only when a fresh wrapper was built for this pointer, and only
+                bool found = false;
+                // found is true only when a wrapper already existed for this pointer, and only
                 // then is the pointer released below.
-                returned = Data_PO_SiteDefinition.Factory.Get(out isNew, native);
-                if (isNew)
+                returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Release(native);
@@ -72,9 +72,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                returned = Data_PO_SiteDefinition_Position.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                returned = Data_PO_SiteDefinition_Position.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Position_Release(native);
@@ -109,10 +109,10 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                // When isNew is false, the pointer is not released in this method.
-                returned = Data_PO_SiteDefinition_RelativePO.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                // When found is false, the pointer is not released in this method.
+                returned = Data_PO_SiteDefinition_RelativePO.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_RelativePO_Release(native);
@@ -147,9 +147,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                returned = Data_PO_SiteDefinition_RelativePORotated.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                returned = Data_PO_SiteDefinition_RelativePORotated.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_RelativePORotated_Release(native);

@@ -34,10 +34,10 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
+                bool found = false;
                 // The pointer is released below only when the factory made a new wrapper.
-                returned = Data_PO_SiteDefinition.Factory.Get(out isNew, native);
-                if (isNew)
+                returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Release(native);
@@ -71,9 +71,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                returned = Data_PO_SiteDefinition_Position.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                returned = Data_PO_SiteDefinition_Position.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Position_Release(native);
@@ -108,10 +108,10 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                // When isNew is false, the pointer is not released here.
-                returned = Data_PO_SiteDefinition_RelativePO.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                // When found is false, the pointer is not released here.
+                returned = Data_PO_SiteDefinition_RelativePO.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_RelativePO_Release(native);

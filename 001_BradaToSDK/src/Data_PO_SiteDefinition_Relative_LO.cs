@@ -34,11 +34,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                // isNew is true only for a freshly created wrapper. The pointer is released below
+                bool found = false;
+                // found is true only for a wrapper that already existed. The pointer is released below
                 // only then.
-                returned = Data_PO_SiteDefinition.Factory.Get(out isNew, native);
-                if (isNew)
+                returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Release(native);
@@ -73,9 +73,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                returned = Data_PO_SiteDefinition_Relative_LO.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                returned = Data_PO_SiteDefinition_Relative_LO.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Relative_LO_Release(native);
@@ -110,11 +110,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
+                bool found = false;
                 // When the factory reuses an existing wrapper, this pointer is not released in
                 // this method.
-                returned = Data_PO_SiteDefinition_Relative_LO_North.Factory.Get(out isNew, native);
-                if (isNew)
+                returned = Data_PO_SiteDefinition_Relative_LO_North.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Relative_LO_North_Release(native);

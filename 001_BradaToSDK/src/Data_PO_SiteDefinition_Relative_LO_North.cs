@@ -34,10 +34,10 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
+                bool found = false;
                 // The pointer is released below only when this call created the wrapper.
-                returned = Data_PO_SiteDefinition.Factory.Get(out isNew, native);
-                if (isNew)
+                returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Release(native);
@@ -72,10 +72,10 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                // When isNew is false, the pointer is not released here.
-                returned = Data_PO_SiteDefinition_Relative_LO.Factory.Get(out isNew, native);
-                if (isNew)
+                bool found = false;
+                // When found is false, the pointer is not released here.
+                returned = Data_PO_SiteDefinition_Relative_LO.Factory.Get(out found, native);
+                if (found)
                 {
                     // Only release if a new managed object was created.
                     Djinee.Data_PO_SiteDefinition_Relative_LO_Release(native);

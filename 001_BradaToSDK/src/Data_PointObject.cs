@@ -73,9 +73,9 @@ namespace BradaTo.SDK
             // Sub-record getters return a shared wrapper from the type's factory, or null when the
             // native field is zero.
             IntPtr result = Djinee.Data_PointObject_GetBase(instance);
-            bool wasCreated = false;
-            Data_Base value = IntPtr.Zero != result ? Data_Base.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_Base value = IntPtr.Zero != result ? Data_Base.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_Base_Release(result);
             }
@@ -86,9 +86,9 @@ namespace BradaTo.SDK
         public Data_Base_Object GetBaseObject()
         {
             IntPtr result = Djinee.Data_PointObject_GetBaseObject(instance);
-            bool wasCreated = false;
-            Data_Base_Object value = IntPtr.Zero != result ? Data_Base_Object.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_Base_Object value = IntPtr.Zero != result ? Data_Base_Object.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_Base_Object_Release(result);
             }
@@ -99,9 +99,9 @@ namespace BradaTo.SDK
         public Data_PO_SiteDefinition GetSiteDefinition()
         {
             IntPtr result = Djinee.Data_PointObject_GetSiteDefinition(instance);
-            bool wasCreated = false;
-            Data_PO_SiteDefinition value = IntPtr.Zero != result ? Data_PO_SiteDefinition.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_PO_SiteDefinition value = IntPtr.Zero != result ? Data_PO_SiteDefinition.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_PO_SiteDefinition_Release(result);
             }
@@ -112,9 +112,9 @@ namespace BradaTo.SDK
         public Data_PO_HeightDefinition GetHeightDefinition()
         {
             IntPtr result = Djinee.Data_PointObject_GetHeightDefinition(instance);
-            bool wasCreated = false;
-            Data_PO_HeightDefinition value = IntPtr.Zero != result ? Data_PO_HeightDefinition.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_PO_HeightDefinition value = IntPtr.Zero != result ? Data_PO_HeightDefinition.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_PO_HeightDefinition_Release(result);
             }
@@ -125,9 +125,9 @@ namespace BradaTo.SDK
         public Data_Reference GetReference()
         {
             IntPtr result = Djinee.Data_PointObject_GetReference(instance);
-            bool wasCreated = false;
-            Data_Reference value = IntPtr.Zero != result ? Data_Reference.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_Reference value = IntPtr.Zero != result ? Data_Reference.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_Reference_Release(result);
             }
@@ -138,9 +138,9 @@ namespace BradaTo.SDK
         public Data_Component GetComponent()
         {
             IntPtr result = Djinee.Data_PointObject_GetComponent(instance);
-            bool wasCreated = false;
-            Data_Component value = IntPtr.Zero != result ? Data_Component.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_Component value = IntPtr.Zero != result ? Data_Component.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_Component_Release(result);
             }
@@ -151,9 +151,9 @@ namespace BradaTo.SDK
         public Data_ScaleRotate GetScaleRotate()
         {
             IntPtr result = Djinee.Data_PointObject_GetScaleRotate(instance);
-            bool wasCreated = false;
-            Data_ScaleRotate value = IntPtr.Zero != result ? Data_ScaleRotate.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_ScaleRotate value = IntPtr.Zero != result ? Data_ScaleRotate.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_ScaleRotate_Release(result);
             }
@@ -164,9 +164,9 @@ namespace BradaTo.SDK
         public Data_Autocad GetAutocad()
         {
             IntPtr result = Djinee.Data_PointObject_GetAutocad(instance);
-            bool wasCreated = false;
-            Data_Autocad value = IntPtr.Zero != result ? Data_Autocad.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_Autocad value = IntPtr.Zero != result ? Data_Autocad.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_Autocad_Release(result);
             }
@@ -218,9 +218,9 @@ namespace BradaTo.SDK
                 IntPtr ptrPointObjectType = pointObjectType.instance;
                 IntPtr ptrPowerConnection = powerConnection.instance;
                 IntPtr result = Djinee.Data_PointObject_Factory_Get_Data_Base_Data_Base_Object_Data_PO_SiteDefinition_Data_PO_HeightDefinition_Data_Reference_Data_Component_Data_ScaleRotate_Data_Autocad_UString_UString_bool_bool(ptrDataBase, ptrBaseObject, ptrSite, ptrHeight, ptrReference, ptrComponent, ptrScaleRotate, ptrAutocad, ptrPointObjectType, ptrPowerConnection, showLocalZero, showDescription);
-                bool wasCreated = false;
-                Data_PointObject value = IntPtr.Zero != result ? Data_PointObject.Factory.Get(out wasCreated, result) : null;
-                if (wasCreated)
+                bool found = false;
+                Data_PointObject value = IntPtr.Zero != result ? Data_PointObject.Factory.Get(out found, result) : null;
+                if (found)
                 {
                     Djinee.Data_PointObject_Release(result);
                 }

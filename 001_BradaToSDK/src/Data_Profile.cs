@@ -73,11 +73,11 @@ namespace BradaTo.SDK
                 // The profile must not be null, because its handle is read directly.
                 IntPtr ptrProfile = profile.instance;
                 IntPtr result = Djinee.Data_Profile_Factory_Get_MediumProfile_UString_Float64_Float64(intMedProfile, ptrProfile, profileHeightDiameter, profileWidth);
-                bool wasCreated = false;
-                Data_Profile value = IntPtr.Zero != result ? Data_Profile.Factory.Get(out wasCreated, result) : null;
+                bool found = false;
+                Data_Profile value = IntPtr.Zero != result ? Data_Profile.Factory.Get(out found, result) : null;
                 // Releases the pointer the native get handed over once a new wrapper has been made
                 // for it, so the reference is held only once.
-                if (wasCreated)
+                if (found)
                 {
                     Djinee.Data_Profile_Release(result);
                 }

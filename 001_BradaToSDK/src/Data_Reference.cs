@@ -16,11 +16,11 @@ namespace BradaTo.SDK {
                 IntPtr nativeRet = Djinee.Data_Reference_Factory_Get_UString( nativelaneReference  );
                 Data_Reference managedRet = null;
                 if ( IntPtr.Zero != nativeRet ) {
-                    bool createdStandalone = false;
-                    managedRet = Data_Reference.Factory.Get( out createdStandalone, nativeRet );
+                    bool found = false;
+                    managedRet = Data_Reference.Factory.Get( out found, nativeRet );
                     // The handle is released here only when Get reports a newly built standalone
                     // wrapper.
-                    if ( createdStandalone ) {
+                    if ( found ) {
                         Djinee.Data_Reference_Release( nativeRet );
                     }
                 }

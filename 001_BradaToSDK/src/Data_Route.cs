@@ -84,9 +84,9 @@ namespace BradaTo.SDK
                 // Builds a route with no arguments; a zero pointer gives null rather than a
                 // wrapper.
                 IntPtr result = Djinee.Data_Route_Factory_Get();
-                bool wasCreated = false;
-                Data_Route value = IntPtr.Zero != result ? Data_Route.Factory.Get(out wasCreated, result) : null;
-                if (wasCreated)
+                bool found = false;
+                Data_Route value = IntPtr.Zero != result ? Data_Route.Factory.Get(out found, result) : null;
+                if (found)
                 {
                     Djinee.Data_Route_Release(result);
                 }
@@ -103,9 +103,9 @@ namespace BradaTo.SDK
                 IntPtr ptrStartNode = startNode.instance;
                 IntPtr ptrEndNode = endNode.instance;
                 IntPtr result = Djinee.Data_Route_Factory_Get_UString_UString_Float64_Float64_Float64_Float64(ptrStartNode, ptrEndNode, startDeltaArcLength, startDeltaHeight, endDeltaArcLength, endDeltaHeigth);
-                bool wasCreated = false;
-                Data_Route value = IntPtr.Zero != result ? Data_Route.Factory.Get(out wasCreated, result) : null;
-                if (wasCreated)
+                bool found = false;
+                Data_Route value = IntPtr.Zero != result ? Data_Route.Factory.Get(out found, result) : null;
+                if (found)
                 {
                     Djinee.Data_Route_Release(result);
                 }

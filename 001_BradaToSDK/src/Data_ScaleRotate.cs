@@ -19,9 +19,9 @@ namespace BradaTo.SDK {
                 IntPtr nativeRet = Djinee.Data_ScaleRotate_Factory_Get_Float64_Float64_Float64_Float64_Float64_Float64_Float64_Float64( scaleX , scaleY , scaleZ , alphaXY , alphaXZ , alphaYZ , translate_r , translate_s  );
                 Data_ScaleRotate managedRet = null;
                 if ( IntPtr.Zero != nativeRet ) {
-                    bool createdStandalone = false;
-                    managedRet = Data_ScaleRotate.Factory.Get( out createdStandalone, nativeRet );
-                    if ( createdStandalone ) {
+                    bool found = false;
+                    managedRet = Data_ScaleRotate.Factory.Get( out found, nativeRet );
+                    if ( found ) {
                         Djinee.Data_ScaleRotate_Release( nativeRet );
                     }
                 }
@@ -39,9 +39,9 @@ namespace BradaTo.SDK {
                 IntPtr nativeRet = Djinee.Data_ScaleRotate_Factory_Get_VectorD3_Float64_Float64_Float64_VectorD2( nativescale , alphaXY , alphaXZ , alphaYZ , nativetranslate_rs  );
                 Data_ScaleRotate managedRet = null;
                 if ( IntPtr.Zero != nativeRet ) {
-                    bool createdStandalone = false;
-                    managedRet = Data_ScaleRotate.Factory.Get( out createdStandalone, nativeRet );
-                    if ( createdStandalone ) {
+                    bool found = false;
+                    managedRet = Data_ScaleRotate.Factory.Get( out found, nativeRet );
+                    if ( found ) {
                         Djinee.Data_ScaleRotate_Release( nativeRet );
                     }
                 }

@@ -80,10 +80,10 @@ namespace BradaTo.SDK
         public Data_Base GetBase()
         {
             IntPtr result = Djinee.Data_Signal_GetBase(instance);
-            bool wasCreated = false;
+            bool found = false;
             // Returns the shared wrapper for this native base record, or null when it is missing.
-            Data_Base value = IntPtr.Zero != result ? Data_Base.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            Data_Base value = IntPtr.Zero != result ? Data_Base.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_Base_Release(result);
             }
@@ -94,9 +94,9 @@ namespace BradaTo.SDK
         public Data_Base_Object GetBaseObject()
         {
             IntPtr result = Djinee.Data_Signal_GetBaseObject(instance);
-            bool wasCreated = false;
-            Data_Base_Object value = IntPtr.Zero != result ? Data_Base_Object.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_Base_Object value = IntPtr.Zero != result ? Data_Base_Object.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_Base_Object_Release(result);
             }
@@ -107,9 +107,9 @@ namespace BradaTo.SDK
         public Data_PO_SiteDefinition GetSiteDefinition()
         {
             IntPtr result = Djinee.Data_Signal_GetSiteDefinition(instance);
-            bool wasCreated = false;
-            Data_PO_SiteDefinition value = IntPtr.Zero != result ? Data_PO_SiteDefinition.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_PO_SiteDefinition value = IntPtr.Zero != result ? Data_PO_SiteDefinition.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_PO_SiteDefinition_Release(result);
             }
@@ -120,9 +120,9 @@ namespace BradaTo.SDK
         public Data_PO_HeightDefinition GetHeightDefinition()
         {
             IntPtr result = Djinee.Data_Signal_GetHeightDefinition(instance);
-            bool wasCreated = false;
-            Data_PO_HeightDefinition value = IntPtr.Zero != result ? Data_PO_HeightDefinition.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_PO_HeightDefinition value = IntPtr.Zero != result ? Data_PO_HeightDefinition.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_PO_HeightDefinition_Release(result);
             }
@@ -133,9 +133,9 @@ namespace BradaTo.SDK
         public Data_Reference GetReference()
         {
             IntPtr result = Djinee.Data_Signal_GetReference(instance);
-            bool wasCreated = false;
-            Data_Reference value = IntPtr.Zero != result ? Data_Reference.Factory.Get(out wasCreated, result) : null;
-            if (wasCreated)
+            bool found = false;
+            Data_Reference value = IntPtr.Zero != result ? Data_Reference.Factory.Get(out found, result) : null;
+            if (found)
             {
                 Djinee.Data_Reference_Release(result);
             }
@@ -186,9 +186,9 @@ namespace BradaTo.SDK
                 // type, mast type, model.
                 IntPtr ptrNodel = modell.instance;
                 IntPtr result = Djinee.Data_Signal_Factory_Get_Data_Base_Data_Base_Object_Data_PO_SiteDefinition_Data_PO_HeightDefinition_Data_Reference_UString_UString_UString_UString_bool(ptrDataBase, ptrBaseObject, ptrSite, ptrHeight, ptrBelongTo, ptrSignalType, ptrSignalBautype, ptrMastType, ptrNodel, negative);
-                bool wasCreated = false;
-                Data_Signal value = IntPtr.Zero != result ? Data_Signal.Factory.Get(out wasCreated, result) : null;
-                if (wasCreated)
+                bool found = false;
+                Data_Signal value = IntPtr.Zero != result ? Data_Signal.Factory.Get(out found, result) : null;
+                if (found)
                 {
                     Djinee.Data_Signal_Release(result);
                 }

@@ -50,11 +50,11 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = Factory.Get(out isNew, native);
+                Boolean found = false;
+                res = Factory.Get(out found, native);
                 // Releases the surplus reference when a new wrapper was created, so the one
                 // wrapper is its only holder.
-                if (isNew) {
+                if (found) {
                     Djinee.DatenaufmassModule_Release(native);
                 }
             }
@@ -70,9 +70,9 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == native) {
                 res = null;
             } else {
-                Boolean isNew = false;
-                res = DAProjekt.Factory.Get(out isNew, native);
-                if (isNew) {
+                Boolean found = false;
+                res = DAProjekt.Factory.Get(out found, native);
+                if (found) {
                     Djinee.DAProjekt_Release(native);
                 }
             }

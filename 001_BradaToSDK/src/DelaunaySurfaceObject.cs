@@ -62,11 +62,11 @@ namespace BradaTo.SDK {
 		public CompProperties AsType_CompProperties()
 		{
 			var __ret = Djinee.DelaunaySurfaceObject_AsType_CompProperties(instance);
-			bool __retNew = false;
+			bool found = false;
 			// Follows the reuse-or-create rule: a newly made wrapper adopts the pointer, and the
 			// extra reference is released.
-			var ret = (IntPtr.Zero != __ret) ? CompProperties.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompProperties_Release(__ret); }
+			var ret = (IntPtr.Zero != __ret) ? CompProperties.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompProperties_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -79,9 +79,9 @@ namespace BradaTo.SDK {
 		public DomainObject AsType_DomainObject()
 		{
 			var __ret = Djinee.DelaunaySurfaceObject_AsType_DomainObject(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? DomainObject.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.DomainObject_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? DomainObject.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.DomainObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -94,9 +94,9 @@ namespace BradaTo.SDK {
 		public CompMeshObject AsType_CompMeshObject()
 		{
 			var __ret = Djinee.DelaunaySurfaceObject_AsType_CompMeshObject(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? CompMeshObject.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompMeshObject_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? CompMeshObject.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompMeshObject_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -109,9 +109,9 @@ namespace BradaTo.SDK {
 		public CompUpdatable AsType_CompUpdatable()
 		{
 			var __ret = Djinee.DelaunaySurfaceObject_AsType_CompUpdatable(instance);
-			bool __retNew = false;
-			var ret = (IntPtr.Zero != __ret) ? CompUpdatable.Factory.Get(out __retNew, __ret) : null;
-			if(__retNew) { Djinee.CompUpdatable_Release(__ret); }
+			bool found = false;
+			var ret = (IntPtr.Zero != __ret) ? CompUpdatable.Factory.Get(out found, __ret) : null;
+			if(found) { Djinee.CompUpdatable_Release(__ret); }
 			GC.KeepAlive(this);
 			return ret;
 		}
@@ -166,11 +166,11 @@ namespace BradaTo.SDK {
 				var __0 = id.instance;
 				var __1 = name.instance;
 				var __ret = Djinee.DelaunaySurfaceObject_Factory_Get_Guid_UString(__0, __1);
-				bool __retNew = false;
-				var ret = (IntPtr.Zero != __ret) ? DelaunaySurfaceObject.Factory.Get(out __retNew, __ret) : null;
+				bool found = false;
+				var ret = (IntPtr.Zero != __ret) ? DelaunaySurfaceObject.Factory.Get(out found, __ret) : null;
 				// Releases the extra native reference only when a new wrapper was made, as in the
 				// cast methods.
-				if(__retNew) { Djinee.DelaunaySurfaceObject_Release(__ret); }
+				if(found) { Djinee.DelaunaySurfaceObject_Release(__ret); }
 				// Keeps the argument wrappers alive until the native call has read their handles.
 				GC.KeepAlive(id);
 				GC.KeepAlive(name);

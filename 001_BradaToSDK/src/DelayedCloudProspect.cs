@@ -75,9 +75,9 @@ namespace BradaTo.SDK
         public CompUpdatable AsType_CompUpdatable()
         {
             IntPtr result = Djinee.DelayedCloudProspect_AsType_CompUpdatable(instance);
-            bool return_created = false;
-            CompUpdatable ret_val6 = (IntPtr.Zero == result) ? null : CompUpdatable.Factory.Get(out return_created, result);
-            if (return_created) { Djinee.CompUpdatable_Release(result); }
+            bool found = false;
+            CompUpdatable ret_val6 = (IntPtr.Zero == result) ? null : CompUpdatable.Factory.Get(out found, result);
+            if (found) { Djinee.CompUpdatable_Release(result); }
             GC.KeepAlive(this);
             return ret_val6;
         }

@@ -41,11 +41,11 @@ public class DesignApp {
             if (IntPtr.Zero == native_instance) {
                 result = null;
             } else {
-                bool new_instance = false;
+                bool found = false;
                 // Reuses the wrapper cached for this handle; a newly made wrapper means the extra
                 // native reference can be dropped.
-                result = DesignApp.Factory.Get(out new_instance, native_instance);
-                if (new_instance) {
+                result = DesignApp.Factory.Get(out found, native_instance);
+                if (found) {
                     Djinee.DesignApp_Release(native_instance);
                 }
             }
@@ -91,9 +91,9 @@ public class DesignApp {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = DesignProject.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = DesignProject.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.DesignProject_Release(native_result);
             }
         }
@@ -164,9 +164,9 @@ public class DesignApp {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = EnergyDefinitionApp.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = EnergyDefinitionApp.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.EnergyDefinitionApp_Release(native_result);
             }
         }
@@ -204,9 +204,9 @@ public class DesignApp {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = Viewport.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = Viewport.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.Viewport_Release(native_result);
             }
         }
@@ -220,9 +220,9 @@ public class DesignApp {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = Viewport.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = Viewport.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.Viewport_Release(native_result);
             }
         }
@@ -236,9 +236,9 @@ public class DesignApp {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = SelectionContext.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = SelectionContext.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.SelectionContext_Release(native_result);
             }
         }
@@ -260,9 +260,9 @@ public class DesignApp {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = BaseApp.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = BaseApp.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.BaseApp_Release(native_result);
             }
         }
@@ -281,9 +281,9 @@ public class DesignApp {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = CompSiteView.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = CompSiteView.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.CompSiteView_Release(native_result);
             }
         }
@@ -302,9 +302,9 @@ public class DesignApp {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = CompSpatialView.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = CompSpatialView.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.CompSpatialView_Release(native_result);
             }
         }
@@ -323,9 +323,9 @@ public class DesignApp {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = CompSelectionContext.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = CompSelectionContext.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.CompSelectionContext_Release(native_result);
             }
         }

@@ -41,11 +41,11 @@ public class DesignProject {
             if (IntPtr.Zero == native_instance) {
                 result = null;
             } else {
-                bool new_instance = false;
+                bool found = false;
                 // Uses the outer static Factory property so that a given native handle maps to a
                 // single cached wrapper.
-                result = DesignProject.Factory.Get(out new_instance, native_instance);
-                if (new_instance) {
+                result = DesignProject.Factory.Get(out found, native_instance);
+                if (found) {
                     Djinee.DesignProject_Release(native_instance);
                 }
             }
@@ -91,9 +91,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = EnergyDefinitionProject.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = EnergyDefinitionProject.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.EnergyDefinitionProject_Release(native_result);
             }
         }
@@ -150,9 +150,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = DomainObject.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = DomainObject.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.DomainObject_Release(native_result);
             }
         }
@@ -168,9 +168,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = DomainObject.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = DomainObject.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.DomainObject_Release(native_result);
             }
         }
@@ -186,9 +186,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = DomainObject.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = DomainObject.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.DomainObject_Release(native_result);
             }
         }
@@ -206,9 +206,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = DomainObject.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = DomainObject.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.DomainObject_Release(native_result);
             }
         }
@@ -227,9 +227,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = DomainObject.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = DomainObject.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.DomainObject_Release(native_result);
             }
         }
@@ -284,9 +284,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = ObjectTree.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = ObjectTree.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.ObjectTree_Release(native_result);
             }
         }
@@ -343,9 +343,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = ObjectProvider.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = ObjectProvider.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.ObjectProvider_Release(native_result);
             }
         }
@@ -364,9 +364,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = ObjectContainer.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = ObjectContainer.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.ObjectContainer_Release(native_result);
             }
         }
@@ -385,9 +385,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = BaseProject.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = BaseProject.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.BaseProject_Release(native_result);
             }
         }
@@ -406,9 +406,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = CompObjectTree.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = CompObjectTree.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.CompObjectTree_Release(native_result);
             }
         }
@@ -427,9 +427,9 @@ public class DesignProject {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
-            result = BaseTreeProject.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            bool found = false;
+            result = BaseTreeProject.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.BaseTreeProject_Release(native_result);
             }
         }

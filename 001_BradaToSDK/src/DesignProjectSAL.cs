@@ -28,11 +28,11 @@ public class DesignProjectSAL {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
+            bool found = false;
             // A loaded project goes through the factory cache, so a handle already known returns
             // its existing wrapper.
-            result = DesignProject.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            result = DesignProject.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.DesignProject_Release(native_result);
             }
         }

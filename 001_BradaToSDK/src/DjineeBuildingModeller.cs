@@ -126,13 +126,13 @@ namespace BradaTo.SDK {
                 if (IntPtr.Zero == native) {
                     res = null;
                 } else {
-                    Boolean isNew = false;
-                    // The shared factory may return an existing wrapper for this handle; isNew
+                    Boolean found = false;
+                    // The shared factory may return an existing wrapper for this handle; found
                     // tells whether the native reference obtained here is surplus.
-                    res = DjineeBuildingModeller.Factory.Get(out isNew, native);
-                    // When isNew is set, the extra native reference from the factory call is
+                    res = DjineeBuildingModeller.Factory.Get(out found, native);
+                    // When found is set, the extra native reference from the factory call is
                     // released so the count stays balanced with the one wrapper holding it.
-                    if (isNew) {
+                    if (found) {
                         Djinee.DjineeBuildingModeller_Release(native);
                     }
                 }

@@ -23,15 +23,15 @@ namespace BradaTo.SDK
       // only optional argument in this class.
       System.IntPtr nativeUpcateContainer = upcateContainer != null ? upcateContainer.instance : System.IntPtr.Zero;
       System.IntPtr result = Djinee.DomainObject_TryCopy_Guid_UpdateContainer(instance, nativeNewId, nativeUpcateContainer);
-      bool resultCreated = false;
+      bool found = false;
       // The wrapper comes from Factory.Get instead of a constructor, so the factory decides
-      // whether a new wrapper is made for this handle. It reports its decision through
-      // `resultCreated`.
-      DomainObject resultValue = System.IntPtr.Zero != result ? Factory.Get(out resultCreated, result) : null;
-      // The returned handle is released only when the factory reports that it created the wrapper.
-      // Moving this call, or dropping the `resultCreated` check, changes how many releases the
+      // whether a new wrapper is made for this handle. It reports through `found` whether
+      // it handed back one that already existed.
+      DomainObject resultValue = System.IntPtr.Zero != result ? Factory.Get(out found, result) : null;
+      // The returned handle is released only when the factory reports that it found the wrapper.
+      // Moving this call, or dropping the `found` check, changes how many releases the
       // native handle receives.
-      if (resultCreated) { Djinee.DomainObject_Release(result); }
+      if (found) { Djinee.DomainObject_Release(result); }
       // The calls at this line and the next two keep `this` and both arguments reachable until
       // after the native call. Without them, a finalizer could release a handle the native call is
       // still reading.
@@ -141,12 +141,12 @@ namespace BradaTo.SDK
     public CompProperties AsType_CompProperties()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompProperties(instance);
-      bool resultCreated = false;
-      CompProperties resultValue = System.IntPtr.Zero != result ? CompProperties.Factory.Get(out resultCreated, result) : null;
+      bool found = false;
+      CompProperties resultValue = System.IntPtr.Zero != result ? CompProperties.Factory.Get(out found, result) : null;
       // This must use the Release of the target type (here CompProperties_Release), not
       // DomainObject_Release. The release function always matches the factory used on the line
       // above.
-      if (resultCreated) { Djinee.CompProperties_Release(result); }
+      if (found) { Djinee.CompProperties_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -164,11 +164,11 @@ namespace BradaTo.SDK
     public DomainObject AsType_DomainObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_DomainObject(instance);
-      bool resultCreated = false;
-      DomainObject resultValue = System.IntPtr.Zero != result ? Factory.Get(out resultCreated, result) : null;
+      bool found = false;
+      DomainObject resultValue = System.IntPtr.Zero != result ? Factory.Get(out found, result) : null;
       // The handle came from an AsType_ call, so it is released the same way as in the other
       // conversions, and only when a new wrapper was created.
-      if (resultCreated) { Djinee.DomainObject_Release(result); }
+      if (found) { Djinee.DomainObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -182,9 +182,9 @@ namespace BradaTo.SDK
     public CompUpdatable AsType_CompUpdatable()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompUpdatable(instance);
-      bool resultCreated = false;
-      CompUpdatable resultValue = System.IntPtr.Zero != result ? CompUpdatable.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompUpdatable_Release(result); }
+      bool found = false;
+      CompUpdatable resultValue = System.IntPtr.Zero != result ? CompUpdatable.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompUpdatable_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -198,9 +198,9 @@ namespace BradaTo.SDK
     public BridgePrototyp AsType_BridgePrototyp()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_BridgePrototyp(instance);
-      bool resultCreated = false;
-      BridgePrototyp resultValue = System.IntPtr.Zero != result ? BridgePrototyp.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.BridgePrototyp_Release(result); }
+      bool found = false;
+      BridgePrototyp resultValue = System.IntPtr.Zero != result ? BridgePrototyp.Factory.Get(out found, result) : null;
+      if (found) { Djinee.BridgePrototyp_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -214,9 +214,9 @@ namespace BradaTo.SDK
     public BridgeSetting AsType_BridgeSetting()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_BridgeSetting(instance);
-      bool resultCreated = false;
-      BridgeSetting resultValue = System.IntPtr.Zero != result ? BridgeSetting.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.BridgeSetting_Release(result); }
+      bool found = false;
+      BridgeSetting resultValue = System.IntPtr.Zero != result ? BridgeSetting.Factory.Get(out found, result) : null;
+      if (found) { Djinee.BridgeSetting_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -230,9 +230,9 @@ namespace BradaTo.SDK
     public BridgePierSetting AsType_BridgePierSetting()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_BridgePierSetting(instance);
-      bool resultCreated = false;
-      BridgePierSetting resultValue = System.IntPtr.Zero != result ? BridgePierSetting.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.BridgePierSetting_Release(result); }
+      bool found = false;
+      BridgePierSetting resultValue = System.IntPtr.Zero != result ? BridgePierSetting.Factory.Get(out found, result) : null;
+      if (found) { Djinee.BridgePierSetting_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -246,9 +246,9 @@ namespace BradaTo.SDK
     public CollaborationItem AsType_CollaborationItem()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CollaborationItem(instance);
-      bool resultCreated = false;
-      CollaborationItem resultValue = System.IntPtr.Zero != result ? CollaborationItem.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CollaborationItem_Release(result); }
+      bool found = false;
+      CollaborationItem resultValue = System.IntPtr.Zero != result ? CollaborationItem.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CollaborationItem_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -262,9 +262,9 @@ namespace BradaTo.SDK
     public CollaborationComment AsType_CollaborationComment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CollaborationComment(instance);
-      bool resultCreated = false;
-      CollaborationComment resultValue = System.IntPtr.Zero != result ? CollaborationComment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CollaborationComment_Release(result); }
+      bool found = false;
+      CollaborationComment resultValue = System.IntPtr.Zero != result ? CollaborationComment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CollaborationComment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -278,9 +278,9 @@ namespace BradaTo.SDK
     public CollaborationViewpoint AsType_CollaborationViewpoint()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CollaborationViewpoint(instance);
-      bool resultCreated = false;
-      CollaborationViewpoint resultValue = System.IntPtr.Zero != result ? CollaborationViewpoint.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CollaborationViewpoint_Release(result); }
+      bool found = false;
+      CollaborationViewpoint resultValue = System.IntPtr.Zero != result ? CollaborationViewpoint.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CollaborationViewpoint_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -294,9 +294,9 @@ namespace BradaTo.SDK
     public CollaborationCamera AsType_CollaborationCamera()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CollaborationCamera(instance);
-      bool resultCreated = false;
-      CollaborationCamera resultValue = System.IntPtr.Zero != result ? CollaborationCamera.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CollaborationCamera_Release(result); }
+      bool found = false;
+      CollaborationCamera resultValue = System.IntPtr.Zero != result ? CollaborationCamera.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CollaborationCamera_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -310,9 +310,9 @@ namespace BradaTo.SDK
     public CompBIM AsType_CompBIM()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompBIM(instance);
-      bool resultCreated = false;
-      CompBIM resultValue = System.IntPtr.Zero != result ? CompBIM.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompBIM_Release(result); }
+      bool found = false;
+      CompBIM resultValue = System.IntPtr.Zero != result ? CompBIM.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompBIM_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -326,9 +326,9 @@ namespace BradaTo.SDK
     public IfcObject AsType_IfcObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_IfcObject(instance);
-      bool resultCreated = false;
-      IfcObject resultValue = System.IntPtr.Zero != result ? IfcObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.IfcObject_Release(result); }
+      bool found = false;
+      IfcObject resultValue = System.IntPtr.Zero != result ? IfcObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.IfcObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -342,9 +342,9 @@ namespace BradaTo.SDK
     public MapGist AsType_MapGist()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_MapGist(instance);
-      bool resultCreated = false;
-      MapGist resultValue = System.IntPtr.Zero != result ? MapGist.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.MapGist_Release(result); }
+      bool found = false;
+      MapGist resultValue = System.IntPtr.Zero != result ? MapGist.Factory.Get(out found, result) : null;
+      if (found) { Djinee.MapGist_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -358,9 +358,9 @@ namespace BradaTo.SDK
     public FolderObject AsType_FolderObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_FolderObject(instance);
-      bool resultCreated = false;
-      FolderObject resultValue = System.IntPtr.Zero != result ? FolderObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.FolderObject_Release(result); }
+      bool found = false;
+      FolderObject resultValue = System.IntPtr.Zero != result ? FolderObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.FolderObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -374,9 +374,9 @@ namespace BradaTo.SDK
     public CompAreaObject AsType_CompAreaObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompAreaObject(instance);
-      bool resultCreated = false;
-      CompAreaObject resultValue = System.IntPtr.Zero != result ? CompAreaObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompAreaObject_Release(result); }
+      bool found = false;
+      CompAreaObject resultValue = System.IntPtr.Zero != result ? CompAreaObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompAreaObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -390,9 +390,9 @@ namespace BradaTo.SDK
     public CompMeshObject AsType_CompMeshObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompMeshObject(instance);
-      bool resultCreated = false;
-      CompMeshObject resultValue = System.IntPtr.Zero != result ? CompMeshObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompMeshObject_Release(result); }
+      bool found = false;
+      CompMeshObject resultValue = System.IntPtr.Zero != result ? CompMeshObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompMeshObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -406,9 +406,9 @@ namespace BradaTo.SDK
     public RequestDomainObject AsType_RequestDomainObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_RequestDomainObject(instance);
-      bool resultCreated = false;
-      RequestDomainObject resultValue = System.IntPtr.Zero != result ? RequestDomainObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.RequestDomainObject_Release(result); }
+      bool found = false;
+      RequestDomainObject resultValue = System.IntPtr.Zero != result ? RequestDomainObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.RequestDomainObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -422,9 +422,9 @@ namespace BradaTo.SDK
     public CompGeometry3DObject AsType_CompGeometry3DObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompGeometry3DObject(instance);
-      bool resultCreated = false;
-      CompGeometry3DObject resultValue = System.IntPtr.Zero != result ? CompGeometry3DObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompGeometry3DObject_Release(result); }
+      bool found = false;
+      CompGeometry3DObject resultValue = System.IntPtr.Zero != result ? CompGeometry3DObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompGeometry3DObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -438,9 +438,9 @@ namespace BradaTo.SDK
     public CompShapeObject AsType_CompShapeObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompShapeObject(instance);
-      bool resultCreated = false;
-      CompShapeObject resultValue = System.IntPtr.Zero != result ? CompShapeObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompShapeObject_Release(result); }
+      bool found = false;
+      CompShapeObject resultValue = System.IntPtr.Zero != result ? CompShapeObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompShapeObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -454,9 +454,9 @@ namespace BradaTo.SDK
     public OmniObject AsType_OmniObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_OmniObject(instance);
-      bool resultCreated = false;
-      OmniObject resultValue = System.IntPtr.Zero != result ? OmniObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.OmniObject_Release(result); }
+      bool found = false;
+      OmniObject resultValue = System.IntPtr.Zero != result ? OmniObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.OmniObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -470,9 +470,9 @@ namespace BradaTo.SDK
     public CompDataProviderObject AsType_CompDataProviderObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompDataProviderObject(instance);
-      bool resultCreated = false;
-      CompDataProviderObject resultValue = System.IntPtr.Zero != result ? CompDataProviderObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompDataProviderObject_Release(result); }
+      bool found = false;
+      CompDataProviderObject resultValue = System.IntPtr.Zero != result ? CompDataProviderObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompDataProviderObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -486,9 +486,9 @@ namespace BradaTo.SDK
     public ConductorFieldCatenary AsType_ConductorFieldCatenary()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ConductorFieldCatenary(instance);
-      bool resultCreated = false;
-      ConductorFieldCatenary resultValue = System.IntPtr.Zero != result ? ConductorFieldCatenary.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ConductorFieldCatenary_Release(result); }
+      bool found = false;
+      ConductorFieldCatenary resultValue = System.IntPtr.Zero != result ? ConductorFieldCatenary.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ConductorFieldCatenary_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -502,9 +502,9 @@ namespace BradaTo.SDK
     public ConductorEncasing AsType_ConductorEncasing()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ConductorEncasing(instance);
-      bool resultCreated = false;
-      ConductorEncasing resultValue = System.IntPtr.Zero != result ? ConductorEncasing.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ConductorEncasing_Release(result); }
+      bool found = false;
+      ConductorEncasing resultValue = System.IntPtr.Zero != result ? ConductorEncasing.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ConductorEncasing_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -518,9 +518,9 @@ namespace BradaTo.SDK
     public DelaunaySurfaceObject AsType_DelaunaySurfaceObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_DelaunaySurfaceObject(instance);
-      bool resultCreated = false;
-      DelaunaySurfaceObject resultValue = System.IntPtr.Zero != result ? DelaunaySurfaceObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.DelaunaySurfaceObject_Release(result); }
+      bool found = false;
+      DelaunaySurfaceObject resultValue = System.IntPtr.Zero != result ? DelaunaySurfaceObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.DelaunaySurfaceObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -534,9 +534,9 @@ namespace BradaTo.SDK
     public ImportSurfaceObject AsType_ImportSurfaceObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ImportSurfaceObject(instance);
-      bool resultCreated = false;
-      ImportSurfaceObject resultValue = System.IntPtr.Zero != result ? ImportSurfaceObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ImportSurfaceObject_Release(result); }
+      bool found = false;
+      ImportSurfaceObject resultValue = System.IntPtr.Zero != result ? ImportSurfaceObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ImportSurfaceObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -550,9 +550,9 @@ namespace BradaTo.SDK
     public InterpolatedSurfaceObject AsType_InterpolatedSurfaceObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_InterpolatedSurfaceObject(instance);
-      bool resultCreated = false;
-      InterpolatedSurfaceObject resultValue = System.IntPtr.Zero != result ? InterpolatedSurfaceObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.InterpolatedSurfaceObject_Release(result); }
+      bool found = false;
+      InterpolatedSurfaceObject resultValue = System.IntPtr.Zero != result ? InterpolatedSurfaceObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.InterpolatedSurfaceObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -566,9 +566,9 @@ namespace BradaTo.SDK
     public GroundVolume2 AsType_GroundVolume2()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GroundVolume2(instance);
-      bool resultCreated = false;
-      GroundVolume2 resultValue = System.IntPtr.Zero != result ? GroundVolume2.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GroundVolume2_Release(result); }
+      bool found = false;
+      GroundVolume2 resultValue = System.IntPtr.Zero != result ? GroundVolume2.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GroundVolume2_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -582,9 +582,9 @@ namespace BradaTo.SDK
     public GroundSurface2 AsType_GroundSurface2()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GroundSurface2(instance);
-      bool resultCreated = false;
-      GroundSurface2 resultValue = System.IntPtr.Zero != result ? GroundSurface2.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GroundSurface2_Release(result); }
+      bool found = false;
+      GroundSurface2 resultValue = System.IntPtr.Zero != result ? GroundSurface2.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GroundSurface2_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -598,9 +598,9 @@ namespace BradaTo.SDK
     public GroundWaterSurface AsType_GroundWaterSurface()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GroundWaterSurface(instance);
-      bool resultCreated = false;
-      GroundWaterSurface resultValue = System.IntPtr.Zero != result ? GroundWaterSurface.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GroundWaterSurface_Release(result); }
+      bool found = false;
+      GroundWaterSurface resultValue = System.IntPtr.Zero != result ? GroundWaterSurface.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GroundWaterSurface_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -614,9 +614,9 @@ namespace BradaTo.SDK
     public CompPointObject AsType_CompPointObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompPointObject(instance);
-      bool resultCreated = false;
-      CompPointObject resultValue = System.IntPtr.Zero != result ? CompPointObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompPointObject_Release(result); }
+      bool found = false;
+      CompPointObject resultValue = System.IntPtr.Zero != result ? CompPointObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompPointObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -630,9 +630,9 @@ namespace BradaTo.SDK
     public CompPointSourceObject AsType_CompPointSourceObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompPointSourceObject(instance);
-      bool resultCreated = false;
-      CompPointSourceObject resultValue = System.IntPtr.Zero != result ? CompPointSourceObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompPointSourceObject_Release(result); }
+      bool found = false;
+      CompPointSourceObject resultValue = System.IntPtr.Zero != result ? CompPointSourceObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompPointSourceObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -646,9 +646,9 @@ namespace BradaTo.SDK
     public ImportPointsObject AsType_ImportPointsObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ImportPointsObject(instance);
-      bool resultCreated = false;
-      ImportPointsObject resultValue = System.IntPtr.Zero != result ? ImportPointsObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ImportPointsObject_Release(result); }
+      bool found = false;
+      ImportPointsObject resultValue = System.IntPtr.Zero != result ? ImportPointsObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ImportPointsObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -662,9 +662,9 @@ namespace BradaTo.SDK
     public SpatSencil AsType_SpatSencil()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_SpatSencil(instance);
-      bool resultCreated = false;
-      SpatSencil resultValue = System.IntPtr.Zero != result ? SpatSencil.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.SpatSencil_Release(result); }
+      bool found = false;
+      SpatSencil resultValue = System.IntPtr.Zero != result ? SpatSencil.Factory.Get(out found, result) : null;
+      if (found) { Djinee.SpatSencil_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -678,9 +678,9 @@ namespace BradaTo.SDK
     public BallStencil AsType_BallStencil()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_BallStencil(instance);
-      bool resultCreated = false;
-      BallStencil resultValue = System.IntPtr.Zero != result ? BallStencil.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.BallStencil_Release(result); }
+      bool found = false;
+      BallStencil resultValue = System.IntPtr.Zero != result ? BallStencil.Factory.Get(out found, result) : null;
+      if (found) { Djinee.BallStencil_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -694,9 +694,9 @@ namespace BradaTo.SDK
     public LongitudinalSection AsType_LongitudinalSection()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LongitudinalSection(instance);
-      bool resultCreated = false;
-      LongitudinalSection resultValue = System.IntPtr.Zero != result ? LongitudinalSection.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LongitudinalSection_Release(result); }
+      bool found = false;
+      LongitudinalSection resultValue = System.IntPtr.Zero != result ? LongitudinalSection.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LongitudinalSection_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -710,9 +710,9 @@ namespace BradaTo.SDK
     public IsoGeneratorObject AsType_IsoGeneratorObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_IsoGeneratorObject(instance);
-      bool resultCreated = false;
-      IsoGeneratorObject resultValue = System.IntPtr.Zero != result ? IsoGeneratorObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.IsoGeneratorObject_Release(result); }
+      bool found = false;
+      IsoGeneratorObject resultValue = System.IntPtr.Zero != result ? IsoGeneratorObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.IsoGeneratorObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -726,9 +726,9 @@ namespace BradaTo.SDK
     public CompMaterial AsType_CompMaterial()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompMaterial(instance);
-      bool resultCreated = false;
-      CompMaterial resultValue = System.IntPtr.Zero != result ? CompMaterial.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompMaterial_Release(result); }
+      bool found = false;
+      CompMaterial resultValue = System.IntPtr.Zero != result ? CompMaterial.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompMaterial_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -742,9 +742,9 @@ namespace BradaTo.SDK
     public BoreholeLayer AsType_BoreholeLayer()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_BoreholeLayer(instance);
-      bool resultCreated = false;
-      BoreholeLayer resultValue = System.IntPtr.Zero != result ? BoreholeLayer.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.BoreholeLayer_Release(result); }
+      bool found = false;
+      BoreholeLayer resultValue = System.IntPtr.Zero != result ? BoreholeLayer.Factory.Get(out found, result) : null;
+      if (found) { Djinee.BoreholeLayer_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -761,9 +761,9 @@ namespace BradaTo.SDK
     public DJINEE_TEST_Object AsType_DJINEE_TEST_Object()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_DJINEE_TEST_Object(instance);
-      bool resultCreated = false;
-      DJINEE_TEST_Object resultValue = System.IntPtr.Zero != result ? DJINEE_TEST_Object.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.DJINEE_TEST_Object_Release(result); }
+      bool found = false;
+      DJINEE_TEST_Object resultValue = System.IntPtr.Zero != result ? DJINEE_TEST_Object.Factory.Get(out found, result) : null;
+      if (found) { Djinee.DJINEE_TEST_Object_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -777,9 +777,9 @@ namespace BradaTo.SDK
     public CompDataProvider AsType_CompDataProvider()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompDataProvider(instance);
-      bool resultCreated = false;
-      CompDataProvider resultValue = System.IntPtr.Zero != result ? CompDataProvider.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompDataProvider_Release(result); }
+      bool found = false;
+      CompDataProvider resultValue = System.IntPtr.Zero != result ? CompDataProvider.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompDataProvider_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -793,9 +793,9 @@ namespace BradaTo.SDK
     public EnergyImportObject AsType_EnergyImportObject()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_EnergyImportObject(instance);
-      bool resultCreated = false;
-      EnergyImportObject resultValue = System.IntPtr.Zero != result ? EnergyImportObject.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.EnergyImportObject_Release(result); }
+      bool found = false;
+      EnergyImportObject resultValue = System.IntPtr.Zero != result ? EnergyImportObject.Factory.Get(out found, result) : null;
+      if (found) { Djinee.EnergyImportObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -809,9 +809,9 @@ namespace BradaTo.SDK
     public ConductorCalculationState AsType_ConductorCalculationState()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ConductorCalculationState(instance);
-      bool resultCreated = false;
-      ConductorCalculationState resultValue = System.IntPtr.Zero != result ? ConductorCalculationState.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ConductorCalculationState_Release(result); }
+      bool found = false;
+      ConductorCalculationState resultValue = System.IntPtr.Zero != result ? ConductorCalculationState.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ConductorCalculationState_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -825,9 +825,9 @@ namespace BradaTo.SDK
     public Conductor2 AsType_Conductor2()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Conductor2(instance);
-      bool resultCreated = false;
-      Conductor2 resultValue = System.IntPtr.Zero != result ? Conductor2.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Conductor2_Release(result); }
+      bool found = false;
+      Conductor2 resultValue = System.IntPtr.Zero != result ? Conductor2.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Conductor2_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -841,9 +841,9 @@ namespace BradaTo.SDK
     public ConductorDefinition2 AsType_ConductorDefinition2()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ConductorDefinition2(instance);
-      bool resultCreated = false;
-      ConductorDefinition2 resultValue = System.IntPtr.Zero != result ? ConductorDefinition2.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ConductorDefinition2_Release(result); }
+      bool found = false;
+      ConductorDefinition2 resultValue = System.IntPtr.Zero != result ? ConductorDefinition2.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ConductorDefinition2_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -857,9 +857,9 @@ namespace BradaTo.SDK
     public ConductorCatenary AsType_ConductorCatenary()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ConductorCatenary(instance);
-      bool resultCreated = false;
-      ConductorCatenary resultValue = System.IntPtr.Zero != result ? ConductorCatenary.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ConductorCatenary_Release(result); }
+      bool found = false;
+      ConductorCatenary resultValue = System.IntPtr.Zero != result ? ConductorCatenary.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ConductorCatenary_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -873,9 +873,9 @@ namespace BradaTo.SDK
     public Pole2 AsType_Pole2()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Pole2(instance);
-      bool resultCreated = false;
-      Pole2 resultValue = System.IntPtr.Zero != result ? Pole2.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Pole2_Release(result); }
+      bool found = false;
+      Pole2 resultValue = System.IntPtr.Zero != result ? Pole2.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Pole2_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -889,9 +889,9 @@ namespace BradaTo.SDK
     public SDK_Material AsType_SDK_Material()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_SDK_Material(instance);
-      bool resultCreated = false;
-      SDK_Material resultValue = System.IntPtr.Zero != result ? SDK_Material.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.SDK_Material_Release(result); }
+      bool found = false;
+      SDK_Material resultValue = System.IntPtr.Zero != result ? SDK_Material.Factory.Get(out found, result) : null;
+      if (found) { Djinee.SDK_Material_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -905,9 +905,9 @@ namespace BradaTo.SDK
     public SDK_Texture AsType_SDK_Texture()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_SDK_Texture(instance);
-      bool resultCreated = false;
-      SDK_Texture resultValue = System.IntPtr.Zero != result ? SDK_Texture.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.SDK_Texture_Release(result); }
+      bool found = false;
+      SDK_Texture resultValue = System.IntPtr.Zero != result ? SDK_Texture.Factory.Get(out found, result) : null;
+      if (found) { Djinee.SDK_Texture_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -921,9 +921,9 @@ namespace BradaTo.SDK
     public MICTask AsType_MICTask()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_MICTask(instance);
-      bool resultCreated = false;
-      MICTask resultValue = System.IntPtr.Zero != result ? MICTask.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.MICTask_Release(result); }
+      bool found = false;
+      MICTask resultValue = System.IntPtr.Zero != result ? MICTask.Factory.Get(out found, result) : null;
+      if (found) { Djinee.MICTask_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -937,9 +937,9 @@ namespace BradaTo.SDK
     public CompExport AsType_CompExport()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompExport(instance);
-      bool resultCreated = false;
-      CompExport resultValue = System.IntPtr.Zero != result ? CompExport.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompExport_Release(result); }
+      bool found = false;
+      CompExport resultValue = System.IntPtr.Zero != result ? CompExport.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompExport_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -953,9 +953,9 @@ namespace BradaTo.SDK
     public Area AsType_Area()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Area(instance);
-      bool resultCreated = false;
-      Area resultValue = System.IntPtr.Zero != result ? Area.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Area_Release(result); }
+      bool found = false;
+      Area resultValue = System.IntPtr.Zero != result ? Area.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Area_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -969,9 +969,9 @@ namespace BradaTo.SDK
     public CompPropertyChanged AsType_CompPropertyChanged()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CompPropertyChanged(instance);
-      bool resultCreated = false;
-      CompPropertyChanged resultValue = System.IntPtr.Zero != result ? CompPropertyChanged.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CompPropertyChanged_Release(result); }
+      bool found = false;
+      CompPropertyChanged resultValue = System.IntPtr.Zero != result ? CompPropertyChanged.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CompPropertyChanged_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -985,9 +985,9 @@ namespace BradaTo.SDK
     public Building AsType_Building()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Building(instance);
-      bool resultCreated = false;
-      Building resultValue = System.IntPtr.Zero != result ? Building.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Building_Release(result); }
+      bool found = false;
+      Building resultValue = System.IntPtr.Zero != result ? Building.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Building_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1001,9 +1001,9 @@ namespace BradaTo.SDK
     public BuildingGroup AsType_BuildingGroup()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_BuildingGroup(instance);
-      bool resultCreated = false;
-      BuildingGroup resultValue = System.IntPtr.Zero != result ? BuildingGroup.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.BuildingGroup_Release(result); }
+      bool found = false;
+      BuildingGroup resultValue = System.IntPtr.Zero != result ? BuildingGroup.Factory.Get(out found, result) : null;
+      if (found) { Djinee.BuildingGroup_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1017,9 +1017,9 @@ namespace BradaTo.SDK
     public DAProjekt AsType_DAProjekt()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_DAProjekt(instance);
-      bool resultCreated = false;
-      DAProjekt resultValue = System.IntPtr.Zero != result ? DAProjekt.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.DAProjekt_Release(result); }
+      bool found = false;
+      DAProjekt resultValue = System.IntPtr.Zero != result ? DAProjekt.Factory.Get(out found, result) : null;
+      if (found) { Djinee.DAProjekt_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1033,9 +1033,9 @@ namespace BradaTo.SDK
     public DA_Object AsType_DA_Object()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_DA_Object(instance);
-      bool resultCreated = false;
-      DA_Object resultValue = System.IntPtr.Zero != result ? DA_Object.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.DA_Object_Release(result); }
+      bool found = false;
+      DA_Object resultValue = System.IntPtr.Zero != result ? DA_Object.Factory.Get(out found, result) : null;
+      if (found) { Djinee.DA_Object_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1049,9 +1049,9 @@ namespace BradaTo.SDK
     public DA_Comment AsType_DA_Comment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_DA_Comment(instance);
-      bool resultCreated = false;
-      DA_Comment resultValue = System.IntPtr.Zero != result ? DA_Comment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.DA_Comment_Release(result); }
+      bool found = false;
+      DA_Comment resultValue = System.IntPtr.Zero != result ? DA_Comment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.DA_Comment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1065,9 +1065,9 @@ namespace BradaTo.SDK
     public DA_Formula AsType_DA_Formula()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_DA_Formula(instance);
-      bool resultCreated = false;
-      DA_Formula resultValue = System.IntPtr.Zero != result ? DA_Formula.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.DA_Formula_Release(result); }
+      bool found = false;
+      DA_Formula resultValue = System.IntPtr.Zero != result ? DA_Formula.Factory.Get(out found, result) : null;
+      if (found) { Djinee.DA_Formula_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1081,9 +1081,9 @@ namespace BradaTo.SDK
     public GeoRefImage AsType_GeoRefImage()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GeoRefImage(instance);
-      bool resultCreated = false;
-      GeoRefImage resultValue = System.IntPtr.Zero != result ? GeoRefImage.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GeoRefImage_Release(result); }
+      bool found = false;
+      GeoRefImage resultValue = System.IntPtr.Zero != result ? GeoRefImage.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GeoRefImage_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1097,9 +1097,9 @@ namespace BradaTo.SDK
     public PointsFile AsType_PointsFile()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PointsFile(instance);
-      bool resultCreated = false;
-      PointsFile resultValue = System.IntPtr.Zero != result ? PointsFile.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PointsFile_Release(result); }
+      bool found = false;
+      PointsFile resultValue = System.IntPtr.Zero != result ? PointsFile.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PointsFile_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1113,9 +1113,9 @@ namespace BradaTo.SDK
     public ShapeGist AsType_ShapeGist()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ShapeGist(instance);
-      bool resultCreated = false;
-      ShapeGist resultValue = System.IntPtr.Zero != result ? ShapeGist.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ShapeGist_Release(result); }
+      bool found = false;
+      ShapeGist resultValue = System.IntPtr.Zero != result ? ShapeGist.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ShapeGist_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1129,9 +1129,9 @@ namespace BradaTo.SDK
     public GroundType2 AsType_GroundType2()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GroundType2(instance);
-      bool resultCreated = false;
-      GroundType2 resultValue = System.IntPtr.Zero != result ? GroundType2.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GroundType2_Release(result); }
+      bool found = false;
+      GroundType2 resultValue = System.IntPtr.Zero != result ? GroundType2.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GroundType2_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1145,9 +1145,9 @@ namespace BradaTo.SDK
     public GroundLayer2 AsType_GroundLayer2()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GroundLayer2(instance);
-      bool resultCreated = false;
-      GroundLayer2 resultValue = System.IntPtr.Zero != result ? GroundLayer2.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GroundLayer2_Release(result); }
+      bool found = false;
+      GroundLayer2 resultValue = System.IntPtr.Zero != result ? GroundLayer2.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GroundLayer2_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1161,9 +1161,9 @@ namespace BradaTo.SDK
     public GroundModel2 AsType_GroundModel2()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GroundModel2(instance);
-      bool resultCreated = false;
-      GroundModel2 resultValue = System.IntPtr.Zero != result ? GroundModel2.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GroundModel2_Release(result); }
+      bool found = false;
+      GroundModel2 resultValue = System.IntPtr.Zero != result ? GroundModel2.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GroundModel2_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1177,9 +1177,9 @@ namespace BradaTo.SDK
     public AbstractBorehole AsType_AbstractBorehole()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_AbstractBorehole(instance);
-      bool resultCreated = false;
-      AbstractBorehole resultValue = System.IntPtr.Zero != result ? AbstractBorehole.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.AbstractBorehole_Release(result); }
+      bool found = false;
+      AbstractBorehole resultValue = System.IntPtr.Zero != result ? AbstractBorehole.Factory.Get(out found, result) : null;
+      if (found) { Djinee.AbstractBorehole_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1193,9 +1193,9 @@ namespace BradaTo.SDK
     public VirtualBorehole AsType_VirtualBorehole()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_VirtualBorehole(instance);
-      bool resultCreated = false;
-      VirtualBorehole resultValue = System.IntPtr.Zero != result ? VirtualBorehole.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.VirtualBorehole_Release(result); }
+      bool found = false;
+      VirtualBorehole resultValue = System.IntPtr.Zero != result ? VirtualBorehole.Factory.Get(out found, result) : null;
+      if (found) { Djinee.VirtualBorehole_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1209,9 +1209,9 @@ namespace BradaTo.SDK
     public ConePenetrationTest AsType_ConePenetrationTest()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ConePenetrationTest(instance);
-      bool resultCreated = false;
-      ConePenetrationTest resultValue = System.IntPtr.Zero != result ? ConePenetrationTest.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ConePenetrationTest_Release(result); }
+      bool found = false;
+      ConePenetrationTest resultValue = System.IntPtr.Zero != result ? ConePenetrationTest.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ConePenetrationTest_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1225,9 +1225,9 @@ namespace BradaTo.SDK
     public Borehole AsType_Borehole()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Borehole(instance);
-      bool resultCreated = false;
-      Borehole resultValue = System.IntPtr.Zero != result ? Borehole.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Borehole_Release(result); }
+      bool found = false;
+      Borehole resultValue = System.IntPtr.Zero != result ? Borehole.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Borehole_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1241,9 +1241,9 @@ namespace BradaTo.SDK
     public BoreholeView AsType_BoreholeView()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_BoreholeView(instance);
-      bool resultCreated = false;
-      BoreholeView resultValue = System.IntPtr.Zero != result ? BoreholeView.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.BoreholeView_Release(result); }
+      bool found = false;
+      BoreholeView resultValue = System.IntPtr.Zero != result ? BoreholeView.Factory.Get(out found, result) : null;
+      if (found) { Djinee.BoreholeView_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1257,9 +1257,9 @@ namespace BradaTo.SDK
     public GroundSection AsType_GroundSection()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GroundSection(instance);
-      bool resultCreated = false;
-      GroundSection resultValue = System.IntPtr.Zero != result ? GroundSection.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GroundSection_Release(result); }
+      bool found = false;
+      GroundSection resultValue = System.IntPtr.Zero != result ? GroundSection.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GroundSection_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1273,9 +1273,9 @@ namespace BradaTo.SDK
     public GroundWaterType AsType_GroundWaterType()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GroundWaterType(instance);
-      bool resultCreated = false;
-      GroundWaterType resultValue = System.IntPtr.Zero != result ? GroundWaterType.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GroundWaterType_Release(result); }
+      bool found = false;
+      GroundWaterType resultValue = System.IntPtr.Zero != result ? GroundWaterType.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GroundWaterType_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1289,9 +1289,9 @@ namespace BradaTo.SDK
     public LVProjekt AsType_LVProjekt()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVProjekt(instance);
-      bool resultCreated = false;
-      LVProjekt resultValue = System.IntPtr.Zero != result ? LVProjekt.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVProjekt_Release(result); }
+      bool found = false;
+      LVProjekt resultValue = System.IntPtr.Zero != result ? LVProjekt.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVProjekt_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1305,9 +1305,9 @@ namespace BradaTo.SDK
     public LVAN AsType_LVAN()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVAN(instance);
-      bool resultCreated = false;
-      LVAN resultValue = System.IntPtr.Zero != result ? LVAN.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVAN_Release(result); }
+      bool found = false;
+      LVAN resultValue = System.IntPtr.Zero != result ? LVAN.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVAN_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1321,9 +1321,9 @@ namespace BradaTo.SDK
     public LVAG AsType_LVAG()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVAG(instance);
-      bool resultCreated = false;
-      LVAG resultValue = System.IntPtr.Zero != result ? LVAG.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVAG_Release(result); }
+      bool found = false;
+      LVAG resultValue = System.IntPtr.Zero != result ? LVAG.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVAG_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1337,9 +1337,9 @@ namespace BradaTo.SDK
     public LVKontakt AsType_LVKontakt()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVKontakt(instance);
-      bool resultCreated = false;
-      LVKontakt resultValue = System.IntPtr.Zero != result ? LVKontakt.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVKontakt_Release(result); }
+      bool found = false;
+      LVKontakt resultValue = System.IntPtr.Zero != result ? LVKontakt.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVKontakt_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1353,9 +1353,9 @@ namespace BradaTo.SDK
     public LVProjektinfo AsType_LVProjektinfo()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVProjektinfo(instance);
-      bool resultCreated = false;
-      LVProjektinfo resultValue = System.IntPtr.Zero != result ? LVProjektinfo.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVProjektinfo_Release(result); }
+      bool found = false;
+      LVProjektinfo resultValue = System.IntPtr.Zero != result ? LVProjektinfo.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVProjektinfo_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1369,9 +1369,9 @@ namespace BradaTo.SDK
     public LVVergabeinfo AsType_LVVergabeinfo()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVVergabeinfo(instance);
-      bool resultCreated = false;
-      LVVergabeinfo resultValue = System.IntPtr.Zero != result ? LVVergabeinfo.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVVergabeinfo_Release(result); }
+      bool found = false;
+      LVVergabeinfo resultValue = System.IntPtr.Zero != result ? LVVergabeinfo.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVVergabeinfo_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1385,9 +1385,9 @@ namespace BradaTo.SDK
     public LVLeistungsverzeichnis AsType_LVLeistungsverzeichnis()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVLeistungsverzeichnis(instance);
-      bool resultCreated = false;
-      LVLeistungsverzeichnis resultValue = System.IntPtr.Zero != result ? LVLeistungsverzeichnis.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVLeistungsverzeichnis_Release(result); }
+      bool found = false;
+      LVLeistungsverzeichnis resultValue = System.IntPtr.Zero != result ? LVLeistungsverzeichnis.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVLeistungsverzeichnis_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1401,9 +1401,9 @@ namespace BradaTo.SDK
     public LVInfo AsType_LVInfo()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVInfo(instance);
-      bool resultCreated = false;
-      LVInfo resultValue = System.IntPtr.Zero != result ? LVInfo.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVInfo_Release(result); }
+      bool found = false;
+      LVInfo resultValue = System.IntPtr.Zero != result ? LVInfo.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVInfo_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1417,9 +1417,9 @@ namespace BradaTo.SDK
     public LVBereich AsType_LVBereich()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVBereich(instance);
-      bool resultCreated = false;
-      LVBereich resultValue = System.IntPtr.Zero != result ? LVBereich.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVBereich_Release(result); }
+      bool found = false;
+      LVBereich resultValue = System.IntPtr.Zero != result ? LVBereich.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVBereich_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1433,9 +1433,9 @@ namespace BradaTo.SDK
     public LVPosition AsType_LVPosition()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVPosition(instance);
-      bool resultCreated = false;
-      LVPosition resultValue = System.IntPtr.Zero != result ? LVPosition.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVPosition_Release(result); }
+      bool found = false;
+      LVPosition resultValue = System.IntPtr.Zero != result ? LVPosition.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVPosition_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1449,9 +1449,9 @@ namespace BradaTo.SDK
     public LVTeilmenge AsType_LVTeilmenge()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVTeilmenge(instance);
-      bool resultCreated = false;
-      LVTeilmenge resultValue = System.IntPtr.Zero != result ? LVTeilmenge.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVTeilmenge_Release(result); }
+      bool found = false;
+      LVTeilmenge resultValue = System.IntPtr.Zero != result ? LVTeilmenge.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVTeilmenge_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1465,9 +1465,9 @@ namespace BradaTo.SDK
     public LVKatalog AsType_LVKatalog()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVKatalog(instance);
-      bool resultCreated = false;
-      LVKatalog resultValue = System.IntPtr.Zero != result ? LVKatalog.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVKatalog_Release(result); }
+      bool found = false;
+      LVKatalog resultValue = System.IntPtr.Zero != result ? LVKatalog.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVKatalog_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1481,9 +1481,9 @@ namespace BradaTo.SDK
     public LVOZGlied AsType_LVOZGlied()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LVOZGlied(instance);
-      bool resultCreated = false;
-      LVOZGlied resultValue = System.IntPtr.Zero != result ? LVOZGlied.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LVOZGlied_Release(result); }
+      bool found = false;
+      LVOZGlied resultValue = System.IntPtr.Zero != result ? LVOZGlied.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LVOZGlied_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1497,9 +1497,9 @@ namespace BradaTo.SDK
     public PetNodeMDL AsType_PetNodeMDL()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PetNodeMDL(instance);
-      bool resultCreated = false;
-      PetNodeMDL resultValue = System.IntPtr.Zero != result ? PetNodeMDL.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PetNodeMDL_Release(result); }
+      bool found = false;
+      PetNodeMDL resultValue = System.IntPtr.Zero != result ? PetNodeMDL.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PetNodeMDL_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1513,9 +1513,9 @@ namespace BradaTo.SDK
     public ObjectLibrary AsType_ObjectLibrary()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ObjectLibrary(instance);
-      bool resultCreated = false;
-      ObjectLibrary resultValue = System.IntPtr.Zero != result ? ObjectLibrary.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ObjectLibrary_Release(result); }
+      bool found = false;
+      ObjectLibrary resultValue = System.IntPtr.Zero != result ? ObjectLibrary.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ObjectLibrary_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1529,9 +1529,9 @@ namespace BradaTo.SDK
     public CloudResource AsType_CloudResource()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CloudResource(instance);
-      bool resultCreated = false;
-      CloudResource resultValue = System.IntPtr.Zero != result ? CloudResource.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CloudResource_Release(result); }
+      bool found = false;
+      CloudResource resultValue = System.IntPtr.Zero != result ? CloudResource.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CloudResource_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1545,9 +1545,9 @@ namespace BradaTo.SDK
     public Cloud AsType_Cloud()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Cloud(instance);
-      bool resultCreated = false;
-      Cloud resultValue = System.IntPtr.Zero != result ? Cloud.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Cloud_Release(result); }
+      bool found = false;
+      Cloud resultValue = System.IntPtr.Zero != result ? Cloud.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Cloud_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1561,9 +1561,9 @@ namespace BradaTo.SDK
     public SimplePylonBase AsType_SimplePylonBase()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_SimplePylonBase(instance);
-      bool resultCreated = false;
-      SimplePylonBase resultValue = System.IntPtr.Zero != result ? SimplePylonBase.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.SimplePylonBase_Release(result); }
+      bool found = false;
+      SimplePylonBase resultValue = System.IntPtr.Zero != result ? SimplePylonBase.Factory.Get(out found, result) : null;
+      if (found) { Djinee.SimplePylonBase_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1577,9 +1577,9 @@ namespace BradaTo.SDK
     public PylonBase AsType_PylonBase()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonBase(instance);
-      bool resultCreated = false;
-      PylonBase resultValue = System.IntPtr.Zero != result ? PylonBase.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonBase_Release(result); }
+      bool found = false;
+      PylonBase resultValue = System.IntPtr.Zero != result ? PylonBase.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonBase_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1593,9 +1593,9 @@ namespace BradaTo.SDK
     public PylonVariantKorFin AsType_PylonVariantKorFin()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonVariantKorFin(instance);
-      bool resultCreated = false;
-      PylonVariantKorFin resultValue = System.IntPtr.Zero != result ? PylonVariantKorFin.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonVariantKorFin_Release(result); }
+      bool found = false;
+      PylonVariantKorFin resultValue = System.IntPtr.Zero != result ? PylonVariantKorFin.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonVariantKorFin_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1609,9 +1609,9 @@ namespace BradaTo.SDK
     public PylonBaseGeneric AsType_PylonBaseGeneric()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonBaseGeneric(instance);
-      bool resultCreated = false;
-      PylonBaseGeneric resultValue = System.IntPtr.Zero != result ? PylonBaseGeneric.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonBaseGeneric_Release(result); }
+      bool found = false;
+      PylonBaseGeneric resultValue = System.IntPtr.Zero != result ? PylonBaseGeneric.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonBaseGeneric_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1625,9 +1625,9 @@ namespace BradaTo.SDK
     public PylonVariantGeneric AsType_PylonVariantGeneric()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonVariantGeneric(instance);
-      bool resultCreated = false;
-      PylonVariantGeneric resultValue = System.IntPtr.Zero != result ? PylonVariantGeneric.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonVariantGeneric_Release(result); }
+      bool found = false;
+      PylonVariantGeneric resultValue = System.IntPtr.Zero != result ? PylonVariantGeneric.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonVariantGeneric_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1641,9 +1641,9 @@ namespace BradaTo.SDK
     public SimplePylonBaseGeneric AsType_SimplePylonBaseGeneric()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_SimplePylonBaseGeneric(instance);
-      bool resultCreated = false;
-      SimplePylonBaseGeneric resultValue = System.IntPtr.Zero != result ? SimplePylonBaseGeneric.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.SimplePylonBaseGeneric_Release(result); }
+      bool found = false;
+      SimplePylonBaseGeneric resultValue = System.IntPtr.Zero != result ? SimplePylonBaseGeneric.Factory.Get(out found, result) : null;
+      if (found) { Djinee.SimplePylonBaseGeneric_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1657,9 +1657,9 @@ namespace BradaTo.SDK
     public PylonBasement AsType_PylonBasement()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonBasement(instance);
-      bool resultCreated = false;
-      PylonBasement resultValue = System.IntPtr.Zero != result ? PylonBasement.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonBasement_Release(result); }
+      bool found = false;
+      PylonBasement resultValue = System.IntPtr.Zero != result ? PylonBasement.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonBasement_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1673,9 +1673,9 @@ namespace BradaTo.SDK
     public PylonFoot AsType_PylonFoot()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonFoot(instance);
-      bool resultCreated = false;
-      PylonFoot resultValue = System.IntPtr.Zero != result ? PylonFoot.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonFoot_Release(result); }
+      bool found = false;
+      PylonFoot resultValue = System.IntPtr.Zero != result ? PylonFoot.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonFoot_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1689,9 +1689,9 @@ namespace BradaTo.SDK
     public PylonPoleSection AsType_PylonPoleSection()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonPoleSection(instance);
-      bool resultCreated = false;
-      PylonPoleSection resultValue = System.IntPtr.Zero != result ? PylonPoleSection.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonPoleSection_Release(result); }
+      bool found = false;
+      PylonPoleSection resultValue = System.IntPtr.Zero != result ? PylonPoleSection.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonPoleSection_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1705,9 +1705,9 @@ namespace BradaTo.SDK
     public PylonTopHamper AsType_PylonTopHamper()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonTopHamper(instance);
-      bool resultCreated = false;
-      PylonTopHamper resultValue = System.IntPtr.Zero != result ? PylonTopHamper.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonTopHamper_Release(result); }
+      bool found = false;
+      PylonTopHamper resultValue = System.IntPtr.Zero != result ? PylonTopHamper.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonTopHamper_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1721,9 +1721,9 @@ namespace BradaTo.SDK
     public PylonTop AsType_PylonTop()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonTop(instance);
-      bool resultCreated = false;
-      PylonTop resultValue = System.IntPtr.Zero != result ? PylonTop.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonTop_Release(result); }
+      bool found = false;
+      PylonTop resultValue = System.IntPtr.Zero != result ? PylonTop.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonTop_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1737,9 +1737,9 @@ namespace BradaTo.SDK
     public PylonTraverse AsType_PylonTraverse()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonTraverse(instance);
-      bool resultCreated = false;
-      PylonTraverse resultValue = System.IntPtr.Zero != result ? PylonTraverse.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonTraverse_Release(result); }
+      bool found = false;
+      PylonTraverse resultValue = System.IntPtr.Zero != result ? PylonTraverse.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonTraverse_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1753,9 +1753,9 @@ namespace BradaTo.SDK
     public PylonTraverseGeneric AsType_PylonTraverseGeneric()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonTraverseGeneric(instance);
-      bool resultCreated = false;
-      PylonTraverseGeneric resultValue = System.IntPtr.Zero != result ? PylonTraverseGeneric.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonTraverseGeneric_Release(result); }
+      bool found = false;
+      PylonTraverseGeneric resultValue = System.IntPtr.Zero != result ? PylonTraverseGeneric.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonTraverseGeneric_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1769,9 +1769,9 @@ namespace BradaTo.SDK
     public PylonPoint AsType_PylonPoint()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonPoint(instance);
-      bool resultCreated = false;
-      PylonPoint resultValue = System.IntPtr.Zero != result ? PylonPoint.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonPoint_Release(result); }
+      bool found = false;
+      PylonPoint resultValue = System.IntPtr.Zero != result ? PylonPoint.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonPoint_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1785,9 +1785,9 @@ namespace BradaTo.SDK
     public PylonTraversePoint AsType_PylonTraversePoint()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonTraversePoint(instance);
-      bool resultCreated = false;
-      PylonTraversePoint resultValue = System.IntPtr.Zero != result ? PylonTraversePoint.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonTraversePoint_Release(result); }
+      bool found = false;
+      PylonTraversePoint resultValue = System.IntPtr.Zero != result ? PylonTraversePoint.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonTraversePoint_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1801,9 +1801,9 @@ namespace BradaTo.SDK
     public PylonTopHamperPoint AsType_PylonTopHamperPoint()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonTopHamperPoint(instance);
-      bool resultCreated = false;
-      PylonTopHamperPoint resultValue = System.IntPtr.Zero != result ? PylonTopHamperPoint.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonTopHamperPoint_Release(result); }
+      bool found = false;
+      PylonTopHamperPoint resultValue = System.IntPtr.Zero != result ? PylonTopHamperPoint.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonTopHamperPoint_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1817,9 +1817,9 @@ namespace BradaTo.SDK
     public PylonDefinition AsType_PylonDefinition()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonDefinition(instance);
-      bool resultCreated = false;
-      PylonDefinition resultValue = System.IntPtr.Zero != result ? PylonDefinition.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonDefinition_Release(result); }
+      bool found = false;
+      PylonDefinition resultValue = System.IntPtr.Zero != result ? PylonDefinition.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonDefinition_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1833,9 +1833,9 @@ namespace BradaTo.SDK
     public PylonDefinitionKorFin AsType_PylonDefinitionKorFin()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonDefinitionKorFin(instance);
-      bool resultCreated = false;
-      PylonDefinitionKorFin resultValue = System.IntPtr.Zero != result ? PylonDefinitionKorFin.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonDefinitionKorFin_Release(result); }
+      bool found = false;
+      PylonDefinitionKorFin resultValue = System.IntPtr.Zero != result ? PylonDefinitionKorFin.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonDefinitionKorFin_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1849,9 +1849,9 @@ namespace BradaTo.SDK
     public PylonDefinitionGeneric AsType_PylonDefinitionGeneric()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonDefinitionGeneric(instance);
-      bool resultCreated = false;
-      PylonDefinitionGeneric resultValue = System.IntPtr.Zero != result ? PylonDefinitionGeneric.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonDefinitionGeneric_Release(result); }
+      bool found = false;
+      PylonDefinitionGeneric resultValue = System.IntPtr.Zero != result ? PylonDefinitionGeneric.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonDefinitionGeneric_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1865,9 +1865,9 @@ namespace BradaTo.SDK
     public PylonGroup AsType_PylonGroup()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PylonGroup(instance);
-      bool resultCreated = false;
-      PylonGroup resultValue = System.IntPtr.Zero != result ? PylonGroup.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PylonGroup_Release(result); }
+      bool found = false;
+      PylonGroup resultValue = System.IntPtr.Zero != result ? PylonGroup.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PylonGroup_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1881,9 +1881,9 @@ namespace BradaTo.SDK
     public CatenaryPylon AsType_CatenaryPylon()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CatenaryPylon(instance);
-      bool resultCreated = false;
-      CatenaryPylon resultValue = System.IntPtr.Zero != result ? CatenaryPylon.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CatenaryPylon_Release(result); }
+      bool found = false;
+      CatenaryPylon resultValue = System.IntPtr.Zero != result ? CatenaryPylon.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CatenaryPylon_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1897,9 +1897,9 @@ namespace BradaTo.SDK
     public PowerLineSegment AsType_PowerLineSegment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PowerLineSegment(instance);
-      bool resultCreated = false;
-      PowerLineSegment resultValue = System.IntPtr.Zero != result ? PowerLineSegment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PowerLineSegment_Release(result); }
+      bool found = false;
+      PowerLineSegment resultValue = System.IntPtr.Zero != result ? PowerLineSegment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PowerLineSegment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1913,9 +1913,9 @@ namespace BradaTo.SDK
     public Pole AsType_Pole()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Pole(instance);
-      bool resultCreated = false;
-      Pole resultValue = System.IntPtr.Zero != result ? Pole.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Pole_Release(result); }
+      bool found = false;
+      Pole resultValue = System.IntPtr.Zero != result ? Pole.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Pole_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1929,9 +1929,9 @@ namespace BradaTo.SDK
     public Conductor AsType_Conductor()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Conductor(instance);
-      bool resultCreated = false;
-      Conductor resultValue = System.IntPtr.Zero != result ? Conductor.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Conductor_Release(result); }
+      bool found = false;
+      Conductor resultValue = System.IntPtr.Zero != result ? Conductor.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Conductor_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1945,9 +1945,9 @@ namespace BradaTo.SDK
     public ConductorAnchor AsType_ConductorAnchor()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ConductorAnchor(instance);
-      bool resultCreated = false;
-      ConductorAnchor resultValue = System.IntPtr.Zero != result ? ConductorAnchor.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ConductorAnchor_Release(result); }
+      bool found = false;
+      ConductorAnchor resultValue = System.IntPtr.Zero != result ? ConductorAnchor.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ConductorAnchor_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1961,9 +1961,9 @@ namespace BradaTo.SDK
     public IsolatorDefinition AsType_IsolatorDefinition()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_IsolatorDefinition(instance);
-      bool resultCreated = false;
-      IsolatorDefinition resultValue = System.IntPtr.Zero != result ? IsolatorDefinition.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.IsolatorDefinition_Release(result); }
+      bool found = false;
+      IsolatorDefinition resultValue = System.IntPtr.Zero != result ? IsolatorDefinition.Factory.Get(out found, result) : null;
+      if (found) { Djinee.IsolatorDefinition_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1977,9 +1977,9 @@ namespace BradaTo.SDK
     public Isolator AsType_Isolator()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Isolator(instance);
-      bool resultCreated = false;
-      Isolator resultValue = System.IntPtr.Zero != result ? Isolator.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Isolator_Release(result); }
+      bool found = false;
+      Isolator resultValue = System.IntPtr.Zero != result ? Isolator.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Isolator_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -1993,9 +1993,9 @@ namespace BradaTo.SDK
     public ConductorDefinition AsType_ConductorDefinition()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ConductorDefinition(instance);
-      bool resultCreated = false;
-      ConductorDefinition resultValue = System.IntPtr.Zero != result ? ConductorDefinition.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ConductorDefinition_Release(result); }
+      bool found = false;
+      ConductorDefinition resultValue = System.IntPtr.Zero != result ? ConductorDefinition.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ConductorDefinition_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2009,9 +2009,9 @@ namespace BradaTo.SDK
     public ConductorType AsType_ConductorType()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ConductorType(instance);
-      bool resultCreated = false;
-      ConductorType resultValue = System.IntPtr.Zero != result ? ConductorType.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ConductorType_Release(result); }
+      bool found = false;
+      ConductorType resultValue = System.IntPtr.Zero != result ? ConductorType.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ConductorType_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2025,9 +2025,9 @@ namespace BradaTo.SDK
     public RoutePas AsType_RoutePas()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_RoutePas(instance);
-      bool resultCreated = false;
-      RoutePas resultValue = System.IntPtr.Zero != result ? RoutePas.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.RoutePas_Release(result); }
+      bool found = false;
+      RoutePas resultValue = System.IntPtr.Zero != result ? RoutePas.Factory.Get(out found, result) : null;
+      if (found) { Djinee.RoutePas_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2041,9 +2041,9 @@ namespace BradaTo.SDK
     public GNDMDL AsType_GNDMDL()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GNDMDL(instance);
-      bool resultCreated = false;
-      GNDMDL resultValue = System.IntPtr.Zero != result ? GNDMDL.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GNDMDL_Release(result); }
+      bool found = false;
+      GNDMDL resultValue = System.IntPtr.Zero != result ? GNDMDL.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GNDMDL_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2057,9 +2057,9 @@ namespace BradaTo.SDK
     public PlanProMDL AsType_PlanProMDL()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PlanProMDL(instance);
-      bool resultCreated = false;
-      PlanProMDL resultValue = System.IntPtr.Zero != result ? PlanProMDL.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PlanProMDL_Release(result); }
+      bool found = false;
+      PlanProMDL resultValue = System.IntPtr.Zero != result ? PlanProMDL.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PlanProMDL_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2073,9 +2073,9 @@ namespace BradaTo.SDK
     public RailMLMDL AsType_RailMLMDL()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_RailMLMDL(instance);
-      bool resultCreated = false;
-      RailMLMDL resultValue = System.IntPtr.Zero != result ? RailMLMDL.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.RailMLMDL_Release(result); }
+      bool found = false;
+      RailMLMDL resultValue = System.IntPtr.Zero != result ? RailMLMDL.Factory.Get(out found, result) : null;
+      if (found) { Djinee.RailMLMDL_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2089,9 +2089,9 @@ namespace BradaTo.SDK
     public RailNetwork AsType_RailNetwork()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_RailNetwork(instance);
-      bool resultCreated = false;
-      RailNetwork resultValue = System.IntPtr.Zero != result ? RailNetwork.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.RailNetwork_Release(result); }
+      bool found = false;
+      RailNetwork resultValue = System.IntPtr.Zero != result ? RailNetwork.Factory.Get(out found, result) : null;
+      if (found) { Djinee.RailNetwork_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2105,9 +2105,9 @@ namespace BradaTo.SDK
     public IAlignment AsType_IAlignment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_IAlignment(instance);
-      bool resultCreated = false;
-      IAlignment resultValue = System.IntPtr.Zero != result ? IAlignment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.IAlignment_Release(result); }
+      bool found = false;
+      IAlignment resultValue = System.IntPtr.Zero != result ? IAlignment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.IAlignment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2121,9 +2121,9 @@ namespace BradaTo.SDK
     public IHorizontalAlignment AsType_IHorizontalAlignment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_IHorizontalAlignment(instance);
-      bool resultCreated = false;
-      IHorizontalAlignment resultValue = System.IntPtr.Zero != result ? IHorizontalAlignment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.IHorizontalAlignment_Release(result); }
+      bool found = false;
+      IHorizontalAlignment resultValue = System.IntPtr.Zero != result ? IHorizontalAlignment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.IHorizontalAlignment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2137,9 +2137,9 @@ namespace BradaTo.SDK
     public Route2DAlignment AsType_Route2DAlignment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Route2DAlignment(instance);
-      bool resultCreated = false;
-      Route2DAlignment resultValue = System.IntPtr.Zero != result ? Route2DAlignment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Route2DAlignment_Release(result); }
+      bool found = false;
+      Route2DAlignment resultValue = System.IntPtr.Zero != result ? Route2DAlignment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Route2DAlignment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2153,9 +2153,9 @@ namespace BradaTo.SDK
     public Polyline2DAlignment AsType_Polyline2DAlignment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Polyline2DAlignment(instance);
-      bool resultCreated = false;
-      Polyline2DAlignment resultValue = System.IntPtr.Zero != result ? Polyline2DAlignment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Polyline2DAlignment_Release(result); }
+      bool found = false;
+      Polyline2DAlignment resultValue = System.IntPtr.Zero != result ? Polyline2DAlignment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Polyline2DAlignment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2169,9 +2169,9 @@ namespace BradaTo.SDK
     public IVerticalAlignment AsType_IVerticalAlignment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_IVerticalAlignment(instance);
-      bool resultCreated = false;
-      IVerticalAlignment resultValue = System.IntPtr.Zero != result ? IVerticalAlignment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.IVerticalAlignment_Release(result); }
+      bool found = false;
+      IVerticalAlignment resultValue = System.IntPtr.Zero != result ? IVerticalAlignment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.IVerticalAlignment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2185,9 +2185,9 @@ namespace BradaTo.SDK
     public ISpatialAlignment AsType_ISpatialAlignment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ISpatialAlignment(instance);
-      bool resultCreated = false;
-      ISpatialAlignment resultValue = System.IntPtr.Zero != result ? ISpatialAlignment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ISpatialAlignment_Release(result); }
+      bool found = false;
+      ISpatialAlignment resultValue = System.IntPtr.Zero != result ? ISpatialAlignment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ISpatialAlignment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2201,9 +2201,9 @@ namespace BradaTo.SDK
     public DiscreteAlignment AsType_DiscreteAlignment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_DiscreteAlignment(instance);
-      bool resultCreated = false;
-      DiscreteAlignment resultValue = System.IntPtr.Zero != result ? DiscreteAlignment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.DiscreteAlignment_Release(result); }
+      bool found = false;
+      DiscreteAlignment resultValue = System.IntPtr.Zero != result ? DiscreteAlignment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.DiscreteAlignment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2217,9 +2217,9 @@ namespace BradaTo.SDK
     public ProjectedPolyline2DAlignment AsType_ProjectedPolyline2DAlignment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ProjectedPolyline2DAlignment(instance);
-      bool resultCreated = false;
-      ProjectedPolyline2DAlignment resultValue = System.IntPtr.Zero != result ? ProjectedPolyline2DAlignment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ProjectedPolyline2DAlignment_Release(result); }
+      bool found = false;
+      ProjectedPolyline2DAlignment resultValue = System.IntPtr.Zero != result ? ProjectedPolyline2DAlignment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ProjectedPolyline2DAlignment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2233,9 +2233,9 @@ namespace BradaTo.SDK
     public BBSplineAlignment AsType_BBSplineAlignment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_BBSplineAlignment(instance);
-      bool resultCreated = false;
-      BBSplineAlignment resultValue = System.IntPtr.Zero != result ? BBSplineAlignment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.BBSplineAlignment_Release(result); }
+      bool found = false;
+      BBSplineAlignment resultValue = System.IntPtr.Zero != result ? BBSplineAlignment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.BBSplineAlignment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2249,9 +2249,9 @@ namespace BradaTo.SDK
     public Route3DAlignment AsType_Route3DAlignment()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Route3DAlignment(instance);
-      bool resultCreated = false;
-      Route3DAlignment resultValue = System.IntPtr.Zero != result ? Route3DAlignment.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Route3DAlignment_Release(result); }
+      bool found = false;
+      Route3DAlignment resultValue = System.IntPtr.Zero != result ? Route3DAlignment.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Route3DAlignment_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2265,9 +2265,9 @@ namespace BradaTo.SDK
     public AlignmentApproximator AsType_AlignmentApproximator()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_AlignmentApproximator(instance);
-      bool resultCreated = false;
-      AlignmentApproximator resultValue = System.IntPtr.Zero != result ? AlignmentApproximator.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.AlignmentApproximator_Release(result); }
+      bool found = false;
+      AlignmentApproximator resultValue = System.IntPtr.Zero != result ? AlignmentApproximator.Factory.Get(out found, result) : null;
+      if (found) { Djinee.AlignmentApproximator_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2281,9 +2281,9 @@ namespace BradaTo.SDK
     public GradienteGenerator AsType_GradienteGenerator()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GradienteGenerator(instance);
-      bool resultCreated = false;
-      GradienteGenerator resultValue = System.IntPtr.Zero != result ? GradienteGenerator.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GradienteGenerator_Release(result); }
+      bool found = false;
+      GradienteGenerator resultValue = System.IntPtr.Zero != result ? GradienteGenerator.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GradienteGenerator_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2297,9 +2297,9 @@ namespace BradaTo.SDK
     public CableSystemCrossingSetting AsType_CableSystemCrossingSetting()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_CableSystemCrossingSetting(instance);
-      bool resultCreated = false;
-      CableSystemCrossingSetting resultValue = System.IntPtr.Zero != result ? CableSystemCrossingSetting.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.CableSystemCrossingSetting_Release(result); }
+      bool found = false;
+      CableSystemCrossingSetting resultValue = System.IntPtr.Zero != result ? CableSystemCrossingSetting.Factory.Get(out found, result) : null;
+      if (found) { Djinee.CableSystemCrossingSetting_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2313,9 +2313,9 @@ namespace BradaTo.SDK
     public HDDBoringSetting AsType_HDDBoringSetting()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_HDDBoringSetting(instance);
-      bool resultCreated = false;
-      HDDBoringSetting resultValue = System.IntPtr.Zero != result ? HDDBoringSetting.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.HDDBoringSetting_Release(result); }
+      bool found = false;
+      HDDBoringSetting resultValue = System.IntPtr.Zero != result ? HDDBoringSetting.Factory.Get(out found, result) : null;
+      if (found) { Djinee.HDDBoringSetting_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2329,9 +2329,9 @@ namespace BradaTo.SDK
     public ThrustBoringSetting AsType_ThrustBoringSetting()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_ThrustBoringSetting(instance);
-      bool resultCreated = false;
-      ThrustBoringSetting resultValue = System.IntPtr.Zero != result ? ThrustBoringSetting.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.ThrustBoringSetting_Release(result); }
+      bool found = false;
+      ThrustBoringSetting resultValue = System.IntPtr.Zero != result ? ThrustBoringSetting.Factory.Get(out found, result) : null;
+      if (found) { Djinee.ThrustBoringSetting_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2345,9 +2345,9 @@ namespace BradaTo.SDK
     public PitSetting AsType_PitSetting()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_PitSetting(instance);
-      bool resultCreated = false;
-      PitSetting resultValue = System.IntPtr.Zero != result ? PitSetting.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.PitSetting_Release(result); }
+      bool found = false;
+      PitSetting resultValue = System.IntPtr.Zero != result ? PitSetting.Factory.Get(out found, result) : null;
+      if (found) { Djinee.PitSetting_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2361,9 +2361,9 @@ namespace BradaTo.SDK
     public GradienteGeneratorSetting AsType_GradienteGeneratorSetting()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_GradienteGeneratorSetting(instance);
-      bool resultCreated = false;
-      GradienteGeneratorSetting resultValue = System.IntPtr.Zero != result ? GradienteGeneratorSetting.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.GradienteGeneratorSetting_Release(result); }
+      bool found = false;
+      GradienteGeneratorSetting resultValue = System.IntPtr.Zero != result ? GradienteGeneratorSetting.Factory.Get(out found, result) : null;
+      if (found) { Djinee.GradienteGeneratorSetting_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2381,9 +2381,9 @@ namespace BradaTo.SDK
     public CableRouteMDL AsType_CableRouteMDL()
     {
         System.IntPtr result = Djinee.DomainObject_AsType_CableRouteMDL(instance);
-        bool resultCreated = false;
-        CableRouteMDL resultValue = System.IntPtr.Zero != result ? CableRouteMDL.Factory.Get(out resultCreated, result) : null;
-        if (resultCreated) { Djinee.CableRouteMDL_Release(result); }
+        bool found = false;
+        CableRouteMDL resultValue = System.IntPtr.Zero != result ? CableRouteMDL.Factory.Get(out found, result) : null;
+        if (found) { Djinee.CableRouteMDL_Release(result); }
         System.GC.KeepAlive(this);
         return resultValue;
     }
@@ -2398,9 +2398,9 @@ namespace BradaTo.SDK
     public TerrainMDL AsType_TerrainMDL()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_TerrainMDL(instance);
-      bool resultCreated = false;
-      TerrainMDL resultValue = System.IntPtr.Zero != result ? TerrainMDL.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.TerrainMDL_Release(result); }
+      bool found = false;
+      TerrainMDL resultValue = System.IntPtr.Zero != result ? TerrainMDL.Factory.Get(out found, result) : null;
+      if (found) { Djinee.TerrainMDL_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2414,9 +2414,9 @@ namespace BradaTo.SDK
     public SimpleTerrainMDL AsType_SimpleTerrainMDL()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_SimpleTerrainMDL(instance);
-      bool resultCreated = false;
-      SimpleTerrainMDL resultValue = System.IntPtr.Zero != result ? SimpleTerrainMDL.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.SimpleTerrainMDL_Release(result); }
+      bool found = false;
+      SimpleTerrainMDL resultValue = System.IntPtr.Zero != result ? SimpleTerrainMDL.Factory.Get(out found, result) : null;
+      if (found) { Djinee.SimpleTerrainMDL_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2430,9 +2430,9 @@ namespace BradaTo.SDK
     public VegetationTree AsType_VegetationTree()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_VegetationTree(instance);
-      bool resultCreated = false;
-      VegetationTree resultValue = System.IntPtr.Zero != result ? VegetationTree.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.VegetationTree_Release(result); }
+      bool found = false;
+      VegetationTree resultValue = System.IntPtr.Zero != result ? VegetationTree.Factory.Get(out found, result) : null;
+      if (found) { Djinee.VegetationTree_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2446,9 +2446,9 @@ namespace BradaTo.SDK
     public TreeGroup AsType_TreeGroup()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_TreeGroup(instance);
-      bool resultCreated = false;
-      TreeGroup resultValue = System.IntPtr.Zero != result ? TreeGroup.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.TreeGroup_Release(result); }
+      bool found = false;
+      TreeGroup resultValue = System.IntPtr.Zero != result ? TreeGroup.Factory.Get(out found, result) : null;
+      if (found) { Djinee.TreeGroup_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2462,9 +2462,9 @@ namespace BradaTo.SDK
     public Hedge AsType_Hedge()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Hedge(instance);
-      bool resultCreated = false;
-      Hedge resultValue = System.IntPtr.Zero != result ? Hedge.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Hedge_Release(result); }
+      bool found = false;
+      Hedge resultValue = System.IntPtr.Zero != result ? Hedge.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Hedge_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2478,9 +2478,9 @@ namespace BradaTo.SDK
     public Forest AsType_Forest()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_Forest(instance);
-      bool resultCreated = false;
-      Forest resultValue = System.IntPtr.Zero != result ? Forest.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.Forest_Release(result); }
+      bool found = false;
+      Forest resultValue = System.IntPtr.Zero != result ? Forest.Factory.Get(out found, result) : null;
+      if (found) { Djinee.Forest_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2494,9 +2494,9 @@ namespace BradaTo.SDK
     public VegetationGroup AsType_VegetationGroup()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_VegetationGroup(instance);
-      bool resultCreated = false;
-      VegetationGroup resultValue = System.IntPtr.Zero != result ? VegetationGroup.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.VegetationGroup_Release(result); }
+      bool found = false;
+      VegetationGroup resultValue = System.IntPtr.Zero != result ? VegetationGroup.Factory.Get(out found, result) : null;
+      if (found) { Djinee.VegetationGroup_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2510,9 +2510,9 @@ namespace BradaTo.SDK
     public LKBase AsType_LKBase()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LKBase(instance);
-      bool resultCreated = false;
-      LKBase resultValue = System.IntPtr.Zero != result ? LKBase.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LKBase_Release(result); }
+      bool found = false;
+      LKBase resultValue = System.IntPtr.Zero != result ? LKBase.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LKBase_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2526,9 +2526,9 @@ namespace BradaTo.SDK
     public LKItem AsType_LKItem()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LKItem(instance);
-      bool resultCreated = false;
-      LKItem resultValue = System.IntPtr.Zero != result ? LKItem.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LKItem_Release(result); }
+      bool found = false;
+      LKItem resultValue = System.IntPtr.Zero != result ? LKItem.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LKItem_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2542,9 +2542,9 @@ namespace BradaTo.SDK
     public LKFolgetext AsType_LKFolgetext()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LKFolgetext(instance);
-      bool resultCreated = false;
-      LKFolgetext resultValue = System.IntPtr.Zero != result ? LKFolgetext.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LKFolgetext_Release(result); }
+      bool found = false;
+      LKFolgetext resultValue = System.IntPtr.Zero != result ? LKFolgetext.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LKFolgetext_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2558,9 +2558,9 @@ namespace BradaTo.SDK
     public LKPosition AsType_LKPosition()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LKPosition(instance);
-      bool resultCreated = false;
-      LKPosition resultValue = System.IntPtr.Zero != result ? LKPosition.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LKPosition_Release(result); }
+      bool found = false;
+      LKPosition resultValue = System.IntPtr.Zero != result ? LKPosition.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LKPosition_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2574,9 +2574,9 @@ namespace BradaTo.SDK
     public LKEval AsType_LKEval()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LKEval(instance);
-      bool resultCreated = false;
-      LKEval resultValue = System.IntPtr.Zero != result ? LKEval.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LKEval_Release(result); }
+      bool found = false;
+      LKEval resultValue = System.IntPtr.Zero != result ? LKEval.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LKEval_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }
@@ -2590,9 +2590,9 @@ namespace BradaTo.SDK
     public LKConnection AsType_LKConnection()
     {
       System.IntPtr result = Djinee.DomainObject_AsType_LKConnection(instance);
-      bool resultCreated = false;
-      LKConnection resultValue = System.IntPtr.Zero != result ? LKConnection.Factory.Get(out resultCreated, result) : null;
-      if (resultCreated) { Djinee.LKConnection_Release(result); }
+      bool found = false;
+      LKConnection resultValue = System.IntPtr.Zero != result ? LKConnection.Factory.Get(out found, result) : null;
+      if (found) { Djinee.LKConnection_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;
     }

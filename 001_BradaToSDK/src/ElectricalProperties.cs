@@ -71,11 +71,11 @@ namespace BradaTo.SDK
             BIMObject result = null;
             // A zero handle means no BIMObject holds this component, so result stays null.
             if (IntPtr.Zero != res) {
-                result = BIMObject.Factory.Get(out bool _createdManaged, res);
+                result = BIMObject.Factory.Get(out bool found, res);
                 // Release is paired with a freshly created wrapper. When Get returns an already
                 // known wrapper, the handle is not released here. Keep the Get and Release lines
                 // together, or the reference count on the native side gets out of step.
-                if (_createdManaged) Djinee.BIMObject_Release(res);
+                if (found) Djinee.BIMObject_Release(res);
             }
             // Keeps this wrapper reachable until the native call has returned. Otherwise the
             // finalizer could release the handle while native code still uses it.
@@ -96,8 +96,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_GetOrCreateBIMObject_BIMStorageManager(instance, _managerNative);
             BIMObject result = null;
             if (IntPtr.Zero != res) {
-                result = BIMObject.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.BIMObject_Release(res);
+                result = BIMObject.Factory.Get(out bool found, res);
+                if (found) Djinee.BIMObject_Release(res);
             }
             GC.KeepAlive(this);
             if (manager != null) GC.KeepAlive(manager);
@@ -135,8 +135,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_CompProperties(instance);
             CompProperties result = null;
             if (IntPtr.Zero != res) {
-                result = CompProperties.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.CompProperties_Release(res);
+                result = CompProperties.Factory.Get(out bool found, res);
+                if (found) Djinee.CompProperties_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -160,8 +160,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_DomainObject(instance);
             DomainObject result = null;
             if (IntPtr.Zero != res) {
-                result = DomainObject.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.DomainObject_Release(res);
+                result = DomainObject.Factory.Get(out bool found, res);
+                if (found) Djinee.DomainObject_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -185,8 +185,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_CompBIM(instance);
             CompBIM result = null;
             if (IntPtr.Zero != res) {
-                result = CompBIM.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.CompBIM_Release(res);
+                result = CompBIM.Factory.Get(out bool found, res);
+                if (found) Djinee.CompBIM_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -210,8 +210,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_IfcObject(instance);
             IfcObject result = null;
             if (IntPtr.Zero != res) {
-                result = IfcObject.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.IfcObject_Release(res);
+                result = IfcObject.Factory.Get(out bool found, res);
+                if (found) Djinee.IfcObject_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -235,8 +235,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_CompUpdatable(instance);
             CompUpdatable result = null;
             if (IntPtr.Zero != res) {
-                result = CompUpdatable.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.CompUpdatable_Release(res);
+                result = CompUpdatable.Factory.Get(out bool found, res);
+                if (found) Djinee.CompUpdatable_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -260,8 +260,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_GroundType2(instance);
             GroundType2 result = null;
             if (IntPtr.Zero != res) {
-                result = GroundType2.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.GroundType2_Release(res);
+                result = GroundType2.Factory.Get(out bool found, res);
+                if (found) Djinee.GroundType2_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -285,8 +285,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_GroundLayer2(instance);
             GroundLayer2 result = null;
             if (IntPtr.Zero != res) {
-                result = GroundLayer2.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.GroundLayer2_Release(res);
+                result = GroundLayer2.Factory.Get(out bool found, res);
+                if (found) Djinee.GroundLayer2_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -310,8 +310,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_GroundModel2(instance);
             GroundModel2 result = null;
             if (IntPtr.Zero != res) {
-                result = GroundModel2.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.GroundModel2_Release(res);
+                result = GroundModel2.Factory.Get(out bool found, res);
+                if (found) Djinee.GroundModel2_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -335,8 +335,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_CompMeshObject(instance);
             CompMeshObject result = null;
             if (IntPtr.Zero != res) {
-                result = CompMeshObject.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.CompMeshObject_Release(res);
+                result = CompMeshObject.Factory.Get(out bool found, res);
+                if (found) Djinee.CompMeshObject_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -360,8 +360,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_GroundVolume2(instance);
             GroundVolume2 result = null;
             if (IntPtr.Zero != res) {
-                result = GroundVolume2.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.GroundVolume2_Release(res);
+                result = GroundVolume2.Factory.Get(out bool found, res);
+                if (found) Djinee.GroundVolume2_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -385,8 +385,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_GroundSurface2(instance);
             GroundSurface2 result = null;
             if (IntPtr.Zero != res) {
-                result = GroundSurface2.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.GroundSurface2_Release(res);
+                result = GroundSurface2.Factory.Get(out bool found, res);
+                if (found) Djinee.GroundSurface2_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -410,8 +410,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_AbstractBorehole(instance);
             AbstractBorehole result = null;
             if (IntPtr.Zero != res) {
-                result = AbstractBorehole.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.AbstractBorehole_Release(res);
+                result = AbstractBorehole.Factory.Get(out bool found, res);
+                if (found) Djinee.AbstractBorehole_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -435,8 +435,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_VirtualBorehole(instance);
             VirtualBorehole result = null;
             if (IntPtr.Zero != res) {
-                result = VirtualBorehole.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.VirtualBorehole_Release(res);
+                result = VirtualBorehole.Factory.Get(out bool found, res);
+                if (found) Djinee.VirtualBorehole_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -460,8 +460,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_ConePenetrationTest(instance);
             ConePenetrationTest result = null;
             if (IntPtr.Zero != res) {
-                result = ConePenetrationTest.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.ConePenetrationTest_Release(res);
+                result = ConePenetrationTest.Factory.Get(out bool found, res);
+                if (found) Djinee.ConePenetrationTest_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -485,8 +485,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_Borehole(instance);
             Borehole result = null;
             if (IntPtr.Zero != res) {
-                result = Borehole.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.Borehole_Release(res);
+                result = Borehole.Factory.Get(out bool found, res);
+                if (found) Djinee.Borehole_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -510,8 +510,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_CompMaterial(instance);
             CompMaterial result = null;
             if (IntPtr.Zero != res) {
-                result = CompMaterial.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.CompMaterial_Release(res);
+                result = CompMaterial.Factory.Get(out bool found, res);
+                if (found) Djinee.CompMaterial_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -535,8 +535,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_BoreholeLayer(instance);
             BoreholeLayer result = null;
             if (IntPtr.Zero != res) {
-                result = BoreholeLayer.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.BoreholeLayer_Release(res);
+                result = BoreholeLayer.Factory.Get(out bool found, res);
+                if (found) Djinee.BoreholeLayer_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -560,8 +560,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_GroundSection(instance);
             GroundSection result = null;
             if (IntPtr.Zero != res) {
-                result = GroundSection.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.GroundSection_Release(res);
+                result = GroundSection.Factory.Get(out bool found, res);
+                if (found) Djinee.GroundSection_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -585,8 +585,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_GroundWaterSurface(instance);
             GroundWaterSurface result = null;
             if (IntPtr.Zero != res) {
-                result = GroundWaterSurface.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.GroundWaterSurface_Release(res);
+                result = GroundWaterSurface.Factory.Get(out bool found, res);
+                if (found) Djinee.GroundWaterSurface_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -610,8 +610,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_GroundWaterType(instance);
             GroundWaterType result = null;
             if (IntPtr.Zero != res) {
-                result = GroundWaterType.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.GroundWaterType_Release(res);
+                result = GroundWaterType.Factory.Get(out bool found, res);
+                if (found) Djinee.GroundWaterType_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -635,8 +635,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_CompGeometry3DObject(instance);
             CompGeometry3DObject result = null;
             if (IntPtr.Zero != res) {
-                result = CompGeometry3DObject.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.CompGeometry3DObject_Release(res);
+                result = CompGeometry3DObject.Factory.Get(out bool found, res);
+                if (found) Djinee.CompGeometry3DObject_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -660,8 +660,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_ConductorEncasing(instance);
             ConductorEncasing result = null;
             if (IntPtr.Zero != res) {
-                result = ConductorEncasing.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.ConductorEncasing_Release(res);
+                result = ConductorEncasing.Factory.Get(out bool found, res);
+                if (found) Djinee.ConductorEncasing_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -685,8 +685,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_CompPropertyChanged(instance);
             CompPropertyChanged result = null;
             if (IntPtr.Zero != res) {
-                result = CompPropertyChanged.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.CompPropertyChanged_Release(res);
+                result = CompPropertyChanged.Factory.Get(out bool found, res);
+                if (found) Djinee.CompPropertyChanged_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -710,8 +710,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_Conductor(instance);
             Conductor result = null;
             if (IntPtr.Zero != res) {
-                result = Conductor.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.Conductor_Release(res);
+                result = Conductor.Factory.Get(out bool found, res);
+                if (found) Djinee.Conductor_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -735,8 +735,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_Isolator(instance);
             Isolator result = null;
             if (IntPtr.Zero != res) {
-                result = Isolator.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.Isolator_Release(res);
+                result = Isolator.Factory.Get(out bool found, res);
+                if (found) Djinee.Isolator_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -760,8 +760,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_ConductorDefinition(instance);
             ConductorDefinition result = null;
             if (IntPtr.Zero != res) {
-                result = ConductorDefinition.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.ConductorDefinition_Release(res);
+                result = ConductorDefinition.Factory.Get(out bool found, res);
+                if (found) Djinee.ConductorDefinition_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -785,8 +785,8 @@ namespace BradaTo.SDK
             IntPtr res = Djinee.CompBIM_AsType_ConductorType(instance);
             ConductorType result = null;
             if (IntPtr.Zero != res) {
-                result = ConductorType.Factory.Get(out bool _createdManaged, res);
-                if (_createdManaged) Djinee.ConductorType_Release(res);
+                result = ConductorType.Factory.Get(out bool found, res);
+                if (found) Djinee.ConductorType_Release(res);
             }
             GC.KeepAlive(this);
             return result;
@@ -848,10 +848,10 @@ namespace BradaTo.SDK
                 IntPtr res = Djinee.BIMStorageStatistic_Factory_Get_BIMStorage(_storageNative);
                 BIMStorageStatistic result = null;
                 if (IntPtr.Zero != res) {
-                    result = BIMStorageStatistic.Factory.Get(out bool _createdManaged, res);
+                    result = BIMStorageStatistic.Factory.Get(out bool found, res);
                     // Released only when Get built a new wrapper for this handle, as in the other
                     // factory lookups.
-                    if (_createdManaged) Djinee.BIMStorageStatistic_Release(res);
+                    if (found) Djinee.BIMStorageStatistic_Release(res);
                 }
                 if (storage != null) GC.KeepAlive(storage);
                 return result;
@@ -1118,9 +1118,9 @@ namespace BradaTo.SDK
                 IntPtr res = Djinee.BIMMapping_Factory_TryLoad_Location(_xmlFileNative);
                 BIMMapping result = null;
                 if (IntPtr.Zero != res) {
-                    result = BIMMapping.Factory.Get(out bool _createdManaged, res);
+                    result = BIMMapping.Factory.Get(out bool found, res);
                     // Released only when Get created a new wrapper for this mapping handle.
-                    if (_createdManaged) Djinee.BIMMapping_Release(res);
+                    if (found) Djinee.BIMMapping_Release(res);
                 }
                 GC.KeepAlive(xmlFile);
                 return result;

@@ -60,11 +60,11 @@ namespace BradaTo.SDK
 					csRetval = null;
 				}
 				 else {
-					bool wasCreated__ = false;
+					bool found = false;
 					// The shared factory maps a native handle to its managed wrapper; wasCreated
 					// reports whether a new wrapper was made for this handle.
-					csRetval = Emission.Factory.Get(out wasCreated__, funcRetVal__); 
-					if( wasCreated__)
+					csRetval = Emission.Factory.Get(out found, funcRetVal__); 
+					if( found)
 					{
 						// When a new wrapper was made, the extra native reference returned by the
 						// factory call is released here.

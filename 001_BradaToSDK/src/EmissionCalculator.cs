@@ -32,12 +32,12 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
 				// When a new wrapper is made, the reference from the native result is released, so
 				// the wrapper owns exactly one.
-				wretval = (Emission.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (Emission.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.Emission_Release(retval);
 				}
@@ -90,10 +90,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (Emission.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (Emission.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.Emission_Release(retval);
 				}
@@ -140,10 +140,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (Emission.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (Emission.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.Emission_Release(retval);
 				}
@@ -186,10 +186,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (Emission.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (Emission.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.Emission_Release(retval);
 				}
@@ -229,10 +229,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (Emission.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (Emission.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.Emission_Release(retval);
 				}
@@ -273,10 +273,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (Emission.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (Emission.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.Emission_Release(retval);
 				}
@@ -365,12 +365,12 @@ namespace BradaTo.SDK
 					wretval = null;
 				else
 				{
-					bool allocated;
+					bool found;
 					
 					// A newly created wrapper owns its own reference, so the one returned by
 					// creation is released here.
-					wretval = (EmissionCalculator.Factory.Get(out allocated, retval));
-					if (allocated)
+					wretval = (EmissionCalculator.Factory.Get(out found, retval));
+					if (found)
 					{
 						Djinee.EmissionCalculator_Release(retval);
 					}

@@ -108,11 +108,11 @@ namespace BradaTo.SDK
                 EmissionPoint ret = null;
                 if (IntPtr.Zero != nativeInstancePtr)
                 {
-                    bool bWasFresh = false;
+                    bool found = false;
                     // When the wrapper is fresh, the reference from this call is dropped because
                     // the wrapper holds its own.
-                    ret = EmissionPoint.Factory.Get(out bWasFresh, nativeInstancePtr);
-                    if (bWasFresh)
+                    ret = EmissionPoint.Factory.Get(out found, nativeInstancePtr);
+                    if (found)
                     {
                         Djinee.EmissionPoint_Release(nativeInstancePtr);
                     }

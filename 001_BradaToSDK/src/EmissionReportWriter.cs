@@ -112,12 +112,12 @@ namespace BradaTo.SDK
                 EmissionReportWriter ret = null;
                 if (IntPtr.Zero != nativeInstancePtr)
                 {
-                    bool bWasFresh = false;
+                    bool found = false;
                     // The base factory may hand back an existing wrapper for the same pointer;
                     // when it reports a fresh one the extra native reference from the call is
                     // released here.
-                    ret = EmissionReportWriter.Factory.Get(out bWasFresh, nativeInstancePtr);
-                    if (bWasFresh)
+                    ret = EmissionReportWriter.Factory.Get(out found, nativeInstancePtr);
+                    if (found)
                     {
                         Djinee.EmissionReportWriter_Release(nativeInstancePtr);
                     }

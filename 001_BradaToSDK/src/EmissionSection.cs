@@ -31,12 +31,12 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
 				// The factory may return an existing wrapper for the same native object; a newly
 				// created one causes the extra reference from the cast to be released.
-				wretval = (Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.EmissionSection_Release(retval);
 				}
@@ -72,10 +72,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (EmissionSectionRoad.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (EmissionSectionRoad.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.EmissionSectionRoad_Release(retval);
 				}
@@ -110,10 +110,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (EmissionSectionRail.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (EmissionSectionRail.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.EmissionSectionRail_Release(retval);
 				}

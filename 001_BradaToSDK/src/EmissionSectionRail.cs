@@ -31,12 +31,12 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
 				// A newly created wrapper holds its own reference, so the extra one from the cast
 				// is released.
-				wretval = (EmissionSection.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (EmissionSection.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.EmissionSection_Release(retval);
 				}
@@ -123,10 +123,10 @@ namespace BradaTo.SDK
 					wretval = null;
 				else
 				{
-					bool allocated;
+					bool found;
 					
-					wretval = (EmissionSectionRail.Factory.Get(out allocated, retval));
-					if (allocated)
+					wretval = (EmissionSectionRail.Factory.Get(out found, retval));
+					if (found)
 					{
 						Djinee.EmissionSectionRail_Release(retval);
 					}

@@ -105,9 +105,9 @@ namespace BradaTo.SDK
 					csRetval = null;
 				}
 				 else {
-					bool wasCreated__ = false;
-					csRetval = EmissionSectionRailLineConfig.Factory.Get(out wasCreated__, funcRetVal__); 
-					if( wasCreated__)
+					bool found = false;
+					csRetval = EmissionSectionRailLineConfig.Factory.Get(out found, funcRetVal__); 
+					if( found)
 					{
 						Djinee.EmissionSectionRailLineConfig_Release(funcRetVal__); 
 					}

@@ -32,12 +32,12 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
 				// A zero cast result returns null; a newly created wrapper makes the extra
 				// reference redundant, so it is released.
-				wretval = (EmissionSection.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (EmissionSection.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.EmissionSection_Release(retval);
 				}
@@ -123,12 +123,12 @@ namespace BradaTo.SDK
 					wretval = null;
 				else
 				{
-					bool allocated;
+					bool found;
 					
 					// The wrapper keeps its own reference, so the one from creation is released
 					// when a new wrapper was made.
-					wretval = (EmissionSectionRoad.Factory.Get(out allocated, retval));
-					if (allocated)
+					wretval = (EmissionSectionRoad.Factory.Get(out found, retval));
+					if (found)
 					{
 						Djinee.EmissionSectionRoad_Release(retval);
 					}

@@ -56,9 +56,9 @@ public class EnergyDefinitionApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = EnergyDefinitionProject.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = EnergyDefinitionProject.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.EnergyDefinitionProject_Release(result_);
 			}
@@ -99,9 +99,9 @@ public class EnergyDefinitionApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = PylonDefinitionsAppPart.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = PylonDefinitionsAppPart.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.PylonDefinitionsAppPart_Release(result_);
 			}
@@ -124,9 +124,9 @@ public class EnergyDefinitionApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = ConductorDefinitionAppPart.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = ConductorDefinitionAppPart.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.ConductorDefinitionAppPart_Release(result_);
 			}
@@ -149,9 +149,9 @@ public class EnergyDefinitionApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = IsolatorDefinitionsAppPart.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = IsolatorDefinitionsAppPart.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.IsolatorDefinitionsAppPart_Release(result_);
 			}
@@ -230,9 +230,9 @@ public class EnergyDefinitionApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = BaseApp.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = BaseApp.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.BaseApp_Release(result_);
 			}
@@ -308,11 +308,11 @@ public class EnergyDefinitionApp
 			}
 			else
 			{
-				bool didCreate_;
+				bool found;
 				// The static Factory property is called again here because this method lives on
 				// the factory instance but must go through the shared cache.
-				managedResult_ = EnergyDefinitionApp.Factory.Get(out didCreate_, result_);
-				if (didCreate_)
+				managedResult_ = EnergyDefinitionApp.Factory.Get(out found, result_);
+				if (found)
 				{
 					Djinee.EnergyDefinitionApp_Release(result_);
 				}

@@ -142,9 +142,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newCreated = false;
-				ret_val = Transformer.Factory.Get(out newCreated, native);
-				if(newCreated)
+				bool found = false;
+				ret_val = Transformer.Factory.Get(out found, native);
+				if(found)
 				{
 					Djinee.Transformer_Release(native);
 				}
@@ -189,11 +189,11 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool newCreated = false;
+					bool found = false;
 					// The reference from the getter is released if a new wrapper was made, so the
 					// wrapper keeps the only reference.
-					ret_val = EventTransformer.Factory.Get(out newCreated, native);
-					if(newCreated)
+					ret_val = EventTransformer.Factory.Get(out found, native);
+					if(found)
 					{
 						Djinee.EventTransformer_Release(native);
 					}

@@ -211,8 +211,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = ExternalStationContainer.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = ExternalStationContainer.Factory.Get(out var found, native);
+                if (found)
                     Djinee.ExternalStationContainer_Release(native);
 
                 return managed;

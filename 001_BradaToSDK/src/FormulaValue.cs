@@ -139,9 +139,9 @@ namespace BradaTo.SDK
             {
         		var result = Djinee.FormulaValue_Factory_Get();
         
-        		bool isNew = false;
-        		var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out isNew, result) : null;
-        		if (isNew)
+        		bool found = false;
+        		var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out found, result) : null;
+        		if (found)
         		{
         			Djinee.FormulaValue_Release(result);
         		}
@@ -153,9 +153,9 @@ namespace BradaTo.SDK
         		var param_aobject_nativeHandle = aobject.instance;
         		var result = Djinee.FormulaValue_Factory_Get_UString(param_aobject_nativeHandle);
         
-        		bool isNew = false;
-        		var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out isNew, result) : null;
-        		if (isNew)
+        		bool found = false;
+        		var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out found, result) : null;
+        		if (found)
         		{
         			Djinee.FormulaValue_Release(result);
         		}
@@ -167,9 +167,9 @@ namespace BradaTo.SDK
             {
         		var result = Djinee.FormulaValue_Factory_Get_Float64(value);
         
-        		bool isNew = false;
-        		var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out isNew, result) : null;
-        		if (isNew)
+        		bool found = false;
+        		var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out found, result) : null;
+        		if (found)
         		{
         			Djinee.FormulaValue_Release(result);
         		}
@@ -184,9 +184,9 @@ namespace BradaTo.SDK
             {
         		var result = Djinee.FormulaValue_Factory_Get_UInt32_WChar_UInt32(blattNr, zeile, index);
         
-        		bool isNew = false;
-        		var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out isNew, result) : null;
-        		if (isNew)
+        		bool found = false;
+        		var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out found, result) : null;
+        		if (found)
         		{
         			Djinee.FormulaValue_Release(result);
         		}
@@ -200,9 +200,9 @@ namespace BradaTo.SDK
             {
         		var result = Djinee.FormulaValue_Factory_Get_wchar_t(mathOperator);
         
-        		bool isNew = false;
-        		var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out isNew, result) : null;
-        		if (isNew)
+        		bool found = false;
+        		var prop_result = (IntPtr.Zero != result) ? FormulaValue.Factory.Get(out found, result) : null;
+        		if (found)
         		{
         			Djinee.FormulaValue_Release(result);
         		}

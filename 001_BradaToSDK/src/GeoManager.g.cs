@@ -16,9 +16,9 @@ namespace BradaTo.SDK
 		public static BradaTo.SDK.GeoManager Instance()
 		{
 			var instance = Djinee.GeoManager_Instance();
-			bool created = false;
-			var ____ret = IntPtr.Zero == instance ? null : BradaTo.SDK.GeoManager.Factory.Get(out created, instance);
-			if (created)
+			bool found = false;
+			var ____ret = IntPtr.Zero == instance ? null : BradaTo.SDK.GeoManager.Factory.Get(out found, instance);
+			if (found)
 				Djinee.GeoManager_Release(instance);
 			return ____ret;
 		}
@@ -54,9 +54,9 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.GeoCRS GetCRSAt(int index)
 		{
 			var __ret = Djinee.GeoManager_GetCRSAt_IndexT(instance, index);
-			bool created = false;
-			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoCRS.Factory.Get(out created, __ret);
-			if (created)
+			bool found = false;
+			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoCRS.Factory.Get(out found, __ret);
+			if (found)
 				Djinee.GeoCRS_Release(__ret);
 			GC.KeepAlive(this);
 			return ____retb;
@@ -70,9 +70,9 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.GeoCRS TryGetCRS(int epsgCode)
 		{
 			var __ret = Djinee.GeoManager_TryGetCRS_Int32(instance, epsgCode);
-			bool created = false;
-			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoCRS.Factory.Get(out created, __ret);
-			if (created)
+			bool found = false;
+			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoCRS.Factory.Get(out found, __ret);
+			if (found)
 				Djinee.GeoCRS_Release(__ret);
 			GC.KeepAlive(this);
 			return ____retb;
@@ -86,9 +86,9 @@ namespace BradaTo.SDK
 			var source_native = source != null ? source.instance : IntPtr.Zero;
 			var target_native = target != null ? target.instance : IntPtr.Zero;
 			var __ret = Djinee.GeoManager_TryGetTransformer_GeoSystem_GeoSystem(instance, source_native, target_native);
-			bool created = false;
-			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.Transformer.Factory.Get(out created, __ret);
-			if (created)
+			bool found = false;
+			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.Transformer.Factory.Get(out found, __ret);
+			if (found)
 				Djinee.Transformer_Release(__ret);
 			GC.KeepAlive(this);
 			if(source != null)

@@ -29,9 +29,9 @@ public class GeoPkgFile
 		}
 		else
 		{
-			bool isNew;
-			geoPkgTable_Release = GeoPkgTable.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			geoPkgTable_Release = GeoPkgTable.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.GeoPkgTable_Release(ptr);
 			}
@@ -53,9 +53,9 @@ public class GeoPkgFile
 		}
 		else
 		{
-			bool isNew;
-			geoPkgTable_Release = GeoPkgTable.Factory.Get(out isNew, ptr_1);
-			if(isNew)
+			bool found;
+			geoPkgTable_Release = GeoPkgTable.Factory.Get(out found, ptr_1);
+			if(found)
 			{
 				Djinee.GeoPkgTable_Release(ptr_1);
 			}
@@ -101,9 +101,9 @@ public class GeoPkgFile
 			}
 			else
 			{
-				bool isNew;
-				geoPkgFile_Release = GeoPkgFile.Factory.Get(out isNew, ptr_1);
-				if(isNew)
+				bool found;
+				geoPkgFile_Release = GeoPkgFile.Factory.Get(out found, ptr_1);
+				if(found)
 				{
 					// Only a newly created wrapper drops the extra native reference, so shared
 					// wrappers are not over-released.

@@ -80,12 +80,12 @@ public class GeoPkgTable
 		}
 		else
 		{
-			bool isNew;
+			bool found;
 			// The factory may hand back an existing wrapper for the same native pointer. Only a
 			// newly created wrapper gets the extra Release here, so each wrapper holds exactly one
 			// native reference.
-			shapeObject_Release = ShapeObject.Factory.Get(out isNew, ptr);
-			if(isNew)
+			shapeObject_Release = ShapeObject.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.ShapeObject_Release(ptr);
 			}
@@ -105,9 +105,9 @@ public class GeoPkgTable
 		}
 		else
 		{
-			bool isNew;
-			shapeDB_Release = ShapeDB.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			shapeDB_Release = ShapeDB.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.ShapeDB_Release(ptr);
 			}
@@ -144,9 +144,9 @@ public class GeoPkgTable
 		}
 		else
 		{
-			bool isNew;
-			shapeSource_Release = ShapeSource.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			shapeSource_Release = ShapeSource.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.ShapeSource_Release(ptr);
 			}

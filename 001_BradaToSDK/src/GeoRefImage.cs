@@ -47,9 +47,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.GeoRefImage_AsType_CompProperties(instance);
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? CompProperties.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? CompProperties.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.CompProperties_Release(result);
             }
@@ -69,9 +69,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.GeoRefImage_AsType_DomainObject(instance);
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? DomainObject.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? DomainObject.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.DomainObject_Release(result);
             }

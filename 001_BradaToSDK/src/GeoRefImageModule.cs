@@ -16,9 +16,9 @@ namespace BradaTo.SDK
         {
             var result = Djinee.GeoRefImageModule_TryGet();
         
-            bool isNew = false;
-            var prop_result = (IntPtr.Zero != result) ? GeoRefImageModule.Factory.Get(out isNew, result) : null;
-            if (isNew)
+            bool found = false;
+            var prop_result = (IntPtr.Zero != result) ? GeoRefImageModule.Factory.Get(out found, result) : null;
+            if (found)
             {
             	Djinee.GeoRefImageModule_Release(result);
             }

@@ -85,9 +85,9 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.CompProperties AsType_CompProperties()
 		{
 			var __ret = Djinee.GeoSystem_AsType_CompProperties(instance);
-			bool created = false;
-			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.CompProperties.Factory.Get(out created, __ret);
-			if (created)
+			bool found = false;
+			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.CompProperties.Factory.Get(out found, __ret);
+			if (found)
 				Djinee.CompProperties_Release(__ret);
 			GC.KeepAlive(this);
 			return ____retb;
@@ -102,9 +102,9 @@ namespace BradaTo.SDK
 			public BradaTo.SDK.GeoSystem GetEmpty()
 			{
 				var __ret = Djinee.GeoSystem_Factory_GetEmpty();
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.GeoSystem_Release(__ret);
 				return ____retb;
 			}
@@ -118,9 +118,9 @@ namespace BradaTo.SDK
 				var epsgCode_native = (int)epsgCode;
 				var origin_native = origin.instance;
 				var __ret = Djinee.GeoSystem_Factory_Get_DefaultEPSGCode_PointD3(epsgCode_native, origin_native);
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.GeoSystem_Release(__ret);
 				GC.KeepAlive(origin);
 				return ____retb;
@@ -135,9 +135,9 @@ namespace BradaTo.SDK
 			{
 				var epsgCode_native = (int)epsgCode;
 				var __ret = Djinee.GeoSystem_Factory_GetAbsolute_DefaultEPSGCode(epsgCode_native);
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.GeoSystem_Release(__ret);
 				return ____retb;
 			}
@@ -152,9 +152,9 @@ namespace BradaTo.SDK
 			{
 				var origin_native = origin.instance;
 				var __ret = Djinee.GeoSystem_Factory_Get_Int32_PointD3(epsgCode, origin_native);
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.GeoSystem_Release(__ret);
 				GC.KeepAlive(origin);
 				return ____retb;
@@ -172,9 +172,9 @@ namespace BradaTo.SDK
 				var plansystem_native = plansystem != null ? plansystem.instance : IntPtr.Zero;
 				var origin_native = origin.instance;
 				var __ret = Djinee.GeoSystem_Factory_GetFromKorFin_UString_Float64_PointD3(plansystem_native, meridian, origin_native);
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.GeoSystem_Release(__ret);
 				GC.KeepAlive(plansystem);
 				GC.KeepAlive(origin);
@@ -190,9 +190,9 @@ namespace BradaTo.SDK
 			{
 				var rhs_native = rhs != null ? rhs.instance : IntPtr.Zero;
 				var __ret = Djinee.GeoSystem_Factory_Copy_GeoSystem(rhs_native);
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.GeoSystem.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.GeoSystem_Release(__ret);
 				if(rhs != null)
 					GC.KeepAlive(rhs);

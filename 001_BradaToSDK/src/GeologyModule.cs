@@ -59,11 +59,11 @@ namespace BradaTo.SDK {
         ret_val = null;
       else
       {
-        bool isNew = false;
+        bool found = false;
         // A newly built wrapper holds its own reference, so the one from TryGet is released to
         // keep the count balanced; an existing wrapper is reused.
-        ret_val = Factory.Get(out isNew, result);
-        if (isNew)
+        ret_val = Factory.Get(out found, result);
+        if (found)
           Djinee.GeologyModule_Release(result);
       }
       

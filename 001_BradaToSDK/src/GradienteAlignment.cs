@@ -14,9 +14,9 @@ namespace BradaTo.SDK {
       // The polyline getter returns null when the native side has no polyline set.
       IntPtr result = Djinee.GradienteAlignment_GetGradientePolyline(instance
         );
-      bool __result_new = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out __result_new, result);
+      bool found = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out found, result);
       // The reference from the call is released only when a new managed wrapper was built for it.
-      if (__result_new) { Djinee.GradientePolyline_Release(result); }
+      if (found) { Djinee.GradientePolyline_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -97,10 +97,10 @@ namespace BradaTo.SDK {
       // gives a polyline beginning at 0.
       IntPtr result = Djinee.GradienteAlignment_TryCreateGradientePolyline_Float64_Float64_Float64(instance
         , startStation, endStation, newStartStation);
-      bool __result_new = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out __result_new, result);
+      bool found = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out found, result);
       // The call's reference is released only when a new wrapper was created, matching the other
       // factory lookups.
-      if (__result_new) { Djinee.GradientePolyline_Release(result); }
+      if (found) { Djinee.GradientePolyline_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -161,8 +161,8 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.GradienteAlignment_TryCreateDiscretization_Float64_Float64_Float64_Float64_Float64(instance
         , startStation, endStation, siteDeviation, verticalDeviation, minStepSize
         );
-      bool __result_new = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.Discretization_Release(result); }
+      bool found = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out found, result);
+      if (found) { Djinee.Discretization_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -191,8 +191,8 @@ namespace BradaTo.SDK {
     public Discretization GetMainStations() {
       // An empty alignment yields null instead of an empty collection.
       IntPtr result = Djinee.GradienteAlignment_GetMainStations(instance);
-      bool __result_new = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.Discretization_Release(result); }
+      bool found = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out found, result);
+      if (found) { Djinee.Discretization_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -231,8 +231,8 @@ namespace BradaTo.SDK {
     /// <returns> Returns a new instance of IAlignment </returns>
     public IAlignment AsType_IAlignment() {
       IntPtr result = Djinee.GradienteAlignment_AsType_IAlignment(instance);
-      bool __result_new = false; IAlignment __result = (IntPtr.Zero == result) ? null : IAlignment.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.IAlignment_Release(result); }
+      bool found = false; IAlignment __result = (IntPtr.Zero == result) ? null : IAlignment.Factory.Get(out found, result);
+      if (found) { Djinee.IAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -256,8 +256,8 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.GradienteAlignment_AsType_IVerticalAlignment(instance
         );
       // This returns null when the downcast does not apply.
-      bool __result_new = false; IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.IVerticalAlignment_Release(result); }
+      bool found = false; IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out found, result);
+      if (found) { Djinee.IVerticalAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -339,8 +339,8 @@ namespace BradaTo.SDK {
         IntPtr gradientePolyline__cspp = (gradientePolyline != null) ? gradientePolyline.instance : IntPtr.Zero;
         IntPtr result = Djinee.GradienteAlignment_Factory_Get_GradientePolyline(gradientePolyline__cspp
           );
-        bool __result_new = false; GradienteAlignment __result = (IntPtr.Zero == result) ? null : GradienteAlignment.Factory.Get(out __result_new, result);
-        if (__result_new) { Djinee.GradienteAlignment_Release(result); }
+        bool found = false; GradienteAlignment __result = (IntPtr.Zero == result) ? null : GradienteAlignment.Factory.Get(out found, result);
+        if (found) { Djinee.GradienteAlignment_Release(result); }
         // The polyline must stay alive until the native constructor has returned.
         if (gradientePolyline != null) { GC.KeepAlive(gradientePolyline); }
         return __result;

@@ -88,11 +88,11 @@ public class GradienteDjineeHelper {
         }
         else
         {
-            bool isNewInstance = false;
+            bool found = false;
             // The native release call runs only when Factory.Get built a new wrapper for this
             // handle.
-            returnValue = Factory.Get(out isNewInstance, unitInstance);
-            if (isNewInstance)
+            returnValue = Factory.Get(out found, unitInstance);
+            if (found)
             {
                 Djinee.GradienteDjineeHelper_Release(unitInstance);
             }

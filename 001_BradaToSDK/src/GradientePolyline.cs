@@ -18,8 +18,8 @@ namespace BradaTo.SDK
             Curve1D Curve1DRet = null;
             if (IntPtr.Zero != ptr)
             {
-                Curve1DRet = Curve1D.Factory.Get(out var createdNew, ptr);
-                if (createdNew)
+                Curve1DRet = Curve1D.Factory.Get(out var found, ptr);
+                if (found)
                     Djinee.Curve1D_Release(ptr);
             }
 
@@ -39,8 +39,8 @@ namespace BradaTo.SDK
             GradienteSettings GradienteSettingsRet = null;
             if (IntPtr.Zero != ptr)
             {
-                GradienteSettingsRet = GradienteSettings.Factory.Get(out var createdNew, ptr);
-                if (createdNew)
+                GradienteSettingsRet = GradienteSettings.Factory.Get(out var found, ptr);
+                if (found)
                     Djinee.GradienteSettings_Release(ptr);
             }
 
@@ -309,8 +309,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = GradientePolyline.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = GradientePolyline.Factory.Get(out var found, native);
+                if (found)
                     Djinee.GradientePolyline_Release(native);
 
                 return managed;
@@ -329,8 +329,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = GradientePolyline.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = GradientePolyline.Factory.Get(out var found, native);
+                if (found)
                     Djinee.GradientePolyline_Release(native);
                 // Keeps the source alive until the native copy has been made from its handle.
                 if (other != null)
@@ -351,8 +351,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = GradientePolyline.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = GradientePolyline.Factory.Get(out var found, native);
+                if (found)
                     Djinee.GradientePolyline_Release(native);
                 if (other != null)
                 {

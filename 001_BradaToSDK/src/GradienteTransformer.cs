@@ -20,11 +20,11 @@ namespace BradaTo.SDK
          }
          else
          {
-            bool isNewInstance = false;
-            ret = GradienteTransformer.Factory.Get(out isNewInstance, tempValuePtr);
+            bool found = false;
+            ret = GradienteTransformer.Factory.Get(out found, tempValuePtr);
             // A newly created wrapper keeps one reference, so the extra one returned by the cast
             // is released.
-            if (isNewInstance)
+            if (found)
             {
                Djinee.GradienteTransformer_Release(tempValuePtr);
             }
@@ -51,9 +51,9 @@ namespace BradaTo.SDK
          }
          else
          {
-            bool isNewInstance = false;
-            ret = GradienteEventTransformer.Factory.Get(out isNewInstance, tempValuePtr);
-            if (isNewInstance)
+            bool found = false;
+            ret = GradienteEventTransformer.Factory.Get(out found, tempValuePtr);
+            if (found)
             {
                Djinee.GradienteEventTransformer_Release(tempValuePtr);
             }
@@ -85,9 +85,9 @@ ret = null;
 }
 else
 {
-bool isNewInstance = false;
-ret = GradienteTransformer.Factory.Get(out isNewInstance, tempValuePtr);
-if (isNewInstance)
+bool found = false;
+ret = GradienteTransformer.Factory.Get(out found, tempValuePtr);
+if (found)
 {
 Djinee.GradienteTransformer_Release(tempValuePtr);
 }

@@ -18,9 +18,9 @@ namespace BradaTo.SDK
     public GroundModel2 TryGetGroundModel()
     {
       var optOut = Djinee.GroundSurface2_TryGetGroundModel(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? GroundModel2.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.GroundModel2_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? GroundModel2.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.GroundModel2_Release(optOut);
       // Keeps this wrapper reachable until the native call has returned. Otherwise the finalizer
       // could release the handle while the call is still using it.
       GC.KeepAlive(this);
@@ -51,9 +51,9 @@ namespace BradaTo.SDK
       // the native call.
       var managerIn = null != manager ? manager.instance : IntPtr.Zero;
       var optOut = Djinee.GroundSurface2_TryGetBIMObject_BIMStorageManager(instance, managerIn);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? BIMObject.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.BIMObject_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? BIMObject.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.BIMObject_Release(optOut);
       GC.KeepAlive(this);
       // The manager is kept alive only when one was passed. Its handle must stay valid for the
       // whole native call.
@@ -69,9 +69,9 @@ namespace BradaTo.SDK
     {
       var managerIn = null != manager ? manager.instance : IntPtr.Zero;
       var valueOut = Djinee.GroundSurface2_GetOrCreateBIMObject_BIMStorageManager(instance, managerIn);
-      bool created = false;
-      var value = IntPtr.Zero != valueOut ? BIMObject.Factory.Get(out created, valueOut) : null;
-      if (created) Djinee.BIMObject_Release(valueOut);
+      bool found = false;
+      var value = IntPtr.Zero != valueOut ? BIMObject.Factory.Get(out found, valueOut) : null;
+      if (found) Djinee.BIMObject_Release(valueOut);
       GC.KeepAlive(this);
       if (manager != null) GC.KeepAlive(manager);
       return value;
@@ -104,9 +104,9 @@ namespace BradaTo.SDK
     public CompProperties AsType_CompProperties()
     {
       var optOut = Djinee.GroundSurface2_AsType_CompProperties(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? CompProperties.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.CompProperties_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? CompProperties.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.CompProperties_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -121,9 +121,9 @@ namespace BradaTo.SDK
     public DomainObject AsType_DomainObject()
     {
       var optOut = Djinee.GroundSurface2_AsType_DomainObject(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? DomainObject.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.DomainObject_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? DomainObject.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.DomainObject_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -138,9 +138,9 @@ namespace BradaTo.SDK
     public CompBIM AsType_CompBIM()
     {
       var optOut = Djinee.GroundSurface2_AsType_CompBIM(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? CompBIM.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.CompBIM_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? CompBIM.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.CompBIM_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -155,9 +155,9 @@ namespace BradaTo.SDK
     public CompMeshObject AsType_CompMeshObject()
     {
       var optOut = Djinee.GroundSurface2_AsType_CompMeshObject(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? CompMeshObject.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.CompMeshObject_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? CompMeshObject.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.CompMeshObject_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }

@@ -108,13 +108,13 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = Curve2D.Factory.Get(out result_newlyAllocated, result_native);
+        Boolean found = false;
+        result_converted = Curve2D.Factory.Get(out found, result_native);
         // A handle is released here only when the factory reports a newly created wrapper. When
         // the factory hands back an existing wrapper, nothing is released. Moving this release or
         // dropping the flag check would unbalance the reference count for the returned native
         // object.
-        if(result_newlyAllocated)
+        if(found)
           Djinee.Curve2D_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -161,9 +161,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = Discretization.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = Discretization.Factory.Get(out found, result_native);
+        if(found)
           Djinee.Discretization_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -196,9 +196,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = Discretization.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = Discretization.Factory.Get(out found, result_native);
+        if(found)
           Djinee.Discretization_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -243,9 +243,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = IAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = IAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.IAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -273,9 +273,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = Factory.Get(out found, result_native);
+        if(found)
           Djinee.IHorizontalAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -303,9 +303,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = IVerticalAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = IVerticalAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.IVerticalAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -329,9 +329,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = ISpatialAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = ISpatialAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.ISpatialAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -355,9 +355,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = Widening3DAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = Widening3DAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.Widening3DAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -381,9 +381,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = CompProperties.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = CompProperties.Factory.Get(out found, result_native);
+        if(found)
           Djinee.CompProperties_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -407,9 +407,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = DomainObject.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = DomainObject.Factory.Get(out found, result_native);
+        if(found)
           Djinee.DomainObject_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -433,9 +433,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = DiscreteAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = DiscreteAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.DiscreteAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -459,9 +459,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = ProjectedPolyline2DAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = ProjectedPolyline2DAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.ProjectedPolyline2DAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -485,9 +485,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = BBSplineAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = BBSplineAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.BBSplineAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -511,9 +511,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = Route3DAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = Route3DAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.Route3DAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -537,9 +537,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = CombinedAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = CombinedAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.CombinedAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -563,9 +563,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = Widening2DAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = Widening2DAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.Widening2DAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -589,9 +589,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = Route2DAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = Route2DAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.Route2DAlignment_Release(result_native);
       }
       GC.KeepAlive(this);
@@ -615,9 +615,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        Boolean result_newlyAllocated = false;
-        result_converted = Polyline2DAlignment.Factory.Get(out result_newlyAllocated, result_native);
-        if(result_newlyAllocated)
+        Boolean found = false;
+        result_converted = Polyline2DAlignment.Factory.Get(out found, result_native);
+        if(found)
           Djinee.Polyline2DAlignment_Release(result_native);
       }
       GC.KeepAlive(this);

@@ -22,10 +22,10 @@ public class IfcImportProject
 		}
 		else
 		{
-			bool isNew;
+			bool found;
 			// A zero pointer, meaning the import failed, yields null instead of a wrapper.
-			ifcObject_Release = IfcObject.Factory.Get(out isNew, ptr_1);
-			if(isNew)
+			ifcObject_Release = IfcObject.Factory.Get(out found, ptr_1);
+			if(found)
 			{
 				Djinee.IfcObject_Release(ptr_1);
 			}
@@ -78,9 +78,9 @@ public class IfcImportProject
 			}
 			else
 			{
-				bool isNew;
-				ifcImportProject_Release = IfcImportProject.Factory.Get(out isNew, ptr);
-				if(isNew)
+				bool found;
+				ifcImportProject_Release = IfcImportProject.Factory.Get(out found, ptr);
+				if(found)
 				{
 					Djinee.IfcImportProject_Release(ptr);
 				}
@@ -101,9 +101,9 @@ public class IfcImportProject
 			}
 			else
 			{
-				bool isNew;
-				ifcImportProject_Release = IfcImportProject.Factory.Get(out isNew, ptr_1);
-				if(isNew)
+				bool found;
+				ifcImportProject_Release = IfcImportProject.Factory.Get(out found, ptr_1);
+				if(found)
 				{
 					Djinee.IfcImportProject_Release(ptr_1);
 				}

@@ -203,9 +203,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool instanceResultIsNew = false;
-                    result = Image.Factory.Get(out instanceResultIsNew, instanceResult);
-                    if (instanceResultIsNew)
+                    bool found = false;
+                    result = Image.Factory.Get(out found, instanceResult);
+                    if (found)
                     {
                         Djinee.Image_Release(instanceResult);
                     }
@@ -238,9 +238,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool instanceResultIsNew = false;
-                    result = Image.Factory.Get(out instanceResultIsNew, instanceResult);
-                    if (instanceResultIsNew)
+                    bool found = false;
+                    result = Image.Factory.Get(out found, instanceResult);
+                    if (found)
                     {
                         Djinee.Image_Release(instanceResult);
                     }

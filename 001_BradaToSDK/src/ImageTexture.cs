@@ -54,11 +54,11 @@ namespace BradaTo.SDK
 			PetTexture theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
+				bool found = false;
 				// On a new wrapper, the reference from the cast call is released at once, leaving
 				// the native count as it was.
-				theManagedResult = PetTexture.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				theManagedResult = PetTexture.Factory.Get(out found, theResult);
+				if (found)
 				{
 					Djinee.PetTexture_Release(theResult);
 				}

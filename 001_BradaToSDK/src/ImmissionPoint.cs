@@ -145,9 +145,9 @@ namespace BradaTo.SDK
                 ImmissionPoint ret = null;
                 if (IntPtr.Zero != nativeInstancePtr)
                 {
-                    bool bWasFresh = false;
-                    ret = ImmissionPoint.Factory.Get(out bWasFresh, nativeInstancePtr);
-                    if (bWasFresh)
+                    bool found = false;
+                    ret = ImmissionPoint.Factory.Get(out found, nativeInstancePtr);
+                    if (found)
                     {
                         Djinee.ImmissionPoint_Release(nativeInstancePtr);
                     }
@@ -174,9 +174,9 @@ namespace BradaTo.SDK
                 ImmissionPoint ret = null;
                 if (IntPtr.Zero != nativeInstancePtr)
                 {
-                    bool bWasFresh = false;
-                    ret = ImmissionPoint.Factory.Get(out bWasFresh, nativeInstancePtr);
-                    if (bWasFresh)
+                    bool found = false;
+                    ret = ImmissionPoint.Factory.Get(out found, nativeInstancePtr);
+                    if (found)
                     {
                         // A fresh wrapper has taken its own reference, so the one returned by the
                         // copy call is released.

@@ -114,9 +114,9 @@ namespace BradaTo.SDK
                 ImmissionSectionCalculator ret = null;
                 if (IntPtr.Zero != nativeInstancePtr)
                 {
-                    bool bWasFresh = false;
-                    ret = ImmissionSectionCalculator.Factory.Get(out bWasFresh, nativeInstancePtr);
-                    if (bWasFresh)
+                    bool found = false;
+                    ret = ImmissionSectionCalculator.Factory.Get(out found, nativeInstancePtr);
+                    if (found)
                     {
                         // A fresh wrapper owns its own reference, so the one from the factory call
                         // is released.
@@ -158,9 +158,9 @@ namespace BradaTo.SDK
                 ImmissionSectionCalculator ret = null;
                 if (IntPtr.Zero != nativeInstancePtr)
                 {
-                    bool bWasFresh = false;
-                    ret = ImmissionSectionCalculator.Factory.Get(out bWasFresh, nativeInstancePtr);
-                    if (bWasFresh)
+                    bool found = false;
+                    ret = ImmissionSectionCalculator.Factory.Get(out found, nativeInstancePtr);
+                    if (found)
                     {
                         Djinee.ImmissionSectionCalculator_Release(nativeInstancePtr);
                     }

@@ -111,14 +111,14 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
+                bool found;
                 // The factory either reuses an existing wrapper for this native pointer or creates
                 // a new one.
-                __result0 = CompProperties.Factory.Get(out __wasCreated, native);
+                __result0 = CompProperties.Factory.Get(out found, native);
                 // A freshly created wrapper takes its own reference in its constructor path, so
                 // the extra reference handed back by the engine is released here to keep the count
                 // balanced; dropping this release leaks the native facet.
-                if (__wasCreated)
+                if (found)
                     Djinee.CompProperties_Release(native);
             }
             // Keeps this wrapper alive until the facet has been fully wrapped.
@@ -143,9 +143,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = DomainObject.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = DomainObject.Factory.Get(out found, native);
+                if (found)
                     Djinee.DomainObject_Release(native);
             }
             GC.KeepAlive(this);
@@ -168,9 +168,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = CompMeshObject.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = CompMeshObject.Factory.Get(out found, native);
+                if (found)
                     Djinee.CompMeshObject_Release(native);
             }
             GC.KeepAlive(this);
@@ -193,9 +193,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = CompUpdatable.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = CompUpdatable.Factory.Get(out found, native);
+                if (found)
                     Djinee.CompUpdatable_Release(native);
             }
             GC.KeepAlive(this);
@@ -249,11 +249,11 @@ namespace BradaTo.SDK
                 else
                 {
                     var native = __ret;
-                    bool __wasCreated;
+                    bool found;
                     // This goes through the shared Factory singleton rather than this instance, so
                     // all wrappers for one native pointer are tracked in the same place.
-                    __result0 = ImportSurfaceObject.Factory.Get(out __wasCreated, native);
-                    if (__wasCreated)
+                    __result0 = ImportSurfaceObject.Factory.Get(out found, native);
+                    if (found)
                         Djinee.ImportSurfaceObject_Release(native);
                 }
                 // Keeps id and name alive until the native call has finished reading their

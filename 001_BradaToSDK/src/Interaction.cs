@@ -35,11 +35,11 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
+                bool found;
                 // This is the class's own Factory, so the wrapper is tracked alongside the others.
-                __result0 = Factory.Get(out __wasCreated, native);
+                __result0 = Factory.Get(out found, native);
                 // The engine's extra reference is released only when a new wrapper took its own.
-                if (__wasCreated)
+                if (found)
                     Djinee.Interaction_Release(native);
             }
             GC.KeepAlive(this);
@@ -63,9 +63,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = ReachExtenderAction.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = ReachExtenderAction.Factory.Get(out found, native);
+                if (found)
                     Djinee.ReachExtenderAction_Release(native);
             }
             GC.KeepAlive(this);

@@ -101,12 +101,12 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
+                bool found;
                 // Reuses or creates the wrapper for this pointer.
-                __result0 = CompProperties.Factory.Get(out __wasCreated, native);
+                __result0 = CompProperties.Factory.Get(out found, native);
                 // A new wrapper holds its own reference, so the engine's returned reference is
                 // released to avoid a leak.
-                if (__wasCreated)
+                if (found)
                     Djinee.CompProperties_Release(native);
             }
             GC.KeepAlive(this);
@@ -130,9 +130,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = DomainObject.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = DomainObject.Factory.Get(out found, native);
+                if (found)
                     Djinee.DomainObject_Release(native);
             }
             GC.KeepAlive(this);
@@ -155,9 +155,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = CompMeshObject.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = CompMeshObject.Factory.Get(out found, native);
+                if (found)
                     Djinee.CompMeshObject_Release(native);
             }
             GC.KeepAlive(this);
@@ -180,9 +180,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = CompUpdatable.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = CompUpdatable.Factory.Get(out found, native);
+                if (found)
                     Djinee.CompUpdatable_Release(native);
             }
             GC.KeepAlive(this);
@@ -231,11 +231,11 @@ namespace BradaTo.SDK
                 else
                 {
                     var native = __ret;
-                    bool __wasCreated;
+                    bool found;
                     // Goes through the shared singleton so one native pointer maps to one tracked
                     // wrapper.
-                    __result0 = InterpolatedSurfaceObject.Factory.Get(out __wasCreated, native);
-                    if (__wasCreated)
+                    __result0 = InterpolatedSurfaceObject.Factory.Get(out found, native);
+                    if (found)
                         Djinee.InterpolatedSurfaceObject_Release(native);
                 }
                 // Keeps the argument handles valid during the native call.

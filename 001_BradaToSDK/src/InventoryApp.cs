@@ -50,9 +50,9 @@ public class InventoryApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = InventoryProject.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = InventoryProject.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.InventoryProject_Release(result_);
 			}
@@ -215,9 +215,9 @@ public class InventoryApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = Viewport.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = Viewport.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.Viewport_Release(result_);
 			}
@@ -256,9 +256,9 @@ public class InventoryApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = SelectionContext.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = SelectionContext.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.SelectionContext_Release(result_);
 			}
@@ -294,9 +294,9 @@ public class InventoryApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = BaseApp.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = BaseApp.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.BaseApp_Release(result_);
 			}
@@ -331,9 +331,9 @@ public class InventoryApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = CompSpatialView.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = CompSpatialView.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.CompSpatialView_Release(result_);
 			}
@@ -368,9 +368,9 @@ public class InventoryApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = CompCameraFocus.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = CompCameraFocus.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.CompCameraFocus_Release(result_);
 			}
@@ -405,9 +405,9 @@ public class InventoryApp
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = CompSelectionContext.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = CompSelectionContext.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.CompSelectionContext_Release(result_);
 			}
@@ -483,11 +483,11 @@ public class InventoryApp
 			}
 			else
 			{
-				bool didCreate_;
+				bool found;
 				// Goes through the shared static factory so that the wrapper cache is the same one
 				// used everywhere else.
-				managedResult_ = InventoryApp.Factory.Get(out didCreate_, result_);
-				if (didCreate_)
+				managedResult_ = InventoryApp.Factory.Get(out found, result_);
+				if (found)
 				{
 					Djinee.InventoryApp_Release(result_);
 				}

@@ -18,13 +18,13 @@ namespace BradaTo.SDK {
             GeoSystem ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                // Wrappers come from GeoSystem.Factory, which reports whether it built a new one.
-                // The returned handle is released here only when newInstance is true.
-                ret_2 = GeoSystem.Factory.Get(out newInstance, ret);
+                // Wrappers come from GeoSystem.Factory, which reports whether it already had one.
+                // The returned handle is released here only when found is true.
+                ret_2 = GeoSystem.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.GeoSystem_Release(ret);
                 }
@@ -122,13 +122,13 @@ namespace BradaTo.SDK {
             DomainObject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
                 // Lookups return null when nothing matches. Otherwise the DomainObject wrapper
                 // comes from the shared factory, which reports whether it is new.
-                ret_2 = DomainObject.Factory.Get(out newInstance, ret);
+                ret_2 = DomainObject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.DomainObject_Release(ret);
                 }
@@ -151,11 +151,11 @@ namespace BradaTo.SDK {
             DomainObject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = DomainObject.Factory.Get(out newInstance, ret);
+                ret_2 = DomainObject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.DomainObject_Release(ret);
                 }
@@ -178,11 +178,11 @@ namespace BradaTo.SDK {
             DomainObject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = DomainObject.Factory.Get(out newInstance, ret);
+                ret_2 = DomainObject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.DomainObject_Release(ret);
                 }
@@ -205,11 +205,11 @@ namespace BradaTo.SDK {
             DomainObject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = DomainObject.Factory.Get(out newInstance, ret);
+                ret_2 = DomainObject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.DomainObject_Release(ret);
                 }
@@ -233,11 +233,11 @@ namespace BradaTo.SDK {
             DomainObject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = DomainObject.Factory.Get(out newInstance, ret);
+                ret_2 = DomainObject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.DomainObject_Release(ret);
                 }
@@ -322,11 +322,11 @@ namespace BradaTo.SDK {
             ObjectTree ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = ObjectTree.Factory.Get(out newInstance, ret);
+                ret_2 = ObjectTree.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.ObjectTree_Release(ret);
                 }
@@ -401,13 +401,13 @@ namespace BradaTo.SDK {
             ObjectProvider ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
                 // The returned wrapper may be shared with other callers through the factory,
                 // rather than being a new object per call.
-                ret_2 = ObjectProvider.Factory.Get(out newInstance, ret);
+                ret_2 = ObjectProvider.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.ObjectProvider_Release(ret);
                 }
@@ -435,11 +435,11 @@ namespace BradaTo.SDK {
             ObjectContainer ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = ObjectContainer.Factory.Get(out newInstance, ret);
+                ret_2 = ObjectContainer.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.ObjectContainer_Release(ret);
                 }
@@ -466,11 +466,11 @@ namespace BradaTo.SDK {
             BaseProject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = BaseProject.Factory.Get(out newInstance, ret);
+                ret_2 = BaseProject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.BaseProject_Release(ret);
                 }
@@ -497,11 +497,11 @@ namespace BradaTo.SDK {
             CompObjectTree ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = CompObjectTree.Factory.Get(out newInstance, ret);
+                ret_2 = CompObjectTree.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.CompObjectTree_Release(ret);
                 }
@@ -528,11 +528,11 @@ namespace BradaTo.SDK {
             BaseTreeProject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = BaseTreeProject.Factory.Get(out newInstance, ret);
+                ret_2 = BaseTreeProject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.BaseTreeProject_Release(ret);
                 }
@@ -607,12 +607,12 @@ namespace BradaTo.SDK {
                 
                 if ((IntPtr.Zero != ret))
                 {
-                    bool newInstance = false;
+                    bool found = false;
                     // Goes through the static Factory, which may hand back an existing wrapper for
                     // the same handle.
-                    ret_2 = InventoryProject.Factory.Get(out newInstance, ret);
+                    ret_2 = InventoryProject.Factory.Get(out found, ret);
                     
-                    if ((newInstance == true))
+                    if ((found == true))
                     {
                         Djinee.InventoryProject_Release(ret);
                     }
@@ -633,10 +633,10 @@ namespace BradaTo.SDK {
                 
                 if ((IntPtr.Zero != ret))
                 {
-                    bool newInstance = false;
-                    ret_2 = InventoryProject.Factory.Get(out newInstance, ret);
+                    bool found = false;
+                    ret_2 = InventoryProject.Factory.Get(out found, ret);
                     
-                    if ((newInstance == true))
+                    if ((found == true))
                     {
                         Djinee.InventoryProject_Release(ret);
                     }

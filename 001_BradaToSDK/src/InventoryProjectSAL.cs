@@ -37,13 +37,13 @@ namespace BradaTo.SDK {
             InventoryProject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
                 // The loaded project is wrapped through the shared factory, with the same release
                 // rule as the other getters.
-                ret_2 = InventoryProject.Factory.Get(out newInstance, ret);
+                ret_2 = InventoryProject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.InventoryProject_Release(ret);
                 }

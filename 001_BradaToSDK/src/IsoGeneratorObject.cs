@@ -100,11 +100,11 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = CompProperties.Factory.Get(out __wasCreated, native);
+                bool found;
+                __result0 = CompProperties.Factory.Get(out found, native);
                 // A new wrapper holds its own reference, so the engine's returned reference is
                 // released to balance the count.
-                if (__wasCreated)
+                if (found)
                     Djinee.CompProperties_Release(native);
             }
             GC.KeepAlive(this);
@@ -127,9 +127,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = DomainObject.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = DomainObject.Factory.Get(out found, native);
+                if (found)
                     Djinee.DomainObject_Release(native);
             }
             GC.KeepAlive(this);
@@ -152,9 +152,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = CompUpdatable.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = CompUpdatable.Factory.Get(out found, native);
+                if (found)
                     Djinee.CompUpdatable_Release(native);
             }
             GC.KeepAlive(this);
@@ -177,9 +177,9 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = CompShapeObject.Factory.Get(out __wasCreated, native);
-                if (__wasCreated)
+                bool found;
+                __result0 = CompShapeObject.Factory.Get(out found, native);
+                if (found)
                     Djinee.CompShapeObject_Release(native);
             }
             GC.KeepAlive(this);
@@ -226,10 +226,10 @@ namespace BradaTo.SDK
                 else
                 {
                     var native = __ret;
-                    bool __wasCreated;
+                    bool found;
                     // Routed through the shared singleton so wrappers stay unique per pointer.
-                    __result0 = IsoGeneratorObject.Factory.Get(out __wasCreated, native);
-                    if (__wasCreated)
+                    __result0 = IsoGeneratorObject.Factory.Get(out found, native);
+                    if (found)
                         Djinee.IsoGeneratorObject_Release(native);
                 }
                 // Keeps the argument handles valid during the call.

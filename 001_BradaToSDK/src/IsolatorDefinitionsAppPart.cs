@@ -52,9 +52,9 @@ public class IsolatorDefinitionsAppPart
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = EnergyDefinitionProject.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = EnergyDefinitionProject.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.EnergyDefinitionProject_Release(result_);
 			}
@@ -79,9 +79,9 @@ public class IsolatorDefinitionsAppPart
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = CompObjectTree.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = CompObjectTree.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.CompObjectTree_Release(result_);
 			}
@@ -115,9 +115,9 @@ public class IsolatorDefinitionsAppPart
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = SelectionContext.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = SelectionContext.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.SelectionContext_Release(result_);
 			}
@@ -140,9 +140,9 @@ public class IsolatorDefinitionsAppPart
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = Viewport.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = Viewport.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.Viewport_Release(result_);
 			}
@@ -165,9 +165,9 @@ public class IsolatorDefinitionsAppPart
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = Viewport.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = Viewport.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.Viewport_Release(result_);
 			}
@@ -205,9 +205,9 @@ public class IsolatorDefinitionsAppPart
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = CompSelectionContext.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = CompSelectionContext.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.CompSelectionContext_Release(result_);
 			}
@@ -241,9 +241,9 @@ public class IsolatorDefinitionsAppPart
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = CompProfileView.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = CompProfileView.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.CompProfileView_Release(result_);
 			}
@@ -277,9 +277,9 @@ public class IsolatorDefinitionsAppPart
 		}
 		else
 		{
-			bool didCreate_;
-			managedResult_ = CompSpatialView.Factory.Get(out didCreate_, result_);
-			if (didCreate_)
+			bool found;
+			managedResult_ = CompSpatialView.Factory.Get(out found, result_);
+			if (found)
 			{
 				Djinee.CompSpatialView_Release(result_);
 			}

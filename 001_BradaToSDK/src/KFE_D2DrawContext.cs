@@ -40,13 +40,13 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __isNew;
+                bool found;
                 // Get maps the handle to its shared wrapper and reports through isNew whether it
                 // built a new one.
-                __retManaged = (BradaTo.SDK.KFE_D2DrawScene.Factory.Get(out __isNew, __ret));          
+                __retManaged = (BradaTo.SDK.KFE_D2DrawScene.Factory.Get(out found, __ret));          
                 // The native reference from DefineScene is released only when a new wrapper was
                 // made. Changing this pairing changes the native reference count.
-                if (__isNew)
+                if (found)
                 {
                     Djinee.KFE_D2DrawScene_Release(__ret);
                 }

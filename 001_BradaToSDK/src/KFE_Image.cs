@@ -50,9 +50,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool __isNew;
-                    __retManaged = (BradaTo.SDK.KFE_Image.Factory.Get(out __isNew, __ret));          
-                    if (__isNew)
+                    bool found;
+                    __retManaged = (BradaTo.SDK.KFE_Image.Factory.Get(out found, __ret));          
+                    if (found)
                     {
                         // The native reference is released only when a new wrapper was made.
                         Djinee.KFE_Image_Release(__ret);

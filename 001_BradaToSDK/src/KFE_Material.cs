@@ -72,11 +72,11 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool __isNew;
-                    __retManaged = (BradaTo.SDK.KFE_Material.Factory.Get(out __isNew, __ret));          
+                    bool found;
+                    __retManaged = (BradaTo.SDK.KFE_Material.Factory.Get(out found, __ret));          
                     // The native reference is released only when a new wrapper was created,
                     // matching the pattern used by all the factories.
-                    if (__isNew)
+                    if (found)
                     {
                         Djinee.KFE_Material_Release(__ret);
                     }
@@ -103,9 +103,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool __isNew;
-                    __retManaged = (BradaTo.SDK.KFE_Material.Factory.Get(out __isNew, __ret));          
-                    if (__isNew)
+                    bool found;
+                    __retManaged = (BradaTo.SDK.KFE_Material.Factory.Get(out found, __ret));          
+                    if (found)
                     {
                         Djinee.KFE_Material_Release(__ret);
                     }
@@ -138,9 +138,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool __isNew;
-                    __retManaged = (BradaTo.SDK.KFE_Material.Factory.Get(out __isNew, __ret));          
-                    if (__isNew)
+                    bool found;
+                    __retManaged = (BradaTo.SDK.KFE_Material.Factory.Get(out found, __ret));          
+                    if (found)
                     {
                         Djinee.KFE_Material_Release(__ret);
                     }

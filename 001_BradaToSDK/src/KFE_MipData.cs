@@ -71,11 +71,11 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool __isNew;
-                    __retManaged = (BradaTo.SDK.KFE_MipData.Factory.Get(out __isNew, __ret));          
+                    bool found;
+                    __retManaged = (BradaTo.SDK.KFE_MipData.Factory.Get(out found, __ret));          
                     // The native reference is released only when the factory built a new wrapper
                     // for it.
-                    if (__isNew)
+                    if (found)
                     {
                         Djinee.KFE_MipData_Release(__ret);
                     }

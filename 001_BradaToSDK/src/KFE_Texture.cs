@@ -52,10 +52,10 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool __isNew;
-                    __retManaged = (BradaTo.SDK.KFE_Texture.Factory.Get(out __isNew, __ret));          
+                    bool found;
+                    __retManaged = (BradaTo.SDK.KFE_Texture.Factory.Get(out found, __ret));          
                     // The native reference is released only when a new wrapper was made.
-                    if (__isNew)
+                    if (found)
                     {
                         Djinee.KFE_Texture_Release(__ret);
                     }
@@ -78,9 +78,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool __isNew;
-                    __retManaged = (BradaTo.SDK.KFE_Texture.Factory.Get(out __isNew, __ret));          
-                    if (__isNew)
+                    bool found;
+                    __retManaged = (BradaTo.SDK.KFE_Texture.Factory.Get(out found, __ret));          
+                    if (found)
                     {
                         Djinee.KFE_Texture_Release(__ret);
                     }
@@ -109,9 +109,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool __isNew;
-                    __retManaged = (BradaTo.SDK.KFE_Texture.Factory.Get(out __isNew, __ret));          
-                    if (__isNew)
+                    bool found;
+                    __retManaged = (BradaTo.SDK.KFE_Texture.Factory.Get(out found, __ret));          
+                    if (found)
                     {
                         Djinee.KFE_Texture_Release(__ret);
                     }

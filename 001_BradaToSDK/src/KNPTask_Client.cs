@@ -105,9 +105,9 @@ public class KNPTask_Client
                 // When the factory reports this flag, its wrapper already holds a native
                 // reference, so the extra one returned by the call is released to keep the count
                 // balanced.
-                bool factoryNewBest;
-                retObj = KNPTask_Client.Factory.Get(out factoryNewBest, ret);
-                if (factoryNewBest)
+                bool found;
+                retObj = KNPTask_Client.Factory.Get(out found, ret);
+                if (found)
                 {
                     Djinee.KNPTask_Client_Release(ret);
                 }

@@ -111,13 +111,13 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
+                  bool found;
                   // The factory hands back the existing wrapper for a pointer it already tracks.
-                  // is_new_ret_fn tells whether the factory took its own reference, and in that
+                  // found tells whether the factory already had a wrapper, and in that
                   // case the reference the native getter returned is released so the count stays
                   // balanced.
-                  cs_nret_fn = GeoSystem.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  cs_nret_fn = GeoSystem.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.GeoSystem_Release(cpp_nret_fn);
                 }
 
@@ -135,9 +135,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = ObjectRequester.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = ObjectRequester.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.ObjectRequester_Release(cpp_nret_fn);
                 }
 
@@ -155,9 +155,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = ObjectDataRequester.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = ObjectDataRequester.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.ObjectDataRequester_Release(cpp_nret_fn);
                 }
 
@@ -175,9 +175,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = ResourceManager.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = ResourceManager.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.ResourceManager_Release(cpp_nret_fn);
                 }
 
@@ -199,9 +199,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = DataBlobStore.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = DataBlobStore.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.DataBlobStore_Release(cpp_nret_fn);
                 }
 
@@ -266,9 +266,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = IfcProtocoll.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = IfcProtocoll.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.IfcProtocoll_Release(cpp_nret_fn);
                 }
 
@@ -317,9 +317,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = ICrossingResult.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = ICrossingResult.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.ICrossingResult_Release(cpp_nret_fn);
                 }
 
@@ -339,9 +339,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = GradientePolyline.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = GradientePolyline.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.GradientePolyline_Release(cpp_nret_fn);
                 }
 
@@ -429,9 +429,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = DomainObject.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = DomainObject.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.DomainObject_Release(cpp_nret_fn);
                 }
 
@@ -454,9 +454,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = DomainObject.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = DomainObject.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.DomainObject_Release(cpp_nret_fn);
                 }
 
@@ -479,9 +479,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = DomainObject.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = DomainObject.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.DomainObject_Release(cpp_nret_fn);
                 }
 
@@ -506,9 +506,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = DomainObject.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = DomainObject.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.DomainObject_Release(cpp_nret_fn);
                 }
 
@@ -531,9 +531,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = DomainObject.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = DomainObject.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.DomainObject_Release(cpp_nret_fn);
                 }
 
@@ -625,9 +625,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = ObjectProvider.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = ObjectProvider.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.ObjectProvider_Release(cpp_nret_fn);
                 }
 
@@ -655,9 +655,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = ObjectContainer.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = ObjectContainer.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.ObjectContainer_Release(cpp_nret_fn);
                 }
 
@@ -690,9 +690,9 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == cpp_nret_fn) {
                   cs_nret_fn = null;
                 } else {
-                  bool is_new_ret_fn;
-                  cs_nret_fn = CompGetGeoSystem.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                  if (is_new_ret_fn)
+                  bool found;
+                  cs_nret_fn = CompGetGeoSystem.Factory.Get(out found, cpp_nret_fn);
+                  if (found)
                     Djinee.CompGetGeoSystem_Release(cpp_nret_fn);
                 }
 
@@ -758,9 +758,9 @@ namespace BradaTo.SDK
                     if (IntPtr.Zero == cpp_nret_fn) {
                       cs_nret_fn = null;
                     } else {
-                      bool is_new_ret_fn;
-                      cs_nret_fn = KorFinProject.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                      if (is_new_ret_fn)
+                      bool found;
+                      cs_nret_fn = KorFinProject.Factory.Get(out found, cpp_nret_fn);
+                      if (found)
                         Djinee.KorFinProject_Release(cpp_nret_fn);
                     }
 
@@ -788,9 +788,9 @@ namespace BradaTo.SDK
                     }
                     else
                     {
-                        bool is_new_ret_fn;
-                        cs_nret_fn = KorFinProject.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                        if (is_new_ret_fn)
+                        bool found;
+                        cs_nret_fn = KorFinProject.Factory.Get(out found, cpp_nret_fn);
+                        if (found)
                             Djinee.KorFinProject_Release(cpp_nret_fn);
                     }
 

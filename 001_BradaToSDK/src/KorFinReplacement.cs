@@ -91,11 +91,11 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = Factory.Get(out isNew, _result);
+                    bool found = false;
+                    result = Factory.Get(out found, _result);
                     // The handle from native is released only when Get reports a new wrapper. Keep
                     // this branch paired with the Get call.
-                    if (isNew)
+                    if (found)
                     {
                         Djinee.KorFinReplacement_Release(_result);
                     }

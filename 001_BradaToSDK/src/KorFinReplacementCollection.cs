@@ -56,10 +56,10 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = KorFinReplacement.Factory.Get(out isNew, _result);
+                    bool found = false;
+                    result = KorFinReplacement.Factory.Get(out found, _result);
                     // The native handle is released only when Get reports a newly created wrapper.
-                    if (isNew)
+                    if (found)
                     {
                         Djinee.KorFinReplacement_Release(_result);
                     }
@@ -133,9 +133,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.KorFinReplacementCollection_Release(_result);
                     }

@@ -76,9 +76,9 @@ namespace BradaTo.SDK
 				var filename_native = filename.instance;
 				var info_native = info.instance;
 				var __ret = Djinee.KorFinResource_Factory_Get_UString_UString(filename_native, info_native);
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.KorFinResource.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.KorFinResource.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.KorFinResource_Release(__ret);
 				GC.KeepAlive(filename);
 				GC.KeepAlive(info);

@@ -64,9 +64,9 @@ namespace BradaTo.SDK
 			public BradaTo.SDK.KorFinResourceDefinition Get()
 			{
 				var __ret = Djinee.KorFinResourceDefinition_Factory_Get();
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.KorFinResourceDefinition.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.KorFinResourceDefinition.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.KorFinResourceDefinition_Release(__ret);
 				return ____retb;
 			}

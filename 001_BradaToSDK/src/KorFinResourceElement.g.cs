@@ -82,9 +82,9 @@ namespace BradaTo.SDK
 				var file_native = file.instance;
 				var path_native = path.instance;
 				var __ret = Djinee.KorFinResourceElement_Factory_GetSceneNode_UString_Location_UString(id_native, file_native, path_native);
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.KorFinResourceElement.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.KorFinResourceElement.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.KorFinResourceElement_Release(__ret);
 				GC.KeepAlive(id);
 				GC.KeepAlive(file);
@@ -101,9 +101,9 @@ namespace BradaTo.SDK
 				var file_native = file.instance;
 				var path_native = path.instance;
 				var __ret = Djinee.KorFinResourceElement_Factory_GetObject_UString_Location_UString(id_native, file_native, path_native);
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.KorFinResourceElement.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.KorFinResourceElement.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.KorFinResourceElement_Release(__ret);
 				GC.KeepAlive(id);
 				GC.KeepAlive(file);

@@ -16,9 +16,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVAG_GetKontakt (instance);
 			LVKontakt __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = LVKontakt.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = LVKontakt.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.LVKontakt_Release (__native);
 				}
 			}
@@ -84,9 +84,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVAG_AsType_CompProperties (instance);
 			CompProperties __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = CompProperties.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = CompProperties.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.CompProperties_Release (__native);
 				}
 			}
@@ -106,9 +106,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVAG_AsType_DomainObject (instance);
 			DomainObject __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = DomainObject.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = DomainObject.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.DomainObject_Release (__native);
 				}
 			}
@@ -173,11 +173,11 @@ namespace BradaTo.SDK
 				var __native = Djinee.LVAG_Factory_Get_Guid_LVKontakt_Int32 (__id, __kontakt, kreditornr);
 				LVAG __ret = null;
 				if (IntPtr.Zero != __native) {
-					var __created = false;
+					var found = false;
 					// The returned reference is released only when the factory reports a newly
 					// built wrapper.
-					__ret = LVAG.Factory.Get (out __created, __native);
-					if (__created) {
+					__ret = LVAG.Factory.Get (out found, __native);
+					if (found) {
 						Djinee.LVAG_Release (__native);
 					}
 				}

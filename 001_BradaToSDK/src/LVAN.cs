@@ -17,9 +17,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVAN_GetKontakt (instance);
 			LVKontakt __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = LVKontakt.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = LVKontakt.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.LVKontakt_Release (__native);
 				}
 			}
@@ -85,9 +85,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVAN_AsType_CompProperties (instance);
 			CompProperties __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = CompProperties.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = CompProperties.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.CompProperties_Release (__native);
 				}
 			}
@@ -107,9 +107,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVAN_AsType_DomainObject (instance);
 			DomainObject __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = DomainObject.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = DomainObject.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.DomainObject_Release (__native);
 				}
 			}
@@ -174,11 +174,11 @@ namespace BradaTo.SDK
 				var __native = Djinee.LVAN_Factory_Get_Guid_LVKontakt_Int32 (__id, __kontakt, debitornr);
 				LVAN __ret = null;
 				if (IntPtr.Zero != __native) {
-					var __created = false;
+					var found = false;
 					// A new wrapper is built only when none exists for the returned handle; only
 					// then is that reference released here.
-					__ret = LVAN.Factory.Get (out __created, __native);
-					if (__created) {
+					__ret = LVAN.Factory.Get (out found, __native);
+					if (found) {
 						Djinee.LVAN_Release (__native);
 					}
 				}

@@ -83,13 +83,13 @@ namespace BradaTo.SDK
                 managed_retVal = null;
             else
             {
-                var isNewInstance = false;
+                var found = false;
                 // The factory either returns the cached wrapper for retVal or builds a new one;
-                // isNewInstance tells which.
-                managed_retVal = CompProperties.Factory.Get(out isNewInstance, retVal);
+                // found tells which.
+                managed_retVal = CompProperties.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!
-                if (isNewInstance)
+                if (found)
                     Djinee.CompProperties_Release(retVal);
             }
 
@@ -113,11 +113,11 @@ namespace BradaTo.SDK
                 managed_retVal = null;
             else
             {
-                var isNewInstance = false;
-                managed_retVal = DomainObject.Factory.Get(out isNewInstance, retVal);
+                var found = false;
+                managed_retVal = DomainObject.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!
-                if (isNewInstance)
+                if (found)
                     Djinee.DomainObject_Release(retVal);
             }
 
@@ -199,11 +199,11 @@ namespace BradaTo.SDK
                     managed_retVal = null;
                 else
                 {
-                    var isNewInstance = false;
-                    managed_retVal = Factory.Get(out isNewInstance, retVal);
+                    var found = false;
+                    managed_retVal = Factory.Get(out found, retVal);
                     // Protect customly managed instance from deletion by GC: This is 
                     // necessary in case of transfer native -> managed memory management!
-                    if (isNewInstance)
+                    if (found)
                         Djinee.LVKatalog_Release(retVal);
                 }
 

@@ -164,9 +164,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVKontakt_AsType_CompProperties (instance);
 			CompProperties __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = CompProperties.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = CompProperties.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.CompProperties_Release (__native);
 				}
 			}
@@ -186,9 +186,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVKontakt_AsType_DomainObject (instance);
 			DomainObject __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = DomainObject.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = DomainObject.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.DomainObject_Release (__native);
 				}
 			}
@@ -253,11 +253,11 @@ namespace BradaTo.SDK
 				var __native = Djinee.LVKontakt_Factory_Get_UString_Guid (__name, __id);
 				LVKontakt __ret = null;
 				if (IntPtr.Zero != __native) {
-					var __created = false;
+					var found = false;
 					// The returned reference is released only when the factory reports a newly
 					// built wrapper.
-					__ret = LVKontakt.Factory.Get (out __created, __native);
-					if (__created) {
+					__ret = LVKontakt.Factory.Get (out found, __native);
+					if (found) {
 						Djinee.LVKontakt_Release (__native);
 					}
 				}

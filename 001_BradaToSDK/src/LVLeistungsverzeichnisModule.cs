@@ -17,13 +17,13 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVLeistungsverzeichnisModule_TryGet ();
 			LVLeistungsverzeichnisModule __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				// The factory reports through __created whether it built a new wrapper for this
+				var found = false;
+				// The factory reports through found whether it already had a wrapper for this
 				// handle.
-				__ret = Factory.Get (out __created, __native);
-				// The returned native reference is released only when the factory built a new
+				__ret = Factory.Get (out found, __native);
+				// The returned native reference is released only when the factory found an existing
 				// wrapper; otherwise it is left untouched.
-				if (__created) {
+				if (found) {
 					Djinee.LVLeistungsverzeichnisModule_Release (__native);
 				}
 			}
@@ -38,9 +38,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVLeistungsverzeichnisModule_TryGetLVFromGAEB_Location (instance, __gaebFile);
 			LVProjekt __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = LVProjekt.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = LVProjekt.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.LVProjekt_Release (__native);
 				}
 			}

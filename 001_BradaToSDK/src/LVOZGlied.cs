@@ -88,13 +88,13 @@ namespace BradaTo.SDK
                 managed_retVal = null;
             else
             {
-                var isNewInstance = false;
+                var found = false;
                 // A new wrapper takes ownership of retVal, and the extra native reference is then
                 // released so only the wrapper holds it.
-                managed_retVal = CompProperties.Factory.Get(out isNewInstance, retVal);
+                managed_retVal = CompProperties.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!
-                if (isNewInstance)
+                if (found)
                     Djinee.CompProperties_Release(retVal);
             }
 
@@ -117,13 +117,13 @@ namespace BradaTo.SDK
                 managed_retVal = null;
             else
             {
-                var isNewInstance = false;
+                var found = false;
                 // Same ownership handoff as in AsType_CompProperties: the release is done only for
                 // a freshly created wrapper.
-                managed_retVal = DomainObject.Factory.Get(out isNewInstance, retVal);
+                managed_retVal = DomainObject.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!
-                if (isNewInstance)
+                if (found)
                     Djinee.DomainObject_Release(retVal);
             }
 
@@ -201,11 +201,11 @@ namespace BradaTo.SDK
                     managed_retVal = null;
                 else
                 {
-                    var isNewInstance = false;
-                    managed_retVal = Factory.Get(out isNewInstance, retVal);
+                    var found = false;
+                    managed_retVal = Factory.Get(out found, retVal);
                     // Protect customly managed instance from deletion by GC: This is 
                     // necessary in case of transfer native -> managed memory management!
-                    if (isNewInstance)
+                    if (found)
                         Djinee.LVOZGlied_Release(retVal);
                 }
 

@@ -18,9 +18,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVProjekt_GetProjektinfo (instance);
 			LVProjektinfo __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = LVProjektinfo.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = LVProjektinfo.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.LVProjektinfo_Release (__native);
 				}
 			}
@@ -45,9 +45,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVProjekt_GetVergabeinfo (instance);
 			LVVergabeinfo __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = LVVergabeinfo.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = LVVergabeinfo.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.LVVergabeinfo_Release (__native);
 				}
 			}
@@ -71,9 +71,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVProjekt_GetAuftraggeber (instance);
 			LVAG __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = LVAG.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = LVAG.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.LVAG_Release (__native);
 				}
 			}
@@ -94,9 +94,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVProjekt_GetAuftragnehmer (instance);
 			LVAN __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = LVAN.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = LVAN.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.LVAN_Release (__native);
 				}
 			}
@@ -120,9 +120,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVProjekt_GetLeistungsverzeichnis (instance);
 			LVLeistungsverzeichnis __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = LVLeistungsverzeichnis.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = LVLeistungsverzeichnis.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.LVLeistungsverzeichnis_Release (__native);
 				}
 			}
@@ -225,9 +225,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVProjekt_AsType_CompProperties (instance);
 			CompProperties __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = CompProperties.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = CompProperties.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.CompProperties_Release (__native);
 				}
 			}
@@ -250,9 +250,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVProjekt_AsType_DomainObject (instance);
 			DomainObject __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = DomainObject.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = DomainObject.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.DomainObject_Release (__native);
 				}
 			}
@@ -275,9 +275,9 @@ namespace BradaTo.SDK
 			var __native = Djinee.LVProjekt_AsType_CompUpdatable (instance);
 			CompUpdatable __ret = null;
 			if (IntPtr.Zero != __native) {
-				var __created = false;
-				__ret = CompUpdatable.Factory.Get (out __created, __native);
-				if (__created) {
+				var found = false;
+				__ret = CompUpdatable.Factory.Get (out found, __native);
+				if (found) {
 					Djinee.CompUpdatable_Release (__native);
 				}
 			}
@@ -343,11 +343,11 @@ namespace BradaTo.SDK
 				var __native = Djinee.LVProjekt_Factory_Get_Guid_UString (__id, __name);
 				LVProjekt __ret = null;
 				if (IntPtr.Zero != __native) {
-					var __created = false;
+					var found = false;
 					// Goes through the shared factory so an existing wrapper for the same native
 					// handle can be reused.
-					__ret = LVProjekt.Factory.Get (out __created, __native);
-					if (__created) {
+					__ret = LVProjekt.Factory.Get (out found, __native);
+					if (found) {
 						Djinee.LVProjekt_Release (__native);
 					}
 				}

@@ -57,13 +57,13 @@ namespace BradaTo.SDK
 			// A zero pointer means the index was out of range, and no wrapper is created for it.
 			if (IntPtr.Zero == result)
 				return null;
-			bool created0;
+			bool found;
 			// The factory reports whether it built a new wrapper for this pointer or returned an
 			// existing one.
-			LandXML_Alignment managedResult = LandXML_Alignment.Factory.Get(out created0, result);
+			LandXML_Alignment managedResult = LandXML_Alignment.Factory.Get(out found, result);
 			// When a new wrapper was built, the handle returned by the call is released, so the
 			// wrapper is left holding a single reference.
-			if (created0)
+			if (found)
 				BradaTo.SDK.Djinee.LandXML_Alignment_Release(result);
 			GC.KeepAlive(this);
 			return managedResult;
@@ -84,9 +84,9 @@ namespace BradaTo.SDK
 			IntPtr result = BradaTo.SDK.Djinee. LandXMLReader_TryGetAlignment_UString(instance, ptrkey);
 			if (IntPtr.Zero == result)
 				return null;
-			bool created0;
-			LandXML_Alignment managedResult = LandXML_Alignment.Factory.Get(out created0, result);
-			if (created0)
+			bool found;
+			LandXML_Alignment managedResult = LandXML_Alignment.Factory.Get(out found, result);
+			if (found)
 				BradaTo.SDK.Djinee.LandXML_Alignment_Release(result);
 			GC.KeepAlive(this);
 			// The key's native string must stay alive until the lookup has returned.
@@ -115,9 +115,9 @@ namespace BradaTo.SDK
 			IntPtr result = BradaTo.SDK.Djinee. LandXMLReader_GetSurfaceAt_IndexT(instance, index);
 			if (IntPtr.Zero == result)
 				return null;
-			bool created0;
-			LandXML_Surface managedResult = LandXML_Surface.Factory.Get(out created0, result);
-			if (created0)
+			bool found;
+			LandXML_Surface managedResult = LandXML_Surface.Factory.Get(out found, result);
+			if (found)
 				BradaTo.SDK.Djinee.LandXML_Surface_Release(result);
 			GC.KeepAlive(this);
 			return managedResult;
@@ -187,9 +187,9 @@ namespace BradaTo.SDK
 				IntPtr result = BradaTo.SDK.Djinee. LandXMLReader_Factory_TryLoad_Location(ptrfile);
 				if (IntPtr.Zero == result)
 					return null;
-				bool created0;
-				LandXMLReader managedResult = LandXMLReader.Factory.Get(out created0, result);
-				if (created0)
+				bool found;
+				LandXMLReader managedResult = LandXMLReader.Factory.Get(out found, result);
+				if (found)
 					BradaTo.SDK.Djinee.LandXMLReader_Release(result);
 				GC.KeepAlive(file);
 				return managedResult;

@@ -116,11 +116,11 @@ namespace BradaTo.SDK
 				IntPtr result = BradaTo.SDK.Djinee. LandXMLWriter_Factory_Get_LandXML_Application(ptrapplication);
 				if (IntPtr.Zero == result)
 					return null;
-				bool created0;
+				bool found;
 				// A new wrapper takes over the handle after the extra reference from the call is
 				// released.
-				LandXMLWriter managedResult = LandXMLWriter.Factory.Get(out created0, result);
-				if (created0)
+				LandXMLWriter managedResult = LandXMLWriter.Factory.Get(out found, result);
+				if (found)
 					BradaTo.SDK.Djinee.LandXMLWriter_Release(result);
 				return managedResult;
 			}

@@ -46,12 +46,12 @@ public class LandXML_Alignment
         }
         else
         {
-            bool factoryNewBest;
-            retObj = Curve2D.Factory.Get(out factoryNewBest, ret);
+            bool found;
+            retObj = Curve2D.Factory.Get(out found, ret);
             // An existing wrapper is reused when the factory has one. The duplicate native
             // reference from the getter is released only when the flag is set, which keeps the
             // native count at one per wrapper.
-            if (factoryNewBest)
+            if (found)
             {
                 Djinee.Curve2D_Release(ret);
             }
@@ -89,9 +89,9 @@ public class LandXML_Alignment
         }
         else
         {
-            bool factoryNewBest;
-            retObj = LandXML_Gradiente.Factory.Get(out factoryNewBest, ret);
-            if (factoryNewBest)
+            bool found;
+            retObj = LandXML_Gradiente.Factory.Get(out found, ret);
+            if (found)
             {
                 Djinee.LandXML_Gradiente_Release(ret);
             }
@@ -116,9 +116,9 @@ public class LandXML_Alignment
         }
         else
         {
-            bool factoryNewBest;
-            retObj = LandXML_Gradiente.Factory.Get(out factoryNewBest, ret);
-            if (factoryNewBest)
+            bool found;
+            retObj = LandXML_Gradiente.Factory.Get(out found, ret);
+            if (found)
             {
                 Djinee.LandXML_Gradiente_Release(ret);
             }
@@ -145,9 +145,9 @@ public class LandXML_Alignment
         }
         else
         {
-            bool factoryNewBest;
-            retObj = LandXML_Profile.Factory.Get(out factoryNewBest, ret);
-            if (factoryNewBest)
+            bool found;
+            retObj = LandXML_Profile.Factory.Get(out found, ret);
+            if (found)
             {
                 Djinee.LandXML_Profile_Release(ret);
             }
@@ -181,9 +181,9 @@ public class LandXML_Alignment
         }
         else
         {
-            bool factoryNewBest;
-            retObj = LandXML_Zone.Factory.Get(out factoryNewBest, ret);
-            if (factoryNewBest)
+            bool found;
+            retObj = LandXML_Zone.Factory.Get(out found, ret);
+            if (found)
             {
                 Djinee.LandXML_Zone_Release(ret);
             }
@@ -221,9 +221,9 @@ public class LandXML_Alignment
         }
         else
         {
-            bool factoryNewBest;
-            retObj = LandXML_Zone.Factory.Get(out factoryNewBest, ret);
-            if (factoryNewBest)
+            bool found;
+            retObj = LandXML_Zone.Factory.Get(out found, ret);
+            if (found)
             {
                 Djinee.LandXML_Zone_Release(ret);
             }
@@ -253,9 +253,9 @@ public class LandXML_Alignment
             }
             else
             {
-                bool factoryNewBest;
-                retObj = LandXML_Alignment.Factory.Get(out factoryNewBest, ret);
-                if (factoryNewBest)
+                bool found;
+                retObj = LandXML_Alignment.Factory.Get(out found, ret);
+                if (found)
                 {
                     Djinee.LandXML_Alignment_Release(ret);
                 }
@@ -285,9 +285,9 @@ public class LandXML_Alignment
             }
             else
             {
-                bool factoryNewBest;
-                retObj = LandXML_Alignment.Factory.Get(out factoryNewBest, ret);
-                if (factoryNewBest)
+                bool found;
+                retObj = LandXML_Alignment.Factory.Get(out found, ret);
+                if (found)
                 {
                     Djinee.LandXML_Alignment_Release(ret);
                 }
@@ -318,9 +318,9 @@ public class LandXML_Alignment
             }
             else
             {
-                bool factoryNewBest;
-                retObj = LandXML_Alignment.Factory.Get(out factoryNewBest, ret);
-                if (factoryNewBest)
+                bool found;
+                retObj = LandXML_Alignment.Factory.Get(out found, ret);
+                if (found)
                 {
                     Djinee.LandXML_Alignment_Release(ret);
                 }
@@ -353,9 +353,9 @@ public class LandXML_Alignment
             }
             else
             {
-                bool factoryNewBest;
-                retObj = LandXML_Alignment.Factory.Get(out factoryNewBest, ret);
-                if (factoryNewBest)
+                bool found;
+                retObj = LandXML_Alignment.Factory.Get(out found, ret);
+                if (found)
                 {
                     Djinee.LandXML_Alignment_Release(ret);
                 }

@@ -20,11 +20,11 @@ public class LandXML_Cant
 		}
 		else
 		{
-			bool isNew;
+			bool found;
 			// An existing wrapper may be reused for this pointer; only a new one releases the
 			// extra native reference.
-			superElevationContainer_Release = SuperElevationContainer.Factory.Get(out isNew, ptr);
-			if(isNew)
+			superElevationContainer_Release = SuperElevationContainer.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.SuperElevationContainer_Release(ptr);
 			}
@@ -70,9 +70,9 @@ public class LandXML_Cant
 			}
 			else
 			{
-				bool isNew;
-				landXML_Cant_Release = LandXML_Cant.Factory.Get(out isNew, ptr_2);
-				if(isNew)
+				bool found;
+				landXML_Cant_Release = LandXML_Cant.Factory.Get(out found, ptr_2);
+				if(found)
 				{
 					Djinee.LandXML_Cant_Release(ptr_2);
 				}

@@ -38,11 +38,11 @@ public class LandXML_Gradiente
         }
         else
         {
-            bool factoryNewBest;
+            bool found;
             // When the flag is set, the getter's extra native reference is released so that only
             // the wrapper holds one.
-            retObj = GradientePolyline.Factory.Get(out factoryNewBest, ret);
-            if (factoryNewBest)
+            retObj = GradientePolyline.Factory.Get(out found, ret);
+            if (found)
             {
                 Djinee.GradientePolyline_Release(ret);
             }

@@ -55,11 +55,11 @@ public class LandXML_Profile
         }
         else
         {
-            bool factoryNewBest;
-            retObj = LandXML_ProfileSection.Factory.Get(out factoryNewBest, ret);
+            bool found;
+            retObj = LandXML_ProfileSection.Factory.Get(out found, ret);
             // When the flag is set, the getter's extra reference is released so the wrapper alone
             // holds one.
-            if (factoryNewBest)
+            if (found)
             {
                 Djinee.LandXML_ProfileSection_Release(ret);
             }

@@ -29,11 +29,11 @@ public class LandXML_ProfileSection
         }
         else
         {
-            bool factoryNewBest;
-            retObj = LandXML_ProfileSectionLine.Factory.Get(out factoryNewBest, ret);
+            bool found;
+            retObj = LandXML_ProfileSectionLine.Factory.Get(out found, ret);
             // When the factory created a new wrapper, that wrapper already holds a reference, so
             // the one returned by the getter is dropped here.
-            if (factoryNewBest)
+            if (found)
             {
                 Djinee.LandXML_ProfileSectionLine_Release(ret);
             }

@@ -38,9 +38,9 @@ public class LandXML_Surface
         }
         else
         {
-            bool factoryNewBest;
-            retObj = Mesh.Factory.Get(out factoryNewBest, ret);
-            if (factoryNewBest)
+            bool found;
+            retObj = Mesh.Factory.Get(out found, ret);
+            if (found)
             {
                 Djinee.Mesh_Release(ret);
             }
@@ -79,9 +79,9 @@ public class LandXML_Surface
             }
             else
             {
-                bool factoryNewBest;
-                retObj = LandXML_Surface.Factory.Get(out factoryNewBest, ret);
-                if (factoryNewBest)
+                bool found;
+                retObj = LandXML_Surface.Factory.Get(out found, ret);
+                if (found)
                 {
                     Djinee.LandXML_Surface_Release(ret);
                 }
@@ -110,11 +110,11 @@ public class LandXML_Surface
             }
             else
             {
-                bool factoryNewBest;
-                retObj = LandXML_Surface.Factory.Get(out factoryNewBest, ret);
+                bool found;
+                retObj = LandXML_Surface.Factory.Get(out found, ret);
                 // When the flag is set, the factory's new wrapper already owns a reference, so the
                 // duplicate one is released.
-                if (factoryNewBest)
+                if (found)
                 {
                     Djinee.LandXML_Surface_Release(ret);
                 }

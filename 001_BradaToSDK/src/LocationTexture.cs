@@ -56,12 +56,12 @@ namespace BradaTo.SDK
 			PetTexture theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
+				bool found = false;
 				// When the factory reports a new wrapper, the extra native reference from the cast
 				// call is released at once, so the native object gains no reference from this
 				// call.
-				theManagedResult = PetTexture.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				theManagedResult = PetTexture.Factory.Get(out found, theResult);
+				if (found)
 				{
 					Djinee.PetTexture_Release(theResult);
 				}

@@ -26,12 +26,12 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
+                bool found = false;
                 // The factory reports whether it made a new wrapper for this pointer.
-                EventLogHandler aim = EventLogHandler.Factory.Get(out isNew, ret);
+                EventLogHandler aim = EventLogHandler.Factory.Get(out found, ret);
                 // A reference is released only when the wrapper is new; an existing wrapper
                 // already owns its reference, so the returned one would be surplus.
-                if(isNew)
+                if(found)
                     Djinee.EventLogHandler_Release(ret);
                 return aim;
             }
@@ -46,9 +46,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                EventLogHandler aim = EventLogHandler.Factory.Get(out isNew, ret);
-                if(isNew)
+                bool found = false;
+                EventLogHandler aim = EventLogHandler.Factory.Get(out found, ret);
+                if(found)
                     Djinee.EventLogHandler_Release(ret);
                 return aim;
             }
@@ -120,11 +120,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                LogHandler aim = LogHandler.Factory.Get(out isNew, ret);
+                bool found = false;
+                LogHandler aim = LogHandler.Factory.Get(out found, ret);
                 // Same rule as elsewhere: a new wrapper is given the reference, and the extra one
                 // is returned to the engine.
-                if(isNew)
+                if(found)
                     Djinee.LogHandler_Release(ret);
 				System.GC.KeepAlive(this);
                 return aim;
@@ -146,9 +146,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                MessageLogHandler aim = MessageLogHandler.Factory.Get(out isNew, ret);
-                if(isNew)
+                bool found = false;
+                MessageLogHandler aim = MessageLogHandler.Factory.Get(out found, ret);
+                if(found)
                     Djinee.MessageLogHandler_Release(ret);
 				System.GC.KeepAlive(this);
                 return aim;
@@ -265,9 +265,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                LogHandler aim = LogHandler.Factory.Get(out isNew, ret);
-                if(isNew)
+                bool found = false;
+                LogHandler aim = LogHandler.Factory.Get(out found, ret);
+                if(found)
                     Djinee.LogHandler_Release(ret);
 				System.GC.KeepAlive(this);
                 return aim;
@@ -303,9 +303,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool isNew = false;
-                MessageLogHandler aim = MessageLogHandler.Factory.Get(out isNew, ret);
-                if(isNew)
+                bool found = false;
+                MessageLogHandler aim = MessageLogHandler.Factory.Get(out found, ret);
+                if(found)
                     Djinee.MessageLogHandler_Release(ret);
                 return aim;
             }

@@ -197,10 +197,10 @@ namespace BradaTo.SDK
 			IntPtr result = BradaTo.SDK.Djinee. MapGist_GetTileAt_IndexT(instance, index);
 			if (IntPtr.Zero == result)
 				return null;
-			bool created0;
-			MapGistTile managedResult = MapGistTile.Factory.Get(out created0, result);
+			bool found;
+			MapGistTile managedResult = MapGistTile.Factory.Get(out found, result);
 			// The extra handle reference is released once a new tile wrapper owns it.
-			if (created0)
+			if (found)
 				BradaTo.SDK.Djinee.MapGistTile_Release(result);
 			GC.KeepAlive(this);
 			return managedResult;
@@ -231,11 +231,11 @@ namespace BradaTo.SDK
 			IntPtr result = BradaTo.SDK.Djinee. MapGist_AsType_CompProperties(instance);
 			if (IntPtr.Zero == result)
 				return null;
-			bool created0;
-			CompProperties cresult = CompProperties.Factory.Get(out created0, result);
+			bool found;
+			CompProperties cresult = CompProperties.Factory.Get(out found, result);
 			// The wrapper from the cast follows the same handle-sharing rule as the other factory
 			// lookups.
-			if (created0)
+			if (found)
 				BradaTo.SDK.Djinee.CompProperties_Release(result);
 			GC.KeepAlive(this);
 			return cresult;
@@ -251,9 +251,9 @@ namespace BradaTo.SDK
 			IntPtr result = BradaTo.SDK.Djinee. MapGist_AsType_DomainObject(instance);
 			if (IntPtr.Zero == result)
 				return null;
-			bool created0;
-			DomainObject cresult = DomainObject.Factory.Get(out created0, result);
-			if (created0)
+			bool found;
+			DomainObject cresult = DomainObject.Factory.Get(out found, result);
+			if (found)
 				BradaTo.SDK.Djinee.DomainObject_Release(result);
 			GC.KeepAlive(this);
 			return cresult;
@@ -308,9 +308,9 @@ namespace BradaTo.SDK
 				IntPtr result = BradaTo.SDK.Djinee. MapGist_Factory_Get_Location(ptrimageLocation);
 				if (IntPtr.Zero == result)
 					return null;
-				bool created0;
-				MapGist managedResult = MapGist.Factory.Get(out created0, result);
-				if (created0)
+				bool found;
+				MapGist managedResult = MapGist.Factory.Get(out found, result);
+				if (found)
 					BradaTo.SDK.Djinee.MapGist_Release(result);
 				GC.KeepAlive(imageLocation);
 				return managedResult;

@@ -60,13 +60,13 @@ namespace BradaTo.SDK
 			global::BradaTo.SDK.Image returnValue = null;
 			if (global::System.IntPtr.Zero != returnValueInternal)
 			{
-				bool returnValueCreated;
-				// The factory reports through "returnValueCreated" whether it built a new wrapper
-				// for this handle.
-				returnValue = global::BradaTo.SDK.Image.Factory.Get(out returnValueCreated, returnValueInternal);
-				// The returned handle is released here only when the factory says it created a
+				bool found;
+				// The factory reports through "found" whether it handed back a wrapper that already
+				// existed for this handle.
+				returnValue = global::BradaTo.SDK.Image.Factory.Get(out found, returnValueInternal);
+				// The returned handle is released here only when the factory says it found a
 				// wrapper. Otherwise it is left untouched. Keep this pairing if the call changes.
-				if(returnValueCreated)
+				if(found)
 				{
 					Djinee.Image_Release(returnValueInternal);
 				}
@@ -206,9 +206,9 @@ namespace BradaTo.SDK
 				global::BradaTo.SDK.ExportDRE returnValue = null;
 				if (global::System.IntPtr.Zero != OuificationResult)
 				{
-					bool OuificationResultCreated;
-					returnValue = global::BradaTo.SDK.ExportDRE.Factory.Get(out OuificationResultCreated, OuificationResult);
-					if(OuificationResultCreated)
+					bool found;
+					returnValue = global::BradaTo.SDK.ExportDRE.Factory.Get(out found, OuificationResult);
+					if(found)
 					{
 						Djinee.ExportDRE_Release(OuificationResult);
 					}
@@ -320,9 +320,9 @@ namespace BradaTo.SDK
 				global::BradaTo.SDK.ExportXYZ returnValue = null;
 				if (global::System.IntPtr.Zero != OuificationResult)
 				{
-					bool OuificationResultCreated;
-					returnValue = global::BradaTo.SDK.ExportXYZ.Factory.Get(out OuificationResultCreated, OuificationResult);
-					if(OuificationResultCreated)
+					bool found;
+					returnValue = global::BradaTo.SDK.ExportXYZ.Factory.Get(out found, OuificationResult);
+					if(found)
 					{
 						Djinee.ExportXYZ_Release(OuificationResult);
 					}
@@ -416,9 +416,9 @@ namespace BradaTo.SDK
 				global::BradaTo.SDK.ImportASCIIC4D returnValue = null;
 				if (global::System.IntPtr.Zero != OuificationResult)
 				{
-					bool OuificationResultCreated;
-					returnValue = global::BradaTo.SDK.ImportASCIIC4D.Factory.Get(out OuificationResultCreated, OuificationResult);
-					if(OuificationResultCreated)
+					bool found;
+					returnValue = global::BradaTo.SDK.ImportASCIIC4D.Factory.Get(out found, OuificationResult);
+					if(found)
 					{
 						Djinee.ImportASCIIC4D_Release(OuificationResult);
 					}
@@ -533,9 +533,9 @@ namespace BradaTo.SDK
 				global::BradaTo.SDK.ImportPoints returnValue = null;
 				if (global::System.IntPtr.Zero != OuificationResult)
 				{
-					bool OuificationResultCreated;
-					returnValue = global::BradaTo.SDK.ImportPoints.Factory.Get(out OuificationResultCreated, OuificationResult);
-					if(OuificationResultCreated)
+					bool found;
+					returnValue = global::BradaTo.SDK.ImportPoints.Factory.Get(out found, OuificationResult);
+					if(found)
 					{
 						Djinee.ImportPoints_Release(OuificationResult);
 					}

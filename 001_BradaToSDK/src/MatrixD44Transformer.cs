@@ -120,11 +120,11 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newCreated = false;
+				bool found = false;
 				// The reference from the cast is released if a new wrapper was made, so the
 				// wrapper keeps the only reference.
-				ret_val = Transformer.Factory.Get(out newCreated, native);
-				if(newCreated)
+				ret_val = Transformer.Factory.Get(out found, native);
+				if(found)
 				{
 					Djinee.Transformer_Release(native);
 				}
@@ -171,9 +171,9 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool newCreated = false;
-					ret_val = MatrixD44Transformer.Factory.Get(out newCreated, native);
-					if(newCreated)
+					bool found = false;
+					ret_val = MatrixD44Transformer.Factory.Get(out found, native);
+					if(found)
 					{
 						Djinee.MatrixD44Transformer_Release(native);
 					}

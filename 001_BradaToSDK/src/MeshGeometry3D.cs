@@ -82,10 +82,10 @@ public class MeshGeometry3D {
 		nint tmp_ret_1 = Djinee.MeshGeometry3D_Segment_TryGetMaterial_IndexT(instance, segmentIndex);
 		SDK_Material tmp_ret_0 = null;
 		if( System.IntPtr.Zero != tmp_ret_1 ) {
-			tmp_ret_0 = SDK_Material.Factory.Get( out System.Boolean tmp_isNew_OptionalOutparam_2, tmp_ret_1 );
+			tmp_ret_0 = SDK_Material.Factory.Get( out System.Boolean found, tmp_ret_1 );
 			// When the factory reports a newly made wrapper, the extra native reference from this
 			// call is released, leaving the wrapper holding one reference.
-			if( tmp_isNew_OptionalOutparam_2 ) { Djinee.SDK_Material_Release( tmp_ret_1 ); }
+			if( found ) { Djinee.SDK_Material_Release( tmp_ret_1 ); }
 		}
 		System.GC.KeepAlive( this );
 		return tmp_ret_0;

@@ -13,11 +13,11 @@ namespace BradaTo.SDK
       // extra one from this call is dropped here. When a wrapper already exists, the existing
       // managed object is returned instead.
       var native = Djinee.AreaModule_TryGet();
-      bool firstTime = false;
+      bool found = false;
       // Returns null when the native side has no module, so callers must check the result before
       // use.
-      AreaModule managed = IntPtr.Zero == native ? null : Factory.Get(out firstTime, native);
-      if (firstTime)
+      AreaModule managed = IntPtr.Zero == native ? null : Factory.Get(out found, native);
+      if (found)
       {
         Djinee.AreaModule_Release(native);
       }
@@ -28,11 +28,11 @@ namespace BradaTo.SDK
       // A null viewport is passed to the native side as IntPtr.Zero rather than rejected.
       var nativeViewport = (null != viewport ? viewport.instance : IntPtr.Zero);
       var native = Djinee.AreaModule_TryCreateArea_D2Viewport(instance, nativeViewport);
-      bool firstTime = false;
+      bool found = false;
       // Same ownership rule as TryGet: the extra native reference is released only when a new
       // wrapper was created for it.
-      Area managed = IntPtr.Zero == native ? null : Area.Factory.Get(out firstTime, native);
-      if (firstTime)
+      Area managed = IntPtr.Zero == native ? null : Area.Factory.Get(out found, native);
+      if (found)
       {
         Djinee.Area_Release(native);
       }
@@ -260,9 +260,9 @@ namespace BradaTo.SDK
         // Each Get goes through the shared wrapper factory, so the same native parser always maps
         // to the same managed object.
         var native = Djinee.ADVParser_Factory_Get();
-        bool firstTime = false;
-        ADVParser managed = IntPtr.Zero == native ? null : Factory.Get(out firstTime, native);
-        if (firstTime)
+        bool found = false;
+        ADVParser managed = IntPtr.Zero == native ? null : Factory.Get(out found, native);
+        if (found)
         {
           Djinee.ADVParser_Release(native);
         }
@@ -558,10 +558,10 @@ namespace BradaTo.SDK
     {
       var nativeindex = index;
       var native = Djinee.Array_MICMesh_GetAt_IndexT(instance, nativeindex);
-      bool firstTime = false;
+      bool found = false;
       // A zero native result maps to null, so enumeration may yield null entries.
-      MICMesh managed = IntPtr.Zero == native ? null : MICMesh.Factory.Get(out firstTime, native);
-      if (firstTime)
+      MICMesh managed = IntPtr.Zero == native ? null : MICMesh.Factory.Get(out found, native);
+      if (found)
       {
         Djinee.MICMesh_Release(native);
       }
@@ -640,9 +640,9 @@ namespace BradaTo.SDK
     {
       var nativeindex = index;
       var native = Djinee.Array_MICMeshInfo_GetAt_IndexT(instance, nativeindex);
-      bool firstTime = false;
-      MICMeshInfo managed = IntPtr.Zero == native ? null : MICMeshInfo.Factory.Get(out firstTime, native);
-      if (firstTime)
+      bool found = false;
+      MICMeshInfo managed = IntPtr.Zero == native ? null : MICMeshInfo.Factory.Get(out found, native);
+      if (found)
       {
         Djinee.MICMeshInfo_Release(native);
       }
@@ -719,9 +719,9 @@ namespace BradaTo.SDK
     {
       var nativeindex = index;
       var native = Djinee.Array_MICTask_GetAt_IndexT(instance, nativeindex);
-      bool firstTime = false;
-      MICTask managed = IntPtr.Zero == native ? null : MICTask.Factory.Get(out firstTime, native);
-      if (firstTime)
+      bool found = false;
+      MICTask managed = IntPtr.Zero == native ? null : MICTask.Factory.Get(out found, native);
+      if (found)
       {
         Djinee.MICTask_Release(native);
       }
@@ -798,9 +798,9 @@ namespace BradaTo.SDK
     {
       var nativeindex = index;
       var native = Djinee.Array_Area_GetAt_IndexT(instance, nativeindex);
-      bool firstTime = false;
-      Area managed = IntPtr.Zero == native ? null : Area.Factory.Get(out firstTime, native);
-      if (firstTime)
+      bool found = false;
+      Area managed = IntPtr.Zero == native ? null : Area.Factory.Get(out found, native);
+      if (found)
       {
         Djinee.Area_Release(native);
       }
@@ -877,9 +877,9 @@ namespace BradaTo.SDK
     {
       var nativeindex = index;
       var native = Djinee.Array_DomainObject_GetAt_IndexT(instance, nativeindex);
-      bool firstTime = false;
-      DomainObject managed = IntPtr.Zero == native ? null : DomainObject.Factory.Get(out firstTime, native);
-      if (firstTime)
+      bool found = false;
+      DomainObject managed = IntPtr.Zero == native ? null : DomainObject.Factory.Get(out found, native);
+      if (found)
       {
         Djinee.DomainObject_Release(native);
       }
@@ -977,9 +977,9 @@ namespace BradaTo.SDK
       var nativeheight = height;
       var nativewidthPower2 = widthPower2;
       var native = Djinee.SkewImage_TryCreateUnskewedImage_UInt32_bool(instance, nativeheight, nativewidthPower2);
-      bool firstTime = false;
-      Image managed = IntPtr.Zero == native ? null : Image.Factory.Get(out firstTime, native);
-      if (firstTime)
+      bool found = false;
+      Image managed = IntPtr.Zero == native ? null : Image.Factory.Get(out found, native);
+      if (found)
       {
         Djinee.Image_Release(native);
       }
@@ -1036,9 +1036,9 @@ namespace BradaTo.SDK
         // repeated calls for the same native object give the same wrapper.
         var nativelocation = location.instance;
         var native = Djinee.SkewImage_Factory_Get_Location(nativelocation);
-        bool firstTime = false;
-        SkewImage managed = IntPtr.Zero == native ? null : SkewImage.Factory.Get(out firstTime, native);
-        if (firstTime)
+        bool found = false;
+        SkewImage managed = IntPtr.Zero == native ? null : SkewImage.Factory.Get(out found, native);
+        if (found)
         {
           Djinee.SkewImage_Release(native);
         }

@@ -53,13 +53,13 @@ namespace BradaTo.SDK
 			// A zero handle from the native call becomes null, so callers must check the result
 			// before using it.
 			var aimReturnInstance = Djinee.MultiAlignment_TryCreateDiscretization_Float64_Float64_Float64_Float64_Float64( this.instance, startStation, endStation, siteDeviation, verticalDeviation, minStepSize );
-			bool wasNew = false;
+			bool found = false;
 			// The shared factory either hands back the existing wrapper for this handle or makes a
-			// new one, and reports which through wasNew.
-			BradaTo.SDK.Discretization ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.Discretization.Factory.Get( out wasNew, aimReturnInstance ) );
-			// The native reference is released only when the factory made a new wrapper. An
-			// existing wrapper is returned as it is.
-			if ( wasNew ) Djinee.Discretization_Release( aimReturnInstance );
+			// new one, and reports which through found.
+			BradaTo.SDK.Discretization ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.Discretization.Factory.Get( out found, aimReturnInstance ) );
+			// The native reference is released only when the factory found an existing wrapper. A
+			// new wrapper keeps it.
+			if ( found ) Djinee.Discretization_Release( aimReturnInstance );
 			System.GC.KeepAlive( this );
 			return ret;
 		}
@@ -76,9 +76,9 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.Discretization GetMainStations()
 		{
 			var aimReturnInstance = Djinee.MultiAlignment_GetMainStations( this.instance );
-			bool wasNew = false;
-			BradaTo.SDK.Discretization ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.Discretization.Factory.Get( out wasNew, aimReturnInstance ) );
-			if ( wasNew ) Djinee.Discretization_Release( aimReturnInstance );
+			bool found = false;
+			BradaTo.SDK.Discretization ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.Discretization.Factory.Get( out found, aimReturnInstance ) );
+			if ( found ) Djinee.Discretization_Release( aimReturnInstance );
 			System.GC.KeepAlive( this );
 			return ret;
 		}
@@ -101,10 +101,10 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.IAlignment AsType_IAlignment()
 		{
 			var aimReturnInstance = Djinee.MultiAlignment_AsType_IAlignment( this.instance );
-			bool wasNew = false;
+			bool found = false;
 			// Returns null when the native side gives a zero handle.
-			BradaTo.SDK.IAlignment ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.IAlignment.Factory.Get( out wasNew, aimReturnInstance ) );
-			if ( wasNew ) Djinee.IAlignment_Release( aimReturnInstance );
+			BradaTo.SDK.IAlignment ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.IAlignment.Factory.Get( out found, aimReturnInstance ) );
+			if ( found ) Djinee.IAlignment_Release( aimReturnInstance );
 			System.GC.KeepAlive( this );
 			return ret;
 		}
@@ -162,11 +162,11 @@ namespace BradaTo.SDK
 			public MultiAlignment Get()
 			{
 				var aimReturnInstance = Djinee.MultiAlignment_Factory_Get();
-				bool wasNew = false;
+				bool found = false;
 				// The native factory returns a new native object. It is wrapped through the shared
 				// factory, so one wrapper stands for each handle.
-				var ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( MultiAlignment.Factory.Get( out wasNew, aimReturnInstance ) );
-				if ( wasNew ) Djinee.MultiAlignment_Release( aimReturnInstance );
+				var ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( MultiAlignment.Factory.Get( out found, aimReturnInstance ) );
+				if ( found ) Djinee.MultiAlignment_Release( aimReturnInstance );
 				return ret;
 			}
 			

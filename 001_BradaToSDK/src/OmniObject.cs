@@ -77,10 +77,10 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
+                    bool found = false;
                     // The handle is released only when Get reports a newly created wrapper.
-                    result = CompProperties.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    result = CompProperties.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.CompProperties_Release(_result);
                     }
@@ -116,9 +116,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = DomainObject.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = DomainObject.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.DomainObject_Release(_result);
                     }
@@ -154,9 +154,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = CompGeometry3DObject.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = CompGeometry3DObject.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.CompGeometry3DObject_Release(_result);
                     }
@@ -192,9 +192,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = CompShapeObject.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = CompShapeObject.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.CompShapeObject_Release(_result);
                     }
@@ -275,11 +275,11 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    // isNew reports whether the factory created the wrapper for this handle. Only
+                    bool found = false;
+                    // found reports whether the factory already had a wrapper for this handle. Only
                     // then is the handle released.
-                    result = Factory.Get(out isNew, _result);
-                    if (isNew)
+                    result = Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.OmniObject_Release(_result);
                     }

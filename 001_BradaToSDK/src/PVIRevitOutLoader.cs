@@ -101,9 +101,9 @@ namespace BradaTo.SDK {
         if (IntPtr.Zero == retVal) _retVal = null;
         else
         {
-            bool _created=false;//keeping track whether managed instance was created
-            _retVal = PVIRevitOutLoader.Factory.Get(out _created, retVal);
-            if (_created) Djinee.PVIRevitOutLoader_Release(retVal);// release immediately, if we actually created the instance.
+            bool found=false;//keeping track whether managed instance was found
+            _retVal = PVIRevitOutLoader.Factory.Get(out found, retVal);
+            if (found) Djinee.PVIRevitOutLoader_Release(retVal);// release immediately, if we actually found the instance.
         }
         GC.KeepAlive(file);
         return _retVal;

@@ -83,10 +83,10 @@ namespace BradaTo.SDK
 			PetMaterialDataColor theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
+				bool found = false;
 				// Resolved through the shared factory so repeated lookups give the same wrapper.
-				theManagedResult = PetMaterialDataColor.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				theManagedResult = PetMaterialDataColor.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Only when this call made the wrapper is the getter's reference released, so
 					// the count stays balanced.
@@ -110,9 +110,9 @@ namespace BradaTo.SDK
 			PetMaterialDataAlpha theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = PetMaterialDataAlpha.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = PetMaterialDataAlpha.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the getter's reference when the wrapper is new.
 					Djinee.PetMaterialDataAlpha_Release(theResult);
@@ -135,9 +135,9 @@ namespace BradaTo.SDK
 			PetMaterialDataTransparency theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = PetMaterialDataTransparency.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = PetMaterialDataTransparency.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the getter's reference when the wrapper is new.
 					Djinee.PetMaterialDataTransparency_Release(theResult);
@@ -174,9 +174,9 @@ namespace BradaTo.SDK
 			PetMaterial theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = PetMaterial.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = PetMaterial.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// For a new wrapper, the cast call's extra reference is given back.
 					Djinee.PetMaterial_Release(theResult);
@@ -206,11 +206,11 @@ namespace BradaTo.SDK
 				PetGenericMaterial theManagedResult = null;
 				if (System.IntPtr.Zero != theResult)
 				{
-					bool wasCreated = false;
+					bool found = false;
 					// Calls back through the static Factory rather than this instance; both are
 					// the same single factory.
-					theManagedResult = PetGenericMaterial.Factory.Get(out wasCreated, theResult);
-					if (wasCreated)
+					theManagedResult = PetGenericMaterial.Factory.Get(out found, theResult);
+					if (found)
 					{
 						// Releases the creation reference when a new wrapper was made, leaving the
 						// wrapper's finalizer as the remaining owner.

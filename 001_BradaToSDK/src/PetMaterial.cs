@@ -84,11 +84,11 @@ namespace BradaTo.SDK
 			PetMaterialDataColor theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
+				bool found = false;
 				// Resolved through the PetMaterialDataColor factory so repeated lookups share one
 				// wrapper.
-				theManagedResult = PetMaterialDataColor.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				theManagedResult = PetMaterialDataColor.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the reference from the getter when a new wrapper was made, so that
 					// wrapper's finalizer makes the matching single release.
@@ -112,9 +112,9 @@ namespace BradaTo.SDK
 			PetMaterialDataAlpha theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = PetMaterialDataAlpha.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = PetMaterialDataAlpha.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the getter's reference only when a new wrapper was made.
 					Djinee.PetMaterialDataAlpha_Release(theResult);
@@ -137,9 +137,9 @@ namespace BradaTo.SDK
 			PetMaterialDataTransparency theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = PetMaterialDataTransparency.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = PetMaterialDataTransparency.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the getter's reference only when this call made the wrapper.
 					Djinee.PetMaterialDataTransparency_Release(theResult);
@@ -176,9 +176,9 @@ namespace BradaTo.SDK
 			PetMaterial theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = Factory.Get(out found, theResult);
+				if (found)
 				{
 					// For a new wrapper, the cast call's extra reference is released once.
 					Djinee.PetMaterial_Release(theResult);
@@ -214,9 +214,9 @@ namespace BradaTo.SDK
 			PetGenericMaterial theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = PetGenericMaterial.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = PetGenericMaterial.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the cast call's extra reference when the wrapper is new.
 					Djinee.PetGenericMaterial_Release(theResult);
@@ -253,9 +253,9 @@ namespace BradaTo.SDK
 			PetSolidColorMaterial theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = PetSolidColorMaterial.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = PetSolidColorMaterial.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the cast call's extra reference when the wrapper is new.
 					Djinee.PetSolidColorMaterial_Release(theResult);

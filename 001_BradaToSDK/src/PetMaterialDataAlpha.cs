@@ -53,11 +53,11 @@ namespace BradaTo.SDK
 			PetMaterialData theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
+				bool found = false;
 				// If the factory made a new wrapper, the cast call's extra reference is released
 				// so the count stays balanced.
-				theManagedResult = PetMaterialData.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				theManagedResult = PetMaterialData.Factory.Get(out found, theResult);
+				if (found)
 				{
 					Djinee.PetMaterialData_Release(theResult);
 				}

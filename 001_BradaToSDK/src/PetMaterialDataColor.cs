@@ -56,11 +56,11 @@ namespace BradaTo.SDK
 			PetTexture theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
+				bool found = false;
 				// The out flag tells whether this call made the wrapper; only then is the
 				// reference from the native getter given back.
-				theManagedResult = PetTexture.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				theManagedResult = PetTexture.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the reference the native getter added, so the new wrapper's
 					// finalizer is the only owner of a matching release.
@@ -127,11 +127,11 @@ namespace BradaTo.SDK
 			PetMaterialData theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
+				bool found = false;
 				// On a new wrapper, the extra native reference from the cast call is released
 				// once.
-				theManagedResult = PetMaterialData.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				theManagedResult = PetMaterialData.Factory.Get(out found, theResult);
+				if (found)
 				{
 					Djinee.PetMaterialData_Release(theResult);
 				}

@@ -40,10 +40,10 @@ namespace BradaTo.SDK
 			PetMaterialData theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
+				bool found = false;
 				// For a new wrapper, the extra reference returned by the cast call is given back.
-				theManagedResult = PetMaterialData.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				theManagedResult = PetMaterialData.Factory.Get(out found, theResult);
+				if (found)
 				{
 					Djinee.PetMaterialData_Release(theResult);
 				}

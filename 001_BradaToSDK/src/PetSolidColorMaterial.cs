@@ -82,10 +82,10 @@ namespace BradaTo.SDK
 			PetMaterialDataColor theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
+				bool found = false;
 				// Resolved through the shared factory so one native element keeps one wrapper.
-				theManagedResult = PetMaterialDataColor.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				theManagedResult = PetMaterialDataColor.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the getter's reference when the wrapper is new, keeping the count
 					// balanced.
@@ -109,9 +109,9 @@ namespace BradaTo.SDK
 			PetMaterialDataAlpha theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = PetMaterialDataAlpha.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = PetMaterialDataAlpha.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the getter's reference when a new wrapper was made.
 					Djinee.PetMaterialDataAlpha_Release(theResult);
@@ -134,9 +134,9 @@ namespace BradaTo.SDK
 			PetMaterialDataTransparency theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = PetMaterialDataTransparency.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = PetMaterialDataTransparency.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// Releases the getter's reference when a new wrapper was made.
 					Djinee.PetMaterialDataTransparency_Release(theResult);
@@ -173,9 +173,9 @@ namespace BradaTo.SDK
 			PetMaterial theManagedResult = null;
 			if (System.IntPtr.Zero != theResult)
 			{
-				bool wasCreated = false;
-				theManagedResult = PetMaterial.Factory.Get(out wasCreated, theResult);
-				if (wasCreated)
+				bool found = false;
+				theManagedResult = PetMaterial.Factory.Get(out found, theResult);
+				if (found)
 				{
 					// For a new wrapper, the cast call's extra reference is released once.
 					Djinee.PetMaterial_Release(theResult);

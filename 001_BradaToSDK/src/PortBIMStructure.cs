@@ -75,9 +75,9 @@ namespace BradaTo.SDK
                     }
                     else
                     {
-                        bool is_new_ret_fn;
-                        cs_nret_fn = PortBIMStructure.Factory.Get(out is_new_ret_fn, cpp_nret_fn);
-                        if (is_new_ret_fn)
+                        bool found;
+                        cs_nret_fn = PortBIMStructure.Factory.Get(out found, cpp_nret_fn);
+                        if (found)
                             Djinee.PortBIMStructure_Release(cpp_nret_fn);
                     }
 

@@ -24,9 +24,9 @@ namespace BradaTo.SDK
 		{
 			var file_native = file.instance;
 			var __ret = Djinee.RSBHandler_TryRead_Location(file_native);
-			bool created = false;
-			var ____ret = IntPtr.Zero == __ret ? null : BradaTo.SDK.KorFinResourceDefinition.Factory.Get(out created, __ret);
-			if (created)
+			bool found = false;
+			var ____ret = IntPtr.Zero == __ret ? null : BradaTo.SDK.KorFinResourceDefinition.Factory.Get(out found, __ret);
+			if (found)
 				Djinee.KorFinResourceDefinition_Release(__ret);
 			GC.KeepAlive(file);
 			return ____ret;

@@ -9,9 +9,9 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.RSM_Project GetProject()
 		{
 			var __ret = Djinee.RSM_File_GetProject(instance);
-			bool created = false;
-			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.RSM_Project.Factory.Get(out created, __ret);
-			if (created)
+			bool found = false;
+			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.RSM_Project.Factory.Get(out found, __ret);
+			if (found)
 				Djinee.RSM_Project_Release(__ret);
 			GC.KeepAlive(this);
 			return ____retb;
@@ -69,9 +69,9 @@ namespace BradaTo.SDK
 			{
 				var rsmFile_native = rsmFile.instance;
 				var __ret = Djinee.RSM_File_Factory_TryLoad_Location(rsmFile_native);
-				bool created = false;
-				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.RSM_File.Factory.Get(out created, __ret);
-				if (created)
+				bool found = false;
+				var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.RSM_File.Factory.Get(out found, __ret);
+				if (found)
 					Djinee.RSM_File_Release(__ret);
 				GC.KeepAlive(rsmFile);
 				return ____retb;

@@ -39,9 +39,9 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.RSM_Element AsType_RSM_Element()
 		{
 			var __ret = Djinee.RSM_TextElement_AsType_RSM_Element(instance);
-			bool created = false;
-			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.RSM_Element.Factory.Get(out created, __ret);
-			if (created)
+			bool found = false;
+			var ____retb = IntPtr.Zero == __ret ? null : BradaTo.SDK.RSM_Element.Factory.Get(out found, __ret);
+			if (found)
 				Djinee.RSM_Element_Release(__ret);
 			GC.KeepAlive(this);
 			return ____retb;

@@ -20,7 +20,7 @@ namespace BradaTo.SDK
 			// GC.KeepAlive(this) after the call stops the finalizer from releasing instance while
 			// native code still uses it.
 			var native = Djinee.RangeStencil_ExtractDelayedProspect(this.instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : DelayedCloudProspect.Factory.Get(out isNew, native); if (isNew) Djinee.DelayedCloudProspect_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : DelayedCloudProspect.Factory.Get(out found, native); if (found) Djinee.DelayedCloudProspect_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -45,7 +45,7 @@ namespace BradaTo.SDK
 		public CloudParticles TryCreateParticles()
 		{
 			var native = Djinee.RangeStencil_TryCreateParticles(this.instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CloudParticles.Factory.Get(out isNew, native); if (isNew) Djinee.CloudParticles_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : CloudParticles.Factory.Get(out found, native); if (found) Djinee.CloudParticles_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -142,7 +142,7 @@ namespace BradaTo.SDK
 		public CompProperties AsType_CompProperties()
 		{
 			var native = Djinee.RangeStencil_AsType_CompProperties(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CompProperties.Factory.Get(out isNew, native); if (isNew) Djinee.CompProperties_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : CompProperties.Factory.Get(out found, native); if (found) Djinee.CompProperties_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -159,7 +159,7 @@ namespace BradaTo.SDK
 		public DomainObject AsType_DomainObject()
 		{
 			var native = Djinee.RangeStencil_AsType_DomainObject(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : DomainObject.Factory.Get(out isNew, native); if (isNew) Djinee.DomainObject_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : DomainObject.Factory.Get(out found, native); if (found) Djinee.DomainObject_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -176,7 +176,7 @@ namespace BradaTo.SDK
 		public PointSourceAspect AsType_PointSourceAspect()
 		{
 			var native = Djinee.RangeStencil_AsType_PointSourceAspect(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : PointSourceAspect.Factory.Get(out isNew, native); if (isNew) Djinee.PointSourceAspect_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : PointSourceAspect.Factory.Get(out found, native); if (found) Djinee.PointSourceAspect_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -193,7 +193,7 @@ namespace BradaTo.SDK
 		public CompUpdatable AsType_CompUpdatable()
 		{
 			var native = Djinee.RangeStencil_AsType_CompUpdatable(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CompUpdatable.Factory.Get(out isNew, native); if (isNew) Djinee.CompUpdatable_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : CompUpdatable.Factory.Get(out found, native); if (found) Djinee.CompUpdatable_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -244,7 +244,7 @@ namespace BradaTo.SDK
 			{
 				var id__ = id.instance;
 				var native = Djinee.RangeStencil_Factory_Get_Guid(id__);
-				bool isNew = false; var returnValue = IntPtr.Zero == native ? null : RangeStencil.Factory.Get(out isNew, native); if (isNew) Djinee.RangeStencil_Release(native);
+				bool found = false; var returnValue = IntPtr.Zero == native ? null : RangeStencil.Factory.Get(out found, native); if (found) Djinee.RangeStencil_Release(native);
 				GC.KeepAlive(id);
 				return returnValue;
 			}
@@ -259,7 +259,7 @@ namespace BradaTo.SDK
 				var id__ = id.instance;
 				var original__ = original != null ? original.instance : IntPtr.Zero;
 				var native = Djinee.RangeStencil_Factory_Copy_Guid_RangeStencil(id__, original__);
-				bool isNew = false; var returnValue = IntPtr.Zero == native ? null : RangeStencil.Factory.Get(out isNew, native); if (isNew) Djinee.RangeStencil_Release(native);
+				bool found = false; var returnValue = IntPtr.Zero == native ? null : RangeStencil.Factory.Get(out found, native); if (found) Djinee.RangeStencil_Release(native);
 				GC.KeepAlive(id);
 				if (original != null) GC.KeepAlive(original);
 				return returnValue;
@@ -277,7 +277,7 @@ namespace BradaTo.SDK
 				var native = Djinee.RangeStencil_Factory_ConvertFromOld_Guid_SpatStencil(id__, original__);
 				// The release happens only for a newly created wrapper, keeping the same ownership
 				// rule as the other factory calls.
-				bool isNew = false; var returnValue = IntPtr.Zero == native ? null : RangeStencil.Factory.Get(out isNew, native); if (isNew) Djinee.RangeStencil_Release(native);
+				bool found = false; var returnValue = IntPtr.Zero == native ? null : RangeStencil.Factory.Get(out found, native); if (found) Djinee.RangeStencil_Release(native);
 				GC.KeepAlive(id);
 				if (original != null) GC.KeepAlive(original);
 				return returnValue;

@@ -75,10 +75,10 @@ namespace BradaTo.SDK
             else
             {
                 var native = __ret;
-                bool __wasCreated;
-                __result0 = Interaction.Factory.Get(out __wasCreated, native);
+                bool found;
+                __result0 = Interaction.Factory.Get(out found, native);
                 // The engine reference is released only when a new wrapper took its own.
-                if (__wasCreated)
+                if (found)
                     Djinee.Interaction_Release(native);
             }
             GC.KeepAlive(this);

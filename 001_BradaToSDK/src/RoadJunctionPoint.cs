@@ -59,9 +59,9 @@ namespace BradaTo.SDK
 					csRetval = null;
 				}
 				 else {
-					bool wasCreated__ = false;
-					csRetval = RoadJunctionPoint.Factory.Get(out wasCreated__, funcRetVal__); 
-					if( wasCreated__)
+					bool found = false;
+					csRetval = RoadJunctionPoint.Factory.Get(out found, funcRetVal__); 
+					if( found)
 					{
 						Djinee.RoadJunctionPoint_Release(funcRetVal__); 
 					}
@@ -84,9 +84,9 @@ namespace BradaTo.SDK
 					csRetval = null;
 				}
 				 else {
-					bool wasCreated__ = false;
-					csRetval = RoadJunctionPoint.Factory.Get(out wasCreated__, funcRetVal__); 
-					if( wasCreated__)
+					bool found = false;
+					csRetval = RoadJunctionPoint.Factory.Get(out found, funcRetVal__); 
+					if( found)
 					{
 						Djinee.RoadJunctionPoint_Release(funcRetVal__); 
 					}

@@ -70,11 +70,11 @@ namespace BradaTo.SDK
                     result = null;
                 } else {
                     // The native Get returns a counted reference. If a wrapper for this pointer
-                    // already existed (resultNew is true), that wrapper already holds a reference,
+                    // already existed (found is true), that wrapper already holds a reference,
                     // so the extra one is released.
-                    bool resultNew = false; // remove duplicate and release
-                    result = RoadValueContainer.Factory.Get(out resultNew, id);
-                    if (resultNew)
+                    bool found = false; // remove duplicate and release
+                    result = RoadValueContainer.Factory.Get(out found, id);
+                    if (found)
                         Djinee.RoadValueContainer_Release(id);
                 }
                 return result;

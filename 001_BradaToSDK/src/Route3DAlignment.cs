@@ -15,12 +15,12 @@ namespace BradaTo.SDK {
       // then returns null instead of a wrapper.
       IntPtr result = Djinee.Route3DAlignment_TryGetHorizontalAlignment(instance
         );
-      // Factory.Get reports through __result_new whether it built a new managed wrapper for this
-      // pointer or handed back one that already exists.
-      bool __result_new = false; IHorizontalAlignment __result = (IntPtr.Zero == result) ? null : IHorizontalAlignment.Factory.Get(out __result_new, result);
-      // The reference that came back from the native call is released only when a new wrapper was
-      // built. When an existing wrapper is reused, the reference is left as is.
-      if (__result_new) { Djinee.IHorizontalAlignment_Release(result); }
+      // Factory.Get reports through found whether it handed back a managed wrapper that already
+      // exists for this pointer or built a new one.
+      bool found = false; IHorizontalAlignment __result = (IntPtr.Zero == result) ? null : IHorizontalAlignment.Factory.Get(out found, result);
+      // The reference that came back from the native call is released only when an existing wrapper
+      // is reused. When a new wrapper is built, the reference is left as is.
+      if (found) { Djinee.IHorizontalAlignment_Release(result); }
       // This keeps the wrapper reachable until the native call has returned. Otherwise the
       // finalizer could release the native object while the call is still using it.
       GC.KeepAlive(this);
@@ -54,10 +54,10 @@ namespace BradaTo.SDK {
       // Here too a null native pointer becomes a null result when no vertical part is set.
       IntPtr result = Djinee.Route3DAlignment_TryGetVerticalAlignment(instance
         );
-      bool __result_new = false; IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out __result_new, result);
+      bool found = false; IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out found, result);
       // The native reference is released only when a new managed wrapper was built, in the same
       // way as for the horizontal part.
-      if (__result_new) { Djinee.IVerticalAlignment_Release(result); }
+      if (found) { Djinee.IVerticalAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -384,8 +384,8 @@ namespace BradaTo.SDK {
         , ref aimWasApproximated__cspfw, startStation, endStation, newStartStation
         , approximator__cspp);
       // The method returns null when the native side could not create the curve.
-      bool __result_new = false; Curve2D __result = (IntPtr.Zero == result) ? null : Curve2D.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.Curve2D_Release(result); }
+      bool found = false; Curve2D __result = (IntPtr.Zero == result) ? null : Curve2D.Factory.Get(out found, result);
+      if (found) { Djinee.Curve2D_Release(result); }
       GC.KeepAlive(this);
       // The flag is written back after the call and before the approximator is kept alive. Only
       // this flag is written back.
@@ -451,8 +451,8 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.Route3DAlignment_TryCreateDiscretization_Float64_Float64_Float64_Float64_Float64(instance
         , startStation, endStation, siteDeviation, verticalDeviation, minStepSize
         );
-      bool __result_new = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.Discretization_Release(result); }
+      bool found = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out found, result);
+      if (found) { Djinee.Discretization_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -481,8 +481,8 @@ namespace BradaTo.SDK {
     public Discretization GetMainStations() {
       // For an empty alignment, no collection is created and this returns null.
       IntPtr result = Djinee.Route3DAlignment_GetMainStations(instance);
-      bool __result_new = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.Discretization_Release(result); }
+      bool found = false; Discretization __result = (IntPtr.Zero == result) ? null : Discretization.Factory.Get(out found, result);
+      if (found) { Djinee.Discretization_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -570,8 +570,8 @@ namespace BradaTo.SDK {
       // from the call is released only when a new wrapper was built.
       IntPtr result = Djinee.Route3DAlignment_TryCreateGradientePolyline_Float64_Float64_Float64(instance
         , startStation, endStation, newStartStation);
-      bool __result_new = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.GradientePolyline_Release(result); }
+      bool found = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out found, result);
+      if (found) { Djinee.GradientePolyline_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -594,8 +594,8 @@ namespace BradaTo.SDK {
       // This is a checked downcast. A null pointer, and therefore a null result, means this
       // instance is not of that type.
       IntPtr result = Djinee.Route3DAlignment_AsType_CompProperties(instance);
-      bool __result_new = false; CompProperties __result = (IntPtr.Zero == result) ? null : CompProperties.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.CompProperties_Release(result); }
+      bool found = false; CompProperties __result = (IntPtr.Zero == result) ? null : CompProperties.Factory.Get(out found, result);
+      if (found) { Djinee.CompProperties_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -616,8 +616,8 @@ namespace BradaTo.SDK {
     /// <returns> Returns a new instance of DomainObject_prototype_tmpl<ISalignment_Base::PURE_VIRTUAL> </returns>
     public DomainObject AsType_DomainObject() {
       IntPtr result = Djinee.Route3DAlignment_AsType_DomainObject(instance);
-      bool __result_new = false; DomainObject __result = (IntPtr.Zero == result) ? null : DomainObject.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.DomainObject_Release(result); }
+      bool found = false; DomainObject __result = (IntPtr.Zero == result) ? null : DomainObject.Factory.Get(out found, result);
+      if (found) { Djinee.DomainObject_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -640,8 +640,8 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.Route3DAlignment_AsType_IAlignment(instance);
       // The downcast result is looked up through the target type's factory, so an existing wrapper
       // for the same native pointer can be returned.
-      bool __result_new = false; IAlignment __result = (IntPtr.Zero == result) ? null : IAlignment.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.IAlignment_Release(result); }
+      bool found = false; IAlignment __result = (IntPtr.Zero == result) ? null : IAlignment.Factory.Get(out found, result);
+      if (found) { Djinee.IAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -665,8 +665,8 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.Route3DAlignment_AsType_IHorizontalAlignment(instance
         );
       // If this object does not implement the target interface, the downcast yields null.
-      bool __result_new = false; IHorizontalAlignment __result = (IntPtr.Zero == result) ? null : IHorizontalAlignment.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.IHorizontalAlignment_Release(result); }
+      bool found = false; IHorizontalAlignment __result = (IntPtr.Zero == result) ? null : IHorizontalAlignment.Factory.Get(out found, result);
+      if (found) { Djinee.IHorizontalAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -688,8 +688,8 @@ namespace BradaTo.SDK {
     public IVerticalAlignment AsType_IVerticalAlignment() {
       IntPtr result = Djinee.Route3DAlignment_AsType_IVerticalAlignment(instance
         );
-      bool __result_new = false; IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.IVerticalAlignment_Release(result); }
+      bool found = false; IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out found, result);
+      if (found) { Djinee.IVerticalAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -712,8 +712,8 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.Route3DAlignment_AsType_ISpatialAlignment(instance
         );
       // This returns null when the instance is not a spatial alignment.
-      bool __result_new = false; ISpatialAlignment __result = (IntPtr.Zero == result) ? null : ISpatialAlignment.Factory.Get(out __result_new, result);
-      if (__result_new) { Djinee.ISpatialAlignment_Release(result); }
+      bool found = false; ISpatialAlignment __result = (IntPtr.Zero == result) ? null : ISpatialAlignment.Factory.Get(out found, result);
+      if (found) { Djinee.ISpatialAlignment_Release(result); }
       GC.KeepAlive(this);
       return __result;
     }
@@ -804,8 +804,8 @@ namespace BradaTo.SDK {
         IntPtr result = Djinee.Route3DAlignment_Factory_Get();
         // The new native object is routed through the static Factory, so it gets the shared lookup
         // and reference handling.
-        bool __result_new = false; Route3DAlignment __result = (IntPtr.Zero == result) ? null : Route3DAlignment.Factory.Get(out __result_new, result);
-        if (__result_new) { Djinee.Route3DAlignment_Release(result); }
+        bool found = false; Route3DAlignment __result = (IntPtr.Zero == result) ? null : Route3DAlignment.Factory.Get(out found, result);
+        if (found) { Djinee.Route3DAlignment_Release(result); }
         return __result;
       }
       
@@ -826,8 +826,8 @@ namespace BradaTo.SDK {
         IntPtr vertical__cspp = (vertical != null) ? vertical.instance : IntPtr.Zero;
         IntPtr result = Djinee.Route3DAlignment_Factory_Get_IHorizontalAlignment_IVerticalAlignment(horizontal__cspp
           , vertical__cspp);
-        bool __result_new = false; Route3DAlignment __result = (IntPtr.Zero == result) ? null : Route3DAlignment.Factory.Get(out __result_new, result);
-        if (__result_new) { Djinee.Route3DAlignment_Release(result); }
+        bool found = false; Route3DAlignment __result = (IntPtr.Zero == result) ? null : Route3DAlignment.Factory.Get(out found, result);
+        if (found) { Djinee.Route3DAlignment_Release(result); }
         // Both parts must stay reachable until the native constructor has taken what it needs from
         // their pointers.
         if (horizontal != null) { GC.KeepAlive(horizontal); }

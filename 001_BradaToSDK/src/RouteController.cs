@@ -18,36 +18,36 @@ public class RouteController {
   /// Otherwise the shared factory supplies the wrapper, and the native release call runs only if a
   /// new wrapper was created.
   /// </summary>
-  public CompProperties AsType_CompProperties() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_CompProperties(instance); CompProperties returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool isNewInstance = false; returnValue = CompProperties.Factory.Get(out isNewInstance, intPtrReturnValue); if (isNewInstance) { Djinee.CompProperties_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
+  public CompProperties AsType_CompProperties() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_CompProperties(instance); CompProperties returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = CompProperties.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.CompProperties_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_RouteController() { bool returnValue = Djinee.RouteController_IsType_RouteController(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
   /// The result comes from RouteController.Factory, so it may be a different managed object from
   /// this one even when it wraps the same kind.
   /// </summary>
-  public RouteController AsType_RouteController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_RouteController(instance); RouteController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool isNewInstance = false; returnValue = Factory.Get(out isNewInstance, intPtrReturnValue); if (isNewInstance) { Djinee.RouteController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
+  public RouteController AsType_RouteController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_RouteController(instance); RouteController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.RouteController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_AchseVertexController() { bool returnValue = Djinee.RouteController_IsType_AchseVertexController(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
   /// This follows the same pattern as the other conversions. Null means native code returned no
   /// handle, and the release call runs only for a newly created wrapper.
   /// </summary>
-  public AchseVertexController AsType_AchseVertexController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_AchseVertexController(instance); AchseVertexController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool isNewInstance = false; returnValue = AchseVertexController.Factory.Get(out isNewInstance, intPtrReturnValue); if (isNewInstance) { Djinee.AchseVertexController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
+  public AchseVertexController AsType_AchseVertexController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_AchseVertexController(instance); AchseVertexController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = AchseVertexController.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.AchseVertexController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_GradienteVertexController() { bool returnValue = Djinee.RouteController_IsType_GradienteVertexController(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
   /// The result is null on a zero handle. The handle is released only when
   /// GradienteVertexController.Factory created the wrapper.
   /// </summary>
-  public GradienteVertexController AsType_GradienteVertexController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_GradienteVertexController(instance); GradienteVertexController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool isNewInstance = false; returnValue = GradienteVertexController.Factory.Get(out isNewInstance, intPtrReturnValue); if (isNewInstance) { Djinee.GradienteVertexController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
+  public GradienteVertexController AsType_GradienteVertexController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_GradienteVertexController(instance); GradienteVertexController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = GradienteVertexController.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.GradienteVertexController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_GradienteParabelController() { bool returnValue = Djinee.RouteController_IsType_GradienteParabelController(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
   /// The result is null on a zero handle. The handle is released only when the factory reports a
   /// new wrapper.
   /// </summary>
-  public GradienteParabelController AsType_GradienteParabelController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_GradienteParabelController(instance); GradienteParabelController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool isNewInstance = false; returnValue = GradienteParabelController.Factory.Get(out isNewInstance, intPtrReturnValue); if (isNewInstance) { Djinee.GradienteParabelController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
+  public GradienteParabelController AsType_GradienteParabelController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_GradienteParabelController(instance); GradienteParabelController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = GradienteParabelController.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.GradienteParabelController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_AchseVertexParameterController() { bool returnValue = Djinee.RouteController_IsType_AchseVertexParameterController(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
   /// The result is null on a zero handle. The handle is released only when a new wrapper was built.
   /// </summary>
-  public AchseVertexParameterController AsType_AchseVertexParameterController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_AchseVertexParameterController(instance); AchseVertexParameterController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool isNewInstance = false; returnValue = AchseVertexParameterController.Factory.Get(out isNewInstance, intPtrReturnValue); if (isNewInstance) { Djinee.AchseVertexParameterController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
+  public AchseVertexParameterController AsType_AchseVertexParameterController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_AchseVertexParameterController(instance); AchseVertexParameterController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = AchseVertexParameterController.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.AchseVertexParameterController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
 
   /// <summary>
   /// Lazy creation, checked again under the write lock so concurrent first callers share one

@@ -106,14 +106,14 @@ namespace BradaTo.SDK
       if (System.IntPtr.Zero != returnValueNative)
       {
 
-        bool haveCreated;
+        bool found;
         // Factory here resolves to RouteElement1D.Factory, because this class has a static member
         // by that name.
         returnValue =
         Factory.Get(
-          out haveCreated,
+          out found,
           returnValueNative);
-        if (haveCreated)
+        if (found)
       {
           // A newly made wrapper already holds the reference, so the extra one from the cast is
           // released.
@@ -164,12 +164,12 @@ namespace BradaTo.SDK
       if (System.IntPtr.Zero != returnValueNative)
       {
 
-        bool haveCreated;
+        bool found;
         returnValue =
         RouteLine1D.Factory.Get(
-          out haveCreated,
+          out found,
           returnValueNative);
-        if (haveCreated)
+        if (found)
       {
           Djinee.RouteLine1D_Release(returnValueNative);
       }
@@ -217,12 +217,12 @@ namespace BradaTo.SDK
       if (System.IntPtr.Zero != returnValueNative)
       {
 
-        bool haveCreated;
+        bool found;
         returnValue =
         RouteParabel.Factory.Get(
-          out haveCreated,
+          out found,
           returnValueNative);
-        if (haveCreated)
+        if (found)
       {
           Djinee.RouteParabel_Release(returnValueNative);
       }
@@ -270,12 +270,12 @@ namespace BradaTo.SDK
       if (System.IntPtr.Zero != returnValueNative)
       {
 
-        bool haveCreated;
+        bool found;
         returnValue =
         Curve1D.Factory.Get(
-          out haveCreated,
+          out found,
           returnValueNative);
-        if (haveCreated)
+        if (found)
       {
           Djinee.Curve1D_Release(returnValueNative);
       }

@@ -20,11 +20,11 @@ namespace BradaTo.SDK
          }
          else
          {
-            bool isNewInstance = false;
-            ret = RouteElement2D.Factory.Get(out isNewInstance, tempValuePtr);
+            bool found = false;
+            ret = RouteElement2D.Factory.Get(out found, tempValuePtr);
             // A newly created wrapper keeps one reference, so the extra one returned by the cast
             // is released.
-            if (isNewInstance)
+            if (found)
             {
                Djinee.RouteElement2D_Release(tempValuePtr);
             }
@@ -51,9 +51,9 @@ namespace BradaTo.SDK
          }
          else
          {
-            bool isNewInstance = false;
-            ret = RouteLine2D.Factory.Get(out isNewInstance, tempValuePtr);
-            if (isNewInstance)
+            bool found = false;
+            ret = RouteLine2D.Factory.Get(out found, tempValuePtr);
+            if (found)
             {
                Djinee.RouteLine2D_Release(tempValuePtr);
             }
@@ -80,9 +80,9 @@ namespace BradaTo.SDK
          }
          else
          {
-            bool isNewInstance = false;
-            ret = RouteCircularArc.Factory.Get(out isNewInstance, tempValuePtr);
-            if (isNewInstance)
+            bool found = false;
+            ret = RouteCircularArc.Factory.Get(out found, tempValuePtr);
+            if (found)
             {
                Djinee.RouteCircularArc_Release(tempValuePtr);
             }
@@ -109,9 +109,9 @@ namespace BradaTo.SDK
          }
          else
          {
-            bool isNewInstance = false;
-            ret = RouteTransition2D.Factory.Get(out isNewInstance, tempValuePtr);
-            if (isNewInstance)
+            bool found = false;
+            ret = RouteTransition2D.Factory.Get(out found, tempValuePtr);
+            if (found)
             {
                Djinee.RouteTransition2D_Release(tempValuePtr);
             }
@@ -138,9 +138,9 @@ namespace BradaTo.SDK
          }
          else
          {
-            bool isNewInstance = false;
-            ret = Curve2D.Factory.Get(out isNewInstance, tempValuePtr);
-            if (isNewInstance)
+            bool found = false;
+            ret = Curve2D.Factory.Get(out found, tempValuePtr);
+            if (found)
             {
                Djinee.Curve2D_Release(tempValuePtr);
             }
@@ -346,11 +346,11 @@ public void GetEndPosition(out PointD2 aimEnd)
          }
          else
          {
-            bool isNewInstance = false;
-            ret = RouteElement2D.Factory.Get(out isNewInstance, tempValuePtr);
+            bool found = false;
+            ret = RouteElement2D.Factory.Get(out found, tempValuePtr);
             // A newly created wrapper keeps one reference, so the extra one returned by the native
             // call is released.
-            if (isNewInstance)
+            if (found)
             {
                Djinee.RouteElement2D_Release(tempValuePtr);
             }

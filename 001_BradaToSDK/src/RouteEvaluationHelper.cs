@@ -110,11 +110,11 @@ public class RouteEvaluationHelper {
         }
         else
         {
-            bool isNewInstance = false;
+            bool found = false;
             // The native release call follows only when Factory.Get created a new wrapper for the
             // returned handle.
-            returnValue = Factory.Get(out isNewInstance, unitInstance);
-            if (isNewInstance)
+            returnValue = Factory.Get(out found, unitInstance);
+            if (found)
             {
                 Djinee.RouteEvaluationHelper_Release(unitInstance);
             }

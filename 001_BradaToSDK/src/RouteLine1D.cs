@@ -104,12 +104,12 @@ namespace BradaTo.SDK
       if (System.IntPtr.Zero != returnValueNative)
       {
 
-        bool haveCreated;
+        bool found;
         returnValue =
         RouteElement1D.Factory.Get(
-          out haveCreated,
+          out found,
           returnValueNative);
-        if (haveCreated)
+        if (found)
       {
           // Releases the duplicate reference when the factory has just built the wrapper.
           Djinee.RouteElement1D_Release(returnValueNative);

@@ -144,12 +144,12 @@ namespace BradaTo.SDK
       if (System.IntPtr.Zero != returnValueNative)
       {
 
-        bool haveCreated;
+        bool found;
         returnValue =
         RouteElement1D.Factory.Get(
-          out haveCreated,
+          out found,
           returnValueNative);
-        if (haveCreated)
+        if (found)
       {
           Djinee.RouteElement1D_Release(returnValueNative);
       }

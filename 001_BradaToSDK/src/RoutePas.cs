@@ -86,13 +86,13 @@ namespace BradaTo.SDK
             // asserts in its constructor.
             if (System.IntPtr.Zero != __ret)
             {
-                System.Boolean __isNew;
+                System.Boolean found;
                 // The factory returns the existing wrapper for this pointer if there is one,
                 // otherwise a new one.
-                __retRet = ElementScope.Factory.Get(out __isNew, __ret);
+                __retRet = ElementScope.Factory.Get(out found, __ret);
                 // When a new wrapper was made, the extra native reference returned by this call is
                 // released, so each pointer keeps one reference however often it is fetched.
-                if (__isNew)
+                if (found)
                     Djinee.ElementScope_Release(__ret);
             }
             System.GC.KeepAlive(this);
@@ -129,9 +129,9 @@ namespace BradaTo.SDK
             Achse __retRet = default(Achse);
             if (System.IntPtr.Zero != __ret)
             {
-                System.Boolean __isNew;
-                __retRet = Achse.Factory.Get(out __isNew, __ret);
-                if (__isNew)
+                System.Boolean found;
+                __retRet = Achse.Factory.Get(out found, __ret);
+                if (found)
                     Djinee.Achse_Release(__ret);
             }
             System.GC.KeepAlive(this);
@@ -154,9 +154,9 @@ namespace BradaTo.SDK
             GradientePolyline __retRet = default(GradientePolyline);
             if (System.IntPtr.Zero != __ret)
             {
-                System.Boolean __isNew;
-                __retRet = GradientePolyline.Factory.Get(out __isNew, __ret);
-                if (__isNew)
+                System.Boolean found;
+                __retRet = GradientePolyline.Factory.Get(out found, __ret);
+                if (found)
                     Djinee.GradientePolyline_Release(__ret);
             }
             System.GC.KeepAlive(this);
@@ -213,9 +213,9 @@ namespace BradaTo.SDK
             CompProperties __retRet = default(CompProperties);
             if (System.IntPtr.Zero != __ret)
             {
-                System.Boolean __isNew;
-                __retRet = CompProperties.Factory.Get(out __isNew, __ret);
-                if (__isNew)
+                System.Boolean found;
+                __retRet = CompProperties.Factory.Get(out found, __ret);
+                if (found)
                     Djinee.CompProperties_Release(__ret);
             }
             System.GC.KeepAlive(this);
@@ -235,9 +235,9 @@ namespace BradaTo.SDK
             DomainObject __retRet = default(DomainObject);
             if (System.IntPtr.Zero != __ret)
             {
-                System.Boolean __isNew;
-                __retRet = DomainObject.Factory.Get(out __isNew, __ret);
-                if (__isNew)
+                System.Boolean found;
+                __retRet = DomainObject.Factory.Get(out found, __ret);
+                if (found)
                     Djinee.DomainObject_Release(__ret);
             }
             System.GC.KeepAlive(this);
@@ -315,9 +315,9 @@ namespace BradaTo.SDK
                 RoutePas __retRet = default(RoutePas);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePas_Release(__ret);
                 }
                 System.GC.KeepAlive(id);
@@ -334,9 +334,9 @@ namespace BradaTo.SDK
                 RoutePas __retRet = default(RoutePas);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePas_Release(__ret);
                 }
                 // All inputs are kept alive until after the native call and the wrapping, since
@@ -356,9 +356,9 @@ namespace BradaTo.SDK
                 RoutePas __retRet = default(RoutePas);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePas_Release(__ret);
                 }
                 System.GC.KeepAlive(id);
@@ -376,9 +376,9 @@ namespace BradaTo.SDK
                 RoutePas __retRet = default(RoutePas);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePas_Release(__ret);
                 }
                 System.GC.KeepAlive(id);
@@ -400,9 +400,9 @@ namespace BradaTo.SDK
                 RoutePas __retRet = default(RoutePas);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePas_Release(__ret);
                 }
                 System.GC.KeepAlive(id);
@@ -420,9 +420,9 @@ namespace BradaTo.SDK
                 RoutePas __retRet = default(RoutePas);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePas_Release(__ret);
                 }
                 System.GC.KeepAlive(id);
@@ -441,9 +441,9 @@ namespace BradaTo.SDK
                 RoutePas __retRet = default(RoutePas);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePas_Release(__ret);
                 }
                 System.GC.KeepAlive(id);
@@ -460,9 +460,9 @@ namespace BradaTo.SDK
                 RoutePas __retRet = default(RoutePas);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePas_Release(__ret);
                 }
                 System.GC.KeepAlive(id);
@@ -478,9 +478,9 @@ namespace BradaTo.SDK
                 RoutePas __retRet = default(RoutePas);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePas_Release(__ret);
                 }
                 System.GC.KeepAlive(id);
@@ -498,9 +498,9 @@ namespace BradaTo.SDK
                 RoutePas __retRet = default(RoutePas);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePas_Release(__ret);
                 }
                 System.GC.KeepAlive(id);

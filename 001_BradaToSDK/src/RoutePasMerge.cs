@@ -102,9 +102,9 @@ namespace BradaTo.SDK
             RoutePas __retRet = default(RoutePas);
             if (System.IntPtr.Zero != __ret)
             {
-                System.Boolean __isNew;
-                __retRet = RoutePas.Factory.Get(out __isNew, __ret);
-                if (__isNew)
+                System.Boolean found;
+                __retRet = RoutePas.Factory.Get(out found, __ret);
+                if (found)
                     Djinee.RoutePas_Release(__ret);
             }
             System.GC.KeepAlive(this);
@@ -163,9 +163,9 @@ namespace BradaTo.SDK
                 RoutePasMerge __retRet = default(RoutePasMerge);
                 if (System.IntPtr.Zero != __ret)
                 {
-                    System.Boolean __isNew;
-                    __retRet = Factory.Get(out __isNew, __ret);
-                    if (__isNew)
+                    System.Boolean found;
+                    __retRet = Factory.Get(out found, __ret);
+                    if (found)
                         Djinee.RoutePasMerge_Release(__ret);
                 }
                 return __retRet;

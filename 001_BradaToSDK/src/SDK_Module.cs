@@ -46,9 +46,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.SDK_Module_Release(_result);
                     }
@@ -157,10 +157,10 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
+                    bool found = false;
                     // The handle is released only when Get reports a newly created wrapper.
-                    result = SDK_Project.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    result = SDK_Project.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.SDK_Project_Release(_result);
                     }

@@ -35,10 +35,10 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
+                    bool found = false;
                     // The handle is released only when Get reports a newly created wrapper.
-                    result = DomainObject.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    result = DomainObject.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.DomainObject_Release(_result);
                     }
@@ -95,9 +95,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = DomainObject.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = DomainObject.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.DomainObject_Release(_result);
                     }

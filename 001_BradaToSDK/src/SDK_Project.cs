@@ -64,10 +64,10 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
+                    bool found = false;
                     // The handle is released only when Get reports a newly created wrapper.
-                    result = SDK_ObjectTree.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    result = SDK_ObjectTree.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.SDK_ObjectTree_Release(_result);
                     }
@@ -90,9 +90,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = SDK_InfoDB.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = SDK_InfoDB.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.SDK_InfoDB_Release(_result);
                     }
@@ -249,10 +249,10 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
+                    bool found = false;
                     // The handle is released only when Get reports a newly created wrapper.
-                    result = DomainObject.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    result = DomainObject.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.DomainObject_Release(_result);
                     }
@@ -277,9 +277,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = DomainObject.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = DomainObject.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.DomainObject_Release(_result);
                     }
@@ -304,9 +304,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = DomainObject.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = DomainObject.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.DomainObject_Release(_result);
                     }
@@ -332,9 +332,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = DomainObject.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = DomainObject.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.DomainObject_Release(_result);
                     }
@@ -361,9 +361,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = DomainObject.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = DomainObject.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.DomainObject_Release(_result);
                     }
@@ -484,9 +484,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = ObjectProvider.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = ObjectProvider.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.ObjectProvider_Release(_result);
                     }
@@ -522,9 +522,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool isNew = false;
-                    result = ObjectContainer.Factory.Get(out isNew, _result);
-                    if (isNew)
+                    bool found = false;
+                    result = ObjectContainer.Factory.Get(out found, _result);
+                    if (found)
                     {
                         Djinee.ObjectContainer_Release(_result);
                     }

@@ -82,13 +82,13 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool aNewInstance = false;
+				bool found = false;
 				// A pointer seen before returns the same managed ShapeObject.
-				ret = ShapeObject.Factory.Get(out aNewInstance, aRes);
+				ret = ShapeObject.Factory.Get(out found, aRes);
 				// Returned new instances have to be released because the factory retains them,
 				// however we also need to clean up the ref we have to balance the implicit
 				// ref that comes with a new instance.
-				if(aNewInstance)
+				if(found)
 				{
 					Djinee.ShapeObject_Release(aRes);
 				}
@@ -119,12 +119,12 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool aNewInstance = false;
-				ret = ShapeDB.Factory.Get(out aNewInstance, aRes);
+				bool found = false;
+				ret = ShapeDB.Factory.Get(out found, aRes);
 				// Returned new instances have to be released because the factory retains them,
 				// however we also need to clean up the ref we have to balance the implicit
 				// ref that comes with a new instance.
-				if(aNewInstance)
+				if(found)
 				{
 					Djinee.ShapeDB_Release(aRes);
 				}
@@ -197,13 +197,13 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool aNewInstance = false;
+					bool found = false;
 					// Goes through the shared factory to reuse any wrapper that already exists.
-					ret = ShapeFile.Factory.Get(out aNewInstance, aRes);
+					ret = ShapeFile.Factory.Get(out found, aRes);
 					// Returned new instances have to be released because the factory retains them,
 					// however we also need to clean up the ref we have to balance the implicit
 					// ref that comes with a new instance.
-					if(aNewInstance)
+					if(found)
 					{
 						Djinee.ShapeFile_Release(aRes);
 					}
@@ -226,12 +226,12 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool aNewInstance = false;
-					ret = ShapeFile.Factory.Get(out aNewInstance, aRes);
+					bool found = false;
+					ret = ShapeFile.Factory.Get(out found, aRes);
 					// Returned new instances have to be released because the factory retains them,
 					// however we also need to clean up the ref we have to balance the implicit
 					// ref that comes with a new instance.
-					if(aNewInstance)
+					if(found)
 					{
 						Djinee.ShapeFile_Release(aRes);
 					}

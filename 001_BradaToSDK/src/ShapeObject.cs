@@ -181,13 +181,13 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool aNewInstance = false;
+					bool found = false;
 					// Goes through the shared factory so one pointer maps to one managed wrapper.
-					ret = ShapeObject.Factory.Get(out aNewInstance, aRes);
+					ret = ShapeObject.Factory.Get(out found, aRes);
 					// Returned new instances have to be released because the factory retains them,
 					// however we also need to clean up the ref we have to balance the implicit
 					// ref that comes with a new instance.
-					if(aNewInstance)
+					if(found)
 					{
 						Djinee.ShapeObject_Release(aRes);
 					}

@@ -54,11 +54,11 @@ public class ShapeSource
 		}
 		else
 		{
-			bool isNew;
+			bool found;
 			// The factory may reuse an existing wrapper. The extra native reference is released
 			// only when a new wrapper takes ownership, keeping the count balanced.
-			shapeObject_Release = ShapeObject.Factory.Get(out isNew, ptr);
-			if(isNew)
+			shapeObject_Release = ShapeObject.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.ShapeObject_Release(ptr);
 			}
@@ -79,9 +79,9 @@ public class ShapeSource
 		}
 		else
 		{
-			bool isNew;
-			shapeDB_Release = ShapeDB.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			shapeDB_Release = ShapeDB.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.ShapeDB_Release(ptr);
 			}
@@ -120,9 +120,9 @@ public class ShapeSource
 		}
 		else
 		{
-			bool isNew;
-			shapeSource_Release = Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			shapeSource_Release = Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.ShapeSource_Release(ptr);
 			}
@@ -152,9 +152,9 @@ public class ShapeSource
 		}
 		else
 		{
-			bool isNew;
-			geoPkgTable_Release = GeoPkgTable.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			geoPkgTable_Release = GeoPkgTable.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.GeoPkgTable_Release(ptr);
 			}
@@ -183,9 +183,9 @@ public class ShapeSource
 		}
 		else
 		{
-			bool isNew;
-			shapeFile_Release = ShapeFile.Factory.Get(out isNew, ptr);
-			if(isNew)
+			bool found;
+			shapeFile_Release = ShapeFile.Factory.Get(out found, ptr);
+			if(found)
 			{
 				Djinee.ShapeFile_Release(ptr);
 			}

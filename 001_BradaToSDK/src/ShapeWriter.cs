@@ -223,13 +223,13 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool aNewInstance = false;
+					bool found = false;
 					// Any existing wrapper for this pointer is reused.
-					ret = ShapeWriter.Factory.Get(out aNewInstance, aRes);
+					ret = ShapeWriter.Factory.Get(out found, aRes);
 					// Returned new instances have to be released because the factory retains them,
 					// however we also need to clean up the ref we have to balance the implicit
 					// ref that comes with a new instance.
-					if(aNewInstance)
+					if(found)
 					{
 						Djinee.ShapeWriter_Release(aRes);
 					}

@@ -29,9 +29,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicSettings.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicSettings.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					Djinee.SonicSettings_Release(funcRetVal__); 
 				}
@@ -60,9 +60,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicSettingsRail.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicSettingsRail.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					Djinee.SonicSettingsRail_Release(funcRetVal__); 
 				}
@@ -91,9 +91,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicSettingsRoad.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicSettingsRoad.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					Djinee.SonicSettingsRoad_Release(funcRetVal__); 
 				}
@@ -118,9 +118,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicSettingsRoadRLS90.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicSettingsRoadRLS90.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					Djinee.SonicSettingsRoadRLS90_Release(funcRetVal__); 
 				}
@@ -145,9 +145,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicSettingsRoadRLS19.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicSettingsRoadRLS19.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					Djinee.SonicSettingsRoadRLS19_Release(funcRetVal__); 
 				}
@@ -276,9 +276,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicSettings.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicSettings.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					Djinee.SonicSettings_Release(funcRetVal__); 
 				}
@@ -338,9 +338,9 @@ namespace BradaTo.SDK
 					csRetval = null;
 				}
 				 else {
-					bool wasCreated__ = false;
-					csRetval = SonicSettingsRail.Factory.Get(out wasCreated__, funcRetVal__); 
-					if( wasCreated__)
+					bool found = false;
+					csRetval = SonicSettingsRail.Factory.Get(out found, funcRetVal__); 
+					if( found)
 					{
 						Djinee.SonicSettingsRail_Release(funcRetVal__); 
 					}

@@ -65,13 +65,13 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
 				// The factory may hand back an existing wrapper for the same native object; when
 				// it creates a new one instead, the extra reference from the cast is released so
 				// only one reference stays per wrapper.
-				wretval = (SonicSettings.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (SonicSettings.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.SonicSettings_Release(retval);
 				}
@@ -106,10 +106,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.SonicSettingsRoad_Release(retval);
 				}
@@ -144,10 +144,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (SonicSettingsRoadRLS90.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (SonicSettingsRoadRLS90.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.SonicSettingsRoadRLS90_Release(retval);
 				}
@@ -182,10 +182,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (SonicSettingsRoadRLS19.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (SonicSettingsRoadRLS19.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.SonicSettingsRoadRLS19_Release(retval);
 				}

@@ -102,12 +102,12 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
 				// A zero handle from the cast gives null; when the factory creates a new wrapper,
 				// the extra reference is released.
-				wretval = (SonicSettings.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (SonicSettings.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.SonicSettings_Release(retval);
 				}
@@ -142,10 +142,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (SonicSettingsRoad.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (SonicSettingsRoad.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.SonicSettingsRoad_Release(retval);
 				}
@@ -247,12 +247,12 @@ namespace BradaTo.SDK
 					wretval = null;
 				else
 				{
-					bool allocated;
+					bool found;
 					
 					// A newly made wrapper keeps its own native reference, so the one returned by
 					// creation is released here.
-					wretval = (SonicSettingsRoadRLS19.Factory.Get(out allocated, retval));
-					if (allocated)
+					wretval = (SonicSettingsRoadRLS19.Factory.Get(out found, retval));
+					if (found)
 					{
 						Djinee.SonicSettingsRoadRLS19_Release(retval);
 					}

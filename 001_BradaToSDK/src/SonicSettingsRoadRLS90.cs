@@ -78,12 +78,12 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
 				// If the factory had to create a new wrapper, the extra native reference from the
 				// cast is released so each wrapper owns exactly one.
-				wretval = (SonicSettings.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (SonicSettings.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.SonicSettings_Release(retval);
 				}
@@ -118,10 +118,10 @@ namespace BradaTo.SDK
 				wretval = null;
 			else
 			{
-				bool allocated;
+				bool found;
 				
-				wretval = (SonicSettingsRoad.Factory.Get(out allocated, retval));
-				if (allocated)
+				wretval = (SonicSettingsRoad.Factory.Get(out found, retval));
+				if (found)
 				{
 					Djinee.SonicSettingsRoad_Release(retval);
 				}
@@ -221,12 +221,12 @@ namespace BradaTo.SDK
 					wretval = null;
 				else
 				{
-					bool allocated;
+					bool found;
 					
 					// Wraps the new native object; if a fresh wrapper was made, the reference from
 					// creation is released because the wrapper keeps its own.
-					wretval = (SonicSettingsRoadRLS90.Factory.Get(out allocated, retval));
-					if (allocated)
+					wretval = (SonicSettingsRoadRLS90.Factory.Get(out found, retval));
+					if (found)
 					{
 						Djinee.SonicSettingsRoadRLS90_Release(retval);
 					}

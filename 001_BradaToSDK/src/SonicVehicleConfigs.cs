@@ -78,9 +78,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicRailVehicleConfig.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicRailVehicleConfig.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					// Releases the extra native reference only when a new wrapper was made, so
 					// each handle keeps one owned reference.
@@ -111,9 +111,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicVehicleTrainConfig.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicVehicleTrainConfig.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					Djinee.SonicVehicleTrainConfig_Release(funcRetVal__); 
 				}
@@ -142,9 +142,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicVehicleTramConfig.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicVehicleTramConfig.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					Djinee.SonicVehicleTramConfig_Release(funcRetVal__); 
 				}
@@ -278,9 +278,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicRailVehicleConfig.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicRailVehicleConfig.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					Djinee.SonicRailVehicleConfig_Release(funcRetVal__); 
 				}
@@ -340,9 +340,9 @@ namespace BradaTo.SDK
 					csRetval = null;
 				}
 				 else {
-					bool wasCreated__ = false;
-					csRetval = SonicVehicleTrainConfig.Factory.Get(out wasCreated__, funcRetVal__); 
-					if( wasCreated__)
+					bool found = false;
+					csRetval = SonicVehicleTrainConfig.Factory.Get(out found, funcRetVal__); 
+					if( found)
 					{
 						Djinee.SonicVehicleTrainConfig_Release(funcRetVal__); 
 					}
@@ -435,9 +435,9 @@ namespace BradaTo.SDK
 				csRetval = null;
 			}
 			 else {
-				bool wasCreated__ = false;
-				csRetval = SonicRailVehicleConfig.Factory.Get(out wasCreated__, funcRetVal__); 
-				if( wasCreated__)
+				bool found = false;
+				csRetval = SonicRailVehicleConfig.Factory.Get(out found, funcRetVal__); 
+				if( found)
 				{
 					Djinee.SonicRailVehicleConfig_Release(funcRetVal__); 
 				}
@@ -497,9 +497,9 @@ namespace BradaTo.SDK
 					csRetval = null;
 				}
 				 else {
-					bool wasCreated__ = false;
-					csRetval = SonicVehicleTramConfig.Factory.Get(out wasCreated__, funcRetVal__); 
-					if( wasCreated__)
+					bool found = false;
+					csRetval = SonicVehicleTramConfig.Factory.Get(out found, funcRetVal__); 
+					if( found)
 					{
 						Djinee.SonicVehicleTramConfig_Release(funcRetVal__); 
 					}

@@ -266,11 +266,11 @@ namespace BradaTo.SDK
                 SoundPlanFacadesImporter ret = null;
                 if (IntPtr.Zero != nativeInstancePtr)
                 {
-                    bool bWasFresh = false;
+                    bool found = false;
                     // A fresh wrapper keeps its own reference, so the one from the import is
                     // released.
-                    ret = SoundPlanFacadesImporter.Factory.Get(out bWasFresh, nativeInstancePtr);
-                    if (bWasFresh)
+                    ret = SoundPlanFacadesImporter.Factory.Get(out found, nativeInstancePtr);
+                    if (found)
                     {
                         Djinee.SoundPlanFacadesImporter_Release(nativeInstancePtr);
                     }

@@ -22,10 +22,10 @@ namespace BradaTo.SDK
 			// GC.KeepAlive(this) after the call, the finalizer could release that handle while the
 			// call is still running.
 			var native = Djinee.SpatStencil_ExtractDelayedProspect(this.instance);
-			// Both branches of the factory result return a wrapper, but only a newly created one
-			// triggers the release. Keep the release tied to isNew rather than to the wrapper's
+			// Both branches of the factory result return a wrapper, but only a reused one
+			// triggers the release. Keep the release tied to found rather than to the wrapper's
 			// existence.
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : DelayedCloudProspect.Factory.Get(out isNew, native); if (isNew) Djinee.DelayedCloudProspect_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : DelayedCloudProspect.Factory.Get(out found, native); if (found) Djinee.DelayedCloudProspect_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -51,7 +51,7 @@ namespace BradaTo.SDK
 		public CloudParticles TryCreateParticles()
 		{
 			var native = Djinee.SpatStencil_TryCreateParticles(this.instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CloudParticles.Factory.Get(out isNew, native); if (isNew) Djinee.CloudParticles_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : CloudParticles.Factory.Get(out found, native); if (found) Djinee.CloudParticles_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -155,7 +155,7 @@ namespace BradaTo.SDK
 		public CompProperties AsType_CompProperties()
 		{
 			var native = Djinee.SpatStencil_AsType_CompProperties(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CompProperties.Factory.Get(out isNew, native); if (isNew) Djinee.CompProperties_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : CompProperties.Factory.Get(out found, native); if (found) Djinee.CompProperties_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -172,7 +172,7 @@ namespace BradaTo.SDK
 		public DomainObject AsType_DomainObject()
 		{
 			var native = Djinee.SpatStencil_AsType_DomainObject(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : DomainObject.Factory.Get(out isNew, native); if (isNew) Djinee.DomainObject_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : DomainObject.Factory.Get(out found, native); if (found) Djinee.DomainObject_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -189,7 +189,7 @@ namespace BradaTo.SDK
 		public PointSourceAspect AsType_PointSourceAspect()
 		{
 			var native = Djinee.SpatStencil_AsType_PointSourceAspect(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : PointSourceAspect.Factory.Get(out isNew, native); if (isNew) Djinee.PointSourceAspect_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : PointSourceAspect.Factory.Get(out found, native); if (found) Djinee.PointSourceAspect_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -206,7 +206,7 @@ namespace BradaTo.SDK
 		public CompUpdatable AsType_CompUpdatable()
 		{
 			var native = Djinee.SpatStencil_AsType_CompUpdatable(instance);
-			bool isNew = false; var returnValue = IntPtr.Zero == native ? null : CompUpdatable.Factory.Get(out isNew, native); if (isNew) Djinee.CompUpdatable_Release(native);
+			bool found = false; var returnValue = IntPtr.Zero == native ? null : CompUpdatable.Factory.Get(out found, native); if (found) Djinee.CompUpdatable_Release(native);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -262,7 +262,7 @@ namespace BradaTo.SDK
 			{
 				var id__ = id.instance;
 				var native = Djinee.SpatStencil_Factory_Get_Guid(id__);
-				bool isNew = false; var returnValue = IntPtr.Zero == native ? null : SpatStencil.Factory.Get(out isNew, native); if (isNew) Djinee.SpatStencil_Release(native);
+				bool found = false; var returnValue = IntPtr.Zero == native ? null : SpatStencil.Factory.Get(out found, native); if (found) Djinee.SpatStencil_Release(native);
 				GC.KeepAlive(id);
 				return returnValue;
 			}
@@ -282,7 +282,7 @@ namespace BradaTo.SDK
 				var from_cornerDownLeftFront_to_cornerDownLeftBack__ = from_cornerDownLeftFront_to_cornerDownLeftBack.instance;
 				var from_cornerDownLeftFront_to_cornerUpLeftFront__ = from_cornerDownLeftFront_to_cornerUpLeftFront.instance;
 				var native = Djinee.SpatStencil_Factory_Get_Spat_CloudSupplyConnection_PointD3_VectorD3_VectorD3_VectorD3(cloud__, cornerDownLeftFront__, from_cornerDownLeftFront_to_cornerDownRightFront__, from_cornerDownLeftFront_to_cornerDownLeftBack__, from_cornerDownLeftFront_to_cornerUpLeftFront__);
-				bool isNew = false; var returnValue = IntPtr.Zero == native ? null : SpatStencil.Factory.Get(out isNew, native); if (isNew) Djinee.SpatStencil_Release(native);
+				bool found = false; var returnValue = IntPtr.Zero == native ? null : SpatStencil.Factory.Get(out found, native); if (found) Djinee.SpatStencil_Release(native);
 				// The guard matches the null handling above. There is no wrapper to keep alive
 				// when cloud is null.
 				if (cloud != null) GC.KeepAlive(cloud);
@@ -302,7 +302,7 @@ namespace BradaTo.SDK
 				var from_cornerDownLeftFront_to_cornerDownLeftBack__ = from_cornerDownLeftFront_to_cornerDownLeftBack.instance;
 				var from_cornerDownLeftFront_to_cornerUpLeftFront__ = from_cornerDownLeftFront_to_cornerUpLeftFront.instance;
 				var native = Djinee.SpatStencil_Factory_Delphi_GetSpat_WithSomePropertiesHidden_CloudSupplyConnection_PointD3_VectorD3_VectorD3_VectorD3(cloud__, cornerDownLeftFront__, from_cornerDownLeftFront_to_cornerDownRightFront__, from_cornerDownLeftFront_to_cornerDownLeftBack__, from_cornerDownLeftFront_to_cornerUpLeftFront__);
-				bool isNew = false; var returnValue = IntPtr.Zero == native ? null : SpatStencil.Factory.Get(out isNew, native); if (isNew) Djinee.SpatStencil_Release(native);
+				bool found = false; var returnValue = IntPtr.Zero == native ? null : SpatStencil.Factory.Get(out found, native); if (found) Djinee.SpatStencil_Release(native);
 				if (cloud != null) GC.KeepAlive(cloud);
 				GC.KeepAlive(cornerDownLeftFront);
 				GC.KeepAlive(from_cornerDownLeftFront_to_cornerDownRightFront);
@@ -321,7 +321,7 @@ namespace BradaTo.SDK
 				var id__ = id.instance;
 				var original__ = original != null ? original.instance : IntPtr.Zero;
 				var native = Djinee.SpatStencil_Factory_Copy_Guid_SpatStencil(id__, original__);
-				bool isNew = false; var returnValue = IntPtr.Zero == native ? null : SpatStencil.Factory.Get(out isNew, native); if (isNew) Djinee.SpatStencil_Release(native);
+				bool found = false; var returnValue = IntPtr.Zero == native ? null : SpatStencil.Factory.Get(out found, native); if (found) Djinee.SpatStencil_Release(native);
 				GC.KeepAlive(id);
 				if (original != null) GC.KeepAlive(original);
 				return returnValue;

@@ -82,13 +82,13 @@ namespace BradaTo.SDK {
             DomainObject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
                 // Lookup result: null when there is no match, otherwise a factory wrapper,
                 // released only if the factory reports it as new.
-                ret_2 = DomainObject.Factory.Get(out newInstance, ret);
+                ret_2 = DomainObject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.DomainObject_Release(ret);
                 }
@@ -111,11 +111,11 @@ namespace BradaTo.SDK {
             DomainObject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = DomainObject.Factory.Get(out newInstance, ret);
+                ret_2 = DomainObject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.DomainObject_Release(ret);
                 }
@@ -136,11 +136,11 @@ namespace BradaTo.SDK {
             DomainObject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = DomainObject.Factory.Get(out newInstance, ret);
+                ret_2 = DomainObject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.DomainObject_Release(ret);
                 }
@@ -162,11 +162,11 @@ namespace BradaTo.SDK {
             DomainObject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = DomainObject.Factory.Get(out newInstance, ret);
+                ret_2 = DomainObject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.DomainObject_Release(ret);
                 }
@@ -187,11 +187,11 @@ namespace BradaTo.SDK {
             DomainObject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = DomainObject.Factory.Get(out newInstance, ret);
+                ret_2 = DomainObject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.DomainObject_Release(ret);
                 }
@@ -266,11 +266,11 @@ namespace BradaTo.SDK {
             ObjectTree ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = ObjectTree.Factory.Get(out newInstance, ret);
+                ret_2 = ObjectTree.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.ObjectTree_Release(ret);
                 }
@@ -331,11 +331,11 @@ namespace BradaTo.SDK {
             ObjectProvider ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = ObjectProvider.Factory.Get(out newInstance, ret);
+                ret_2 = ObjectProvider.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.ObjectProvider_Release(ret);
                 }
@@ -361,11 +361,11 @@ namespace BradaTo.SDK {
             ObjectContainer ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = ObjectContainer.Factory.Get(out newInstance, ret);
+                ret_2 = ObjectContainer.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.ObjectContainer_Release(ret);
                 }
@@ -391,11 +391,11 @@ namespace BradaTo.SDK {
             BaseProject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = BaseProject.Factory.Get(out newInstance, ret);
+                ret_2 = BaseProject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.BaseProject_Release(ret);
                 }
@@ -421,11 +421,11 @@ namespace BradaTo.SDK {
             CompObjectTree ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = CompObjectTree.Factory.Get(out newInstance, ret);
+                ret_2 = CompObjectTree.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.CompObjectTree_Release(ret);
                 }
@@ -451,11 +451,11 @@ namespace BradaTo.SDK {
             BaseTreeProject ret_2;
             if ((IntPtr.Zero != ret))
             {
-                bool newInstance = false;
+                bool found = false;
                 
-                ret_2 = BaseTreeProject.Factory.Get(out newInstance, ret);
+                ret_2 = BaseTreeProject.Factory.Get(out found, ret);
                 
-                if ((newInstance == true))
+                if ((found == true))
                 {
                     Djinee.BaseTreeProject_Release(ret);
                 }
@@ -520,10 +520,10 @@ namespace BradaTo.SDK {
                 
                 if ((IntPtr.Zero != ret))
                 {
-                    bool newInstance = false;
-                    ret_2 = SpotlightAlgorithmProject.Factory.Get(out newInstance, ret);
+                    bool found = false;
+                    ret_2 = SpotlightAlgorithmProject.Factory.Get(out found, ret);
                     
-                    if ((newInstance == true))
+                    if ((found == true))
                     {
                         Djinee.SpotlightAlgorithmProject_Release(ret);
                     }

@@ -44,13 +44,13 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool instanceAimedIsNew = false;
+                bool found = false;
                 // The factory reports whether it wrapped the handle in a new object. If so, the
                 // wrapper keeps its own reference and the extra one from the native getter is
                 // released. If an existing wrapper is reused, the returned handle is not released
                 // here.
-                aimed = SpotlightAlgorithmProject.Factory.Get(out instanceAimedIsNew, instanceAimed);
-                if (instanceAimedIsNew)
+                aimed = SpotlightAlgorithmProject.Factory.Get(out found, instanceAimed);
+                if (found)
                 {
                     Djinee.SpotlightAlgorithmProject_Release(instanceAimed);
                 }
@@ -134,9 +134,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool instanceAimedIsNew = false;
-                aimed = Viewport.Factory.Get(out instanceAimedIsNew, instanceAimed);
-                if (instanceAimedIsNew)
+                bool found = false;
+                aimed = Viewport.Factory.Get(out found, instanceAimed);
+                if (found)
                 {
                     Djinee.Viewport_Release(instanceAimed);
                 }
@@ -172,9 +172,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool instanceAimedIsNew = false;
-                aimed = SelectionContext.Factory.Get(out instanceAimedIsNew, instanceAimed);
-                if (instanceAimedIsNew)
+                bool found = false;
+                aimed = SelectionContext.Factory.Get(out found, instanceAimed);
+                if (found)
                 {
                     Djinee.SelectionContext_Release(instanceAimed);
                 }
@@ -209,9 +209,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool instanceResultIsNew = false;
-                result = BaseApp.Factory.Get(out instanceResultIsNew, instanceResult);
-                if (instanceResultIsNew)
+                bool found = false;
+                result = BaseApp.Factory.Get(out found, instanceResult);
+                if (found)
                 {
                     Djinee.BaseApp_Release(instanceResult);
                 }
@@ -246,9 +246,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool instanceResultIsNew = false;
-                result = CompSpatialView.Factory.Get(out instanceResultIsNew, instanceResult);
-                if (instanceResultIsNew)
+                bool found = false;
+                result = CompSpatialView.Factory.Get(out found, instanceResult);
+                if (found)
                 {
                     Djinee.CompSpatialView_Release(instanceResult);
                 }
@@ -282,9 +282,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool instanceResultIsNew = false;
-                result = CompCameraFocus.Factory.Get(out instanceResultIsNew, instanceResult);
-                if (instanceResultIsNew)
+                bool found = false;
+                result = CompCameraFocus.Factory.Get(out found, instanceResult);
+                if (found)
                 {
                     Djinee.CompCameraFocus_Release(instanceResult);
                 }
@@ -318,9 +318,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool instanceResultIsNew = false;
-                result = CompSelectionContext.Factory.Get(out instanceResultIsNew, instanceResult);
-                if (instanceResultIsNew)
+                bool found = false;
+                result = CompSelectionContext.Factory.Get(out found, instanceResult);
+                if (found)
                 {
                     Djinee.CompSelectionContext_Release(instanceResult);
                 }
@@ -396,11 +396,11 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool instanceResultIsNew = false;
+                    bool found = false;
                     // Goes through the shared factory, so repeated calls for the same native
                     // object can return the same managed wrapper.
-                    result = SpotlightApp.Factory.Get(out instanceResultIsNew, instanceResult);
-                    if (instanceResultIsNew)
+                    result = SpotlightApp.Factory.Get(out found, instanceResult);
+                    if (found)
                     {
                         Djinee.SpotlightApp_Release(instanceResult);
                     }

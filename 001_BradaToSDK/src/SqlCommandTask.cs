@@ -39,12 +39,12 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newCreated = false;
+				bool found = false;
 				// The factory either returns a wrapper already bound to this pointer or creates
 				// one; when it creates one, the native reference taken by the getter is released
 				// here once, so each pointer keeps only the reference the wrapper holds.
-				ret_val = Table.Factory.Get(out newCreated, native);
-				if(newCreated)
+				ret_val = Table.Factory.Get(out found, native);
+				if(found)
 				{
 					Djinee.Table_Release(native);
 				}

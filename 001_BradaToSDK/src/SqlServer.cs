@@ -70,11 +70,11 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        bool isNew = false;
+        bool found = false;
         // A new wrapper holds its own reference, so the one from SqlServer_Instance is released;
         // an existing wrapper is reused.
-        __result2 = SqlServer.Factory.Get(out isNew, __result);
-        if (isNew)
+        __result2 = SqlServer.Factory.Get(out found, __result);
+        if (found)
           Djinee.SqlServer_Release(__result);
       }
       return __result2;

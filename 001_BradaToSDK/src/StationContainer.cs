@@ -25,8 +25,8 @@ namespace BradaTo.SDK
             StationItem StationItemRet = null;
             if (IntPtr.Zero != ptr)
             {
-                StationItemRet = StationItem.Factory.Get(out var createdNew, ptr);
-                if (createdNew)
+                StationItemRet = StationItem.Factory.Get(out var found, ptr);
+                if (found)
                     Djinee.StationItem_Release(ptr);
             }
 
@@ -155,8 +155,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = StationContainer.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = StationContainer.Factory.Get(out var found, native);
+                if (found)
                     Djinee.StationContainer_Release(native);
 
                 return managed;

@@ -99,8 +99,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = StationItem.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = StationItem.Factory.Get(out var found, native);
+                if (found)
                     Djinee.StationItem_Release(native);
 
                 return managed;
@@ -116,8 +116,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = StationItem.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = StationItem.Factory.Get(out var found, native);
+                if (found)
                     Djinee.StationItem_Release(native);
                 GC.KeepAlive(id);
 

@@ -256,8 +256,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = SuperElevationContainer.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = SuperElevationContainer.Factory.Get(out var found, native);
+                if (found)
                     Djinee.SuperElevationContainer_Release(native);
 
                 return managed;
@@ -274,8 +274,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = SuperElevationContainer.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = SuperElevationContainer.Factory.Get(out var found, native);
+                if (found)
                     Djinee.SuperElevationContainer_Release(native);
                 if (achse != null)
                 {
@@ -295,8 +295,8 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero == native)
                     return null;
 
-                var managed = SuperElevationContainer.Factory.Get(out var createdNew, native);
-                if (createdNew)
+                var managed = SuperElevationContainer.Factory.Get(out var found, native);
+                if (found)
                     Djinee.SuperElevationContainer_Release(native);
                 GC.KeepAlive(loc);
 

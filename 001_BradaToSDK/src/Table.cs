@@ -476,11 +476,11 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool newCreated = false;
+					bool found = false;
 					// The reference returned by the native getter is released if a new wrapper was
 					// made, leaving the wrapper as the sole owner of that reference.
-					ret_val = Table.Factory.Get(out newCreated, native);
-					if(newCreated)
+					ret_val = Table.Factory.Get(out found, native);
+					if(found)
 					{
 						Djinee.Table_Release(native);
 					}

@@ -63,9 +63,9 @@ namespace BradaTo.SDK
                 } else {
                     // Same ownership rule as the other factories: an extra reference for an
                     // already-wrapped pointer is released.
-                    bool resultNew = false; // remove duplicate and release
-                    result = TclMetadataImporter.Factory.Get(out resultNew, id);
-                    if (resultNew)
+                    bool found = false; // remove duplicate and release
+                    result = TclMetadataImporter.Factory.Get(out found, id);
+                    if (found)
                         Djinee.TclMetadataImporter_Release(id);
                 }
                 // Keeps the stream wrapper alive until after the native call, so its finalizer

@@ -81,11 +81,11 @@ public class TrafficAnimationManagerProxy {
         if (IntPtr.Zero == native_result) {
             result = null;
         } else {
-            bool new_instance = false;
+            bool found = false;
             // The factory may return an existing wrapper for this handle. When it builds a new
             // one, the reference returned by this call is released right away.
-            result = TrafficAnimation.Factory.Get(out new_instance, native_result);
-            if (new_instance) {
+            result = TrafficAnimation.Factory.Get(out found, native_result);
+            if (found) {
                 Djinee.TrafficAnimation_Release(native_result);
             }
         }

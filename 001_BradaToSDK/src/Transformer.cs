@@ -125,11 +125,11 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newCreated = false;
+				bool found = false;
 				// Wrappers are shared per native pointer, so the same object may come back from
 				// earlier calls; the extra reference is released only when a new wrapper was made.
-				ret_val = Transformer.Factory.Get(out newCreated, native);
-				if(newCreated)
+				ret_val = Transformer.Factory.Get(out found, native);
+				if(found)
 				{
 					Djinee.Transformer_Release(native);
 				}
@@ -160,9 +160,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newCreated = false;
-				ret_val = MatrixD44Transformer.Factory.Get(out newCreated, native);
-				if(newCreated)
+				bool found = false;
+				ret_val = MatrixD44Transformer.Factory.Get(out found, native);
+				if(found)
 				{
 					Djinee.MatrixD44Transformer_Release(native);
 				}
@@ -192,9 +192,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newCreated = false;
-				ret_val = EventTransformer.Factory.Get(out newCreated, native);
-				if(newCreated)
+				bool found = false;
+				ret_val = EventTransformer.Factory.Get(out found, native);
+				if(found)
 				{
 					Djinee.EventTransformer_Release(native);
 				}
@@ -242,9 +242,9 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool newCreated = false;
-					ret_val = Transformer.Factory.Get(out newCreated, native);
-					if(newCreated)
+					bool found = false;
+					ret_val = Transformer.Factory.Get(out found, native);
+					if(found)
 					{
 						Djinee.Transformer_Release(native);
 					}
@@ -270,9 +270,9 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool newCreated = false;
-					ret_val = Transformer.Factory.Get(out newCreated, native);
-					if(newCreated)
+					bool found = false;
+					ret_val = Transformer.Factory.Get(out found, native);
+					if(found)
 					{
 						Djinee.Transformer_Release(native);
 					}
@@ -295,9 +295,9 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool newCreated = false;
-					ret_val = Transformer.Factory.Get(out newCreated, native);
-					if(newCreated)
+					bool found = false;
+					ret_val = Transformer.Factory.Get(out found, native);
+					if(found)
 					{
 						Djinee.Transformer_Release(native);
 					}
@@ -321,9 +321,9 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool newCreated = false;
-					ret_val = Transformer.Factory.Get(out newCreated, native);
-					if(newCreated)
+					bool found = false;
+					ret_val = Transformer.Factory.Get(out found, native);
+					if(found)
 					{
 						Djinee.Transformer_Release(native);
 					}
@@ -347,9 +347,9 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool newCreated = false;
-					ret_val = Transformer.Factory.Get(out newCreated, native);
-					if(newCreated)
+					bool found = false;
+					ret_val = Transformer.Factory.Get(out found, native);
+					if(found)
 					{
 						Djinee.Transformer_Release(native);
 					}

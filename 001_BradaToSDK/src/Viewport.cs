@@ -61,9 +61,9 @@ public class Viewport {
 		nint tmp_ret_1 = Djinee.Viewport_AsType_Viewport(instance);
 		Viewport tmp_ret_0 = null;
 		if( System.IntPtr.Zero != tmp_ret_1 ) {
-			tmp_ret_0 = SDK.Viewport.Factory.Get( out System.Boolean tmp_isNew_OptionalOutparam_2, tmp_ret_1 );
+			tmp_ret_0 = SDK.Viewport.Factory.Get( out System.Boolean found, tmp_ret_1 );
 			// Drops the extra native reference when the factory made a new wrapper.
-			if( tmp_isNew_OptionalOutparam_2 ) { Djinee.Viewport_Release( tmp_ret_1 ); }
+			if( found ) { Djinee.Viewport_Release( tmp_ret_1 ); }
 		}
 		System.GC.KeepAlive( this );
 		return tmp_ret_0;
@@ -82,9 +82,9 @@ public class Viewport {
 		nint tmp_ret_1 = Djinee.Viewport_AsType_D2Viewport(instance);
 		D2Viewport tmp_ret_0 = null;
 		if( System.IntPtr.Zero != tmp_ret_1 ) {
-			tmp_ret_0 = SDK.D2Viewport.Factory.Get( out System.Boolean tmp_isNew_OptionalOutparam_2, tmp_ret_1 );
+			tmp_ret_0 = SDK.D2Viewport.Factory.Get( out System.Boolean found, tmp_ret_1 );
 			// Releases the extra reference taken by the cast when the wrapper is new.
-			if( tmp_isNew_OptionalOutparam_2 ) { Djinee.D2Viewport_Release( tmp_ret_1 ); }
+			if( found ) { Djinee.D2Viewport_Release( tmp_ret_1 ); }
 		}
 		System.GC.KeepAlive( this );
 		return tmp_ret_0;
@@ -103,9 +103,9 @@ public class Viewport {
 		nint tmp_ret_1 = Djinee.Viewport_AsType_D3Viewport(instance);
 		D3Viewport tmp_ret_0 = null;
 		if( System.IntPtr.Zero != tmp_ret_1 ) {
-			tmp_ret_0 = SDK.D3Viewport.Factory.Get( out System.Boolean tmp_isNew_OptionalOutparam_2, tmp_ret_1 );
+			tmp_ret_0 = SDK.D3Viewport.Factory.Get( out System.Boolean found, tmp_ret_1 );
 			// Releases the extra reference when the wrapper is new.
-			if( tmp_isNew_OptionalOutparam_2 ) { Djinee.D3Viewport_Release( tmp_ret_1 ); }
+			if( found ) { Djinee.D3Viewport_Release( tmp_ret_1 ); }
 		}
 		System.GC.KeepAlive( this );
 		return tmp_ret_0;

@@ -137,9 +137,9 @@ namespace BradaTo.SDK
     {
       var managerIn = null != manager ? manager.instance : IntPtr.Zero;
       var optOut = Djinee.VirtualBorehole_TryGetBIMObject_BIMStorageManager(instance, managerIn);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? BIMObject.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.BIMObject_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? BIMObject.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.BIMObject_Release(optOut);
       GC.KeepAlive(this);
       if (manager != null) GC.KeepAlive(manager);
       return opt;
@@ -153,9 +153,9 @@ namespace BradaTo.SDK
     {
       var managerIn = null != manager ? manager.instance : IntPtr.Zero;
       var valueOut = Djinee.VirtualBorehole_GetOrCreateBIMObject_BIMStorageManager(instance, managerIn);
-      bool created = false;
-      var value = IntPtr.Zero != valueOut ? BIMObject.Factory.Get(out created, valueOut) : null;
-      if (created) Djinee.BIMObject_Release(valueOut);
+      bool found = false;
+      var value = IntPtr.Zero != valueOut ? BIMObject.Factory.Get(out found, valueOut) : null;
+      if (found) Djinee.BIMObject_Release(valueOut);
       GC.KeepAlive(this);
       if (manager != null) GC.KeepAlive(manager);
       return value;
@@ -180,9 +180,9 @@ namespace BradaTo.SDK
     public CompProperties AsType_CompProperties()
     {
       var optOut = Djinee.VirtualBorehole_AsType_CompProperties(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? CompProperties.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.CompProperties_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? CompProperties.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.CompProperties_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -197,9 +197,9 @@ namespace BradaTo.SDK
     public DomainObject AsType_DomainObject()
     {
       var optOut = Djinee.VirtualBorehole_AsType_DomainObject(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? DomainObject.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.DomainObject_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? DomainObject.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.DomainObject_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -214,9 +214,9 @@ namespace BradaTo.SDK
     public CompUpdatable AsType_CompUpdatable()
     {
       var optOut = Djinee.VirtualBorehole_AsType_CompUpdatable(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? CompUpdatable.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.CompUpdatable_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? CompUpdatable.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.CompUpdatable_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -231,9 +231,9 @@ namespace BradaTo.SDK
     public CompBIM AsType_CompBIM()
     {
       var optOut = Djinee.VirtualBorehole_AsType_CompBIM(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? CompBIM.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.CompBIM_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? CompBIM.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.CompBIM_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -252,9 +252,9 @@ namespace BradaTo.SDK
     public AbstractBorehole AsType_AbstractBorehole()
     {
       var optOut = Djinee.VirtualBorehole_AsType_AbstractBorehole(instance);
-      bool created = false;
-      var opt = IntPtr.Zero != optOut ? AbstractBorehole.Factory.Get(out created, optOut) : null;
-      if (created) Djinee.AbstractBorehole_Release(optOut);
+      bool found = false;
+      var opt = IntPtr.Zero != optOut ? AbstractBorehole.Factory.Get(out found, optOut) : null;
+      if (found) Djinee.AbstractBorehole_Release(optOut);
       GC.KeepAlive(this);
       return opt;
     }
@@ -269,11 +269,11 @@ namespace BradaTo.SDK
         var idIn = id.instance;
         var nameIn = name.instance;
         var optOut = Djinee.VirtualBorehole_Factory_Get_Guid_UString(idIn, nameIn);
-        bool created = false;
+        bool found = false;
         // The handle goes through the shared factory so that an existing wrapper is reused. A new
         // wrapper causes one extra release, as in the instance methods.
-        var opt = IntPtr.Zero != optOut ? VirtualBorehole.Factory.Get(out created, optOut) : null;
-        if (created) Djinee.VirtualBorehole_Release(optOut);
+        var opt = IntPtr.Zero != optOut ? VirtualBorehole.Factory.Get(out found, optOut) : null;
+        if (found) Djinee.VirtualBorehole_Release(optOut);
         // Keeps the argument wrappers alive until the native lookup is done.
         GC.KeepAlive(id);
         GC.KeepAlive(name);

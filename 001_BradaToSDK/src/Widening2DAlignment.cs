@@ -14,9 +14,9 @@ namespace BradaTo.SDK
 		{
 			// Returns null when no reference is set.
 			var aimReturnInstance = Djinee.Widening2DAlignment_TryGetReference( this.instance );
-			bool wasNew = false;
-			BradaTo.SDK.IHorizontalAlignment ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.IHorizontalAlignment.Factory.Get( out wasNew, aimReturnInstance ) );
-			if ( wasNew ) Djinee.IHorizontalAlignment_Release( aimReturnInstance );
+			bool found = false;
+			BradaTo.SDK.IHorizontalAlignment ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.IHorizontalAlignment.Factory.Get( out found, aimReturnInstance ) );
+			if ( found ) Djinee.IHorizontalAlignment_Release( aimReturnInstance );
 			System.GC.KeepAlive( this );
 			return ret;
 		}
@@ -33,9 +33,9 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.WideningContainer GetWidening()
 		{
 			var aimReturnInstance = Djinee.Widening2DAlignment_GetWidening( this.instance );
-			bool wasNew = false;
-			BradaTo.SDK.WideningContainer ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.WideningContainer.Factory.Get( out wasNew, aimReturnInstance ) );
-			if ( wasNew ) Djinee.WideningContainer_Release( aimReturnInstance );
+			bool found = false;
+			BradaTo.SDK.WideningContainer ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.WideningContainer.Factory.Get( out found, aimReturnInstance ) );
+			if ( found ) Djinee.WideningContainer_Release( aimReturnInstance );
 			System.GC.KeepAlive( this );
 			return ret;
 		}
@@ -131,11 +131,11 @@ namespace BradaTo.SDK
 			// A null approximator is passed as IntPtr.Zero.
 			IntPtr approximator_instance = ( null != approximator ) ? ( approximator.instance ) : ( IntPtr.Zero );
 			var aimReturnInstance = Djinee.Widening2DAlignment_TryCreateCurve2D_bool_Float64_Float64_Float64_AlignmentApproximator( this.instance, ref aimWasApproximated_value, startStation, endStation, newStartStation, approximator_instance );
-			bool wasNew = false;
+			bool found = false;
 			// A zero handle gives null, so callers must check the result before using it.
-			BradaTo.SDK.Curve2D ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.Curve2D.Factory.Get( out wasNew, aimReturnInstance ) );
+			BradaTo.SDK.Curve2D ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.Curve2D.Factory.Get( out found, aimReturnInstance ) );
 			// The native reference is released only when the factory made a new wrapper.
-			if ( wasNew ) Djinee.Curve2D_Release( aimReturnInstance );
+			if ( found ) Djinee.Curve2D_Release( aimReturnInstance );
 			System.GC.KeepAlive( this );
 
 			aimWasApproximated = aimWasApproximated_value;
@@ -168,10 +168,10 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.Discretization TryCreateDiscretization( double startStation, double endStation, double siteDeviation, double verticalDeviation, double minStepSize )
 		{
 			var aimReturnInstance = Djinee.Widening2DAlignment_TryCreateDiscretization_Float64_Float64_Float64_Float64_Float64( this.instance, startStation, endStation, siteDeviation, verticalDeviation, minStepSize );
-			bool wasNew = false;
+			bool found = false;
 			// A zero handle from the native call becomes null.
-			BradaTo.SDK.Discretization ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.Discretization.Factory.Get( out wasNew, aimReturnInstance ) );
-			if ( wasNew ) Djinee.Discretization_Release( aimReturnInstance );
+			BradaTo.SDK.Discretization ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.Discretization.Factory.Get( out found, aimReturnInstance ) );
+			if ( found ) Djinee.Discretization_Release( aimReturnInstance );
 			System.GC.KeepAlive( this );
 			return ret;
 		}
@@ -187,9 +187,9 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.Discretization GetMainStations()
 		{
 			var aimReturnInstance = Djinee.Widening2DAlignment_GetMainStations( this.instance );
-			bool wasNew = false;
-			BradaTo.SDK.Discretization ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.Discretization.Factory.Get( out wasNew, aimReturnInstance ) );
-			if ( wasNew ) Djinee.Discretization_Release( aimReturnInstance );
+			bool found = false;
+			BradaTo.SDK.Discretization ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.Discretization.Factory.Get( out found, aimReturnInstance ) );
+			if ( found ) Djinee.Discretization_Release( aimReturnInstance );
 			System.GC.KeepAlive( this );
 			return ret;
 		}
@@ -212,11 +212,11 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.IAlignment AsType_IAlignment()
 		{
 			var aimReturnInstance = Djinee.Widening2DAlignment_AsType_IAlignment( this.instance );
-			bool wasNew = false;
+			bool found = false;
 			// Gives this same object viewed as IAlignment through the shared factory. It is null
 			// when the native cast gives zero.
-			BradaTo.SDK.IAlignment ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.IAlignment.Factory.Get( out wasNew, aimReturnInstance ) );
-			if ( wasNew ) Djinee.IAlignment_Release( aimReturnInstance );
+			BradaTo.SDK.IAlignment ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.IAlignment.Factory.Get( out found, aimReturnInstance ) );
+			if ( found ) Djinee.IAlignment_Release( aimReturnInstance );
 			System.GC.KeepAlive( this );
 			return ret;
 		}
@@ -231,11 +231,11 @@ namespace BradaTo.SDK
 		public BradaTo.SDK.IHorizontalAlignment AsType_IHorizontalAlignment()
 		{
 			var aimReturnInstance = Djinee.Widening2DAlignment_AsType_IHorizontalAlignment( this.instance );
-			bool wasNew = false;
+			bool found = false;
 			// Gives this same object viewed as IHorizontalAlignment. It is null when the native
 			// cast gives zero.
-			BradaTo.SDK.IHorizontalAlignment ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.IHorizontalAlignment.Factory.Get( out wasNew, aimReturnInstance ) );
-			if ( wasNew ) Djinee.IHorizontalAlignment_Release( aimReturnInstance );
+			BradaTo.SDK.IHorizontalAlignment ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( BradaTo.SDK.IHorizontalAlignment.Factory.Get( out found, aimReturnInstance ) );
+			if ( found ) Djinee.IHorizontalAlignment_Release( aimReturnInstance );
 			System.GC.KeepAlive( this );
 			return ret;
 		}
@@ -286,9 +286,9 @@ namespace BradaTo.SDK
 			public Widening2DAlignment Get()
 			{
 				var aimReturnInstance = Djinee.Widening2DAlignment_Factory_Get();
-				bool wasNew = false;
-				var ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( Widening2DAlignment.Factory.Get( out wasNew, aimReturnInstance ) );
-				if ( wasNew ) Djinee.Widening2DAlignment_Release( aimReturnInstance );
+				bool found = false;
+				var ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( Widening2DAlignment.Factory.Get( out found, aimReturnInstance ) );
+				if ( found ) Djinee.Widening2DAlignment_Release( aimReturnInstance );
 				return ret;
 			}
 			
@@ -300,9 +300,9 @@ namespace BradaTo.SDK
 			{
 				IntPtr reference_instance = ( null != reference ) ? ( reference.instance ) : ( IntPtr.Zero );
 				var aimReturnInstance = Djinee.Widening2DAlignment_Factory_Get_IHorizontalAlignment_Float64( reference_instance, crossDistance );
-				bool wasNew = false;
-				var ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( Widening2DAlignment.Factory.Get( out wasNew, aimReturnInstance ) );
-				if ( wasNew ) Djinee.Widening2DAlignment_Release( aimReturnInstance );
+				bool found = false;
+				var ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( Widening2DAlignment.Factory.Get( out found, aimReturnInstance ) );
+				if ( found ) Djinee.Widening2DAlignment_Release( aimReturnInstance );
 				// The reference is kept alive until the native constructor has finished with its
 				// handle.
 				if ( null != reference ) System.GC.KeepAlive( reference );

@@ -80,12 +80,12 @@ namespace BradaTo.SDK
 			public WideningContainer Get()
 			{
 				var aimReturnInstance = Djinee.WideningContainer_Factory_Get();
-				bool wasNew = false;
+				bool found = false;
 				// A zero handle gives null. Otherwise the shared factory returns the wrapper,
 				// creating one if needed.
-				var ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( WideningContainer.Factory.Get( out wasNew, aimReturnInstance ) );
+				var ret = ( IntPtr.Zero == aimReturnInstance ) ? ( null ) : ( WideningContainer.Factory.Get( out found, aimReturnInstance ) );
 				// The native reference is released only when a new wrapper was created.
-				if ( wasNew ) Djinee.WideningContainer_Release( aimReturnInstance );
+				if ( found ) Djinee.WideningContainer_Release( aimReturnInstance );
 				return ret;
 			}
 			

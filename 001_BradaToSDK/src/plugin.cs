@@ -45,12 +45,12 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
+				bool found = false;
 				// The factory may hand back a wrapper that already exists for this pointer. The
-				// pointer is released here only when the factory reports newFlag, and left alone
+				// pointer is released here only when the factory reports found, and left alone
 				// when it is false.
-				cs_cret = GeoRefImage.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.GeoRefImage_Release(cv_ret); };
+				cs_cret = GeoRefImage.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.GeoRefImage_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;
@@ -191,9 +191,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = GeoSystem.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.GeoSystem_Release(cv_ret); };
+				bool found = false;
+				cs_cret = GeoSystem.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.GeoSystem_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;
@@ -323,9 +323,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = CompProperties.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.CompProperties_Release(cv_ret); };
+				bool found = false;
+				cs_cret = CompProperties.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.CompProperties_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;
@@ -350,9 +350,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = DomainObject.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.DomainObject_Release(cv_ret); };
+				bool found = false;
+				cs_cret = DomainObject.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.DomainObject_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;
@@ -460,9 +460,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = CompProperties.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.CompProperties_Release(cv_ret); };
+				bool found = false;
+				cs_cret = CompProperties.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.CompProperties_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;
@@ -487,9 +487,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = DomainObject.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.DomainObject_Release(cv_ret); };
+				bool found = false;
+				cs_cret = DomainObject.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.DomainObject_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;
@@ -583,9 +583,9 @@ namespace BradaTo.SDK
 				}
 				else
 				{
-					bool newFlag = false;
-					cs_cret = SoundplanReader.Factory.Get(out newFlag, cv_ret);
-					if(newFlag) { Djinee.SoundplanReader_Release(cv_ret); };
+					bool found = false;
+					cs_cret = SoundplanReader.Factory.Get(out found, cv_ret);
+					if(found) { Djinee.SoundplanReader_Release(cv_ret); };
 				}
 				return cs_cret;
 			}
@@ -637,9 +637,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = DomainObject.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.DomainObject_Release(cv_ret); };
+				bool found = false;
+				cs_cret = DomainObject.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.DomainObject_Release(cv_ret); };
 			}
 			GC.KeepAlive(kmlFile);
 			if(transformer != null) GC.KeepAlive(transformer);
@@ -700,9 +700,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = PointsFile.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.PointsFile_Release(cv_ret); };
+				bool found = false;
+				cs_cret = PointsFile.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.PointsFile_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;
@@ -783,10 +783,10 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = UpdateContainer.Factory.Get(out newFlag, cv_ret);
+				bool found = false;
+				cs_cret = UpdateContainer.Factory.Get(out found, cv_ret);
 				// A null result means no UpdateContainer was produced.
-				if(newFlag) { Djinee.UpdateContainer_Release(cv_ret); };
+				if(found) { Djinee.UpdateContainer_Release(cv_ret); };
 			}
 			if(projectContext != null) GC.KeepAlive(projectContext);
 			GC.KeepAlive(zipFile);
@@ -924,9 +924,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = BIMObject.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.BIMObject_Release(cv_ret); };
+				bool found = false;
+				cs_cret = BIMObject.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.BIMObject_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			if(manager != null) GC.KeepAlive(manager);
@@ -951,9 +951,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = BIMObject.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.BIMObject_Release(cv_ret); };
+				bool found = false;
+				cs_cret = BIMObject.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.BIMObject_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			if(manager != null) GC.KeepAlive(manager);
@@ -995,9 +995,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = CompProperties.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.CompProperties_Release(cv_ret); };
+				bool found = false;
+				cs_cret = CompProperties.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.CompProperties_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;
@@ -1022,9 +1022,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = DomainObject.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.DomainObject_Release(cv_ret); };
+				bool found = false;
+				cs_cret = DomainObject.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.DomainObject_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;
@@ -1051,9 +1051,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = CompUpdatable.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.CompUpdatable_Release(cv_ret); };
+				bool found = false;
+				cs_cret = CompUpdatable.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.CompUpdatable_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;
@@ -1078,9 +1078,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				bool newFlag = false;
-				cs_cret = CompBIM.Factory.Get(out newFlag, cv_ret);
-				if(newFlag) { Djinee.CompBIM_Release(cv_ret); };
+				bool found = false;
+				cs_cret = CompBIM.Factory.Get(out found, cv_ret);
+				if(found) { Djinee.CompBIM_Release(cv_ret); };
 			}
 			GC.KeepAlive(this);
 			return cs_cret;

@@ -66,14 +66,14 @@ namespace BradaTo.SDK
 		{
 			// A zero result means no mesh was produced and the method returns null.
 			IntPtr ret = Djinee.SortedMesh_CreateMesh(instance);
-			bool ret_IsNew = false;
+			bool found = false;
 			// The shared factory hands back a wrapper for this handle and reports through
-			// ret_IsNew whether it made a new one.
+			// found whether it already had one.
 			Mesh ret_budo = (IntPtr.Zero == ret) ? null : 
-				Mesh.Factory.Get(out ret_IsNew, ret);
-			// The returned handle is released only when the factory reports a new wrapper; an
-			// existing wrapper keeps its own handle and this one is left alone.
-			if (ret_IsNew)
+				Mesh.Factory.Get(out found, ret);
+			// The returned handle is released only when the factory reports an existing wrapper; a
+			// new wrapper keeps this handle as its own.
+			if (found)
 				Djinee.Mesh_Release(ret);
 
 			// Without this, the wrapper could be collected and its finalizer release the native
@@ -145,10 +145,10 @@ namespace BradaTo.SDK
 			{
 				IntPtr ret = Djinee.SortedMesh_Factory_Get();
 
-				bool ret_IsNew = false;
+				bool found = false;
 				SortedMesh ret_budo = (IntPtr.Zero == ret) ? null : 
-					SortedMesh.Factory.Get(out ret_IsNew, ret);
-				if (ret_IsNew)
+					SortedMesh.Factory.Get(out found, ret);
+				if (found)
 					Djinee.SortedMesh_Release(ret);
 
 				return ret_budo;
@@ -163,10 +163,10 @@ namespace BradaTo.SDK
 				IntPtr mesh_p = (null != mesh) ? mesh.instance : IntPtr.Zero;
 				IntPtr ret = Djinee.SortedMesh_Factory_Get_Mesh(mesh_p);
 
-				bool ret_IsNew = false;
+				bool found = false;
 				SortedMesh ret_budo = (IntPtr.Zero == ret) ? null : 
-					SortedMesh.Factory.Get(out ret_IsNew, ret);
-				if (ret_IsNew)
+					SortedMesh.Factory.Get(out found, ret);
+				if (found)
 					Djinee.SortedMesh_Release(ret);
 				
 				// Kept alive only when given, since there is nothing to keep alive for null.
@@ -212,10 +212,10 @@ namespace BradaTo.SDK
 			IntPtr stream_p = (null != stream) ? stream.instance : IntPtr.Zero;
 			IntPtr ret = Djinee.SortedMeshSAL_TryLoadFromStream_Stream(stream_p);
 
-			bool ret_IsNew = false;
+			bool found = false;
 			SortedMesh ret_budo = (IntPtr.Zero == ret) ? null : 
-				SortedMesh.Factory.Get(out ret_IsNew, ret);
-			if (ret_IsNew)
+				SortedMesh.Factory.Get(out found, ret);
+			if (found)
 				Djinee.SortedMesh_Release(ret);
 			
 			if (null != stream)
@@ -277,10 +277,10 @@ namespace BradaTo.SDK
 		{
 			IntPtr points_p = points.instance;
 			IntPtr ret = Djinee.Delaunay_TryTriangulate_PointD3Array(points_p);
-			bool ret_IsNew = false;
+			bool found = false;
 			Mesh ret_budo = (IntPtr.Zero == ret) ? null : 
-				Mesh.Factory.Get(out ret_IsNew, ret);
-			if (ret_IsNew)
+				Mesh.Factory.Get(out found, ret);
+			if (found)
 				Djinee.Mesh_Release(ret);
 
 			GC.KeepAlive(points);
@@ -295,10 +295,10 @@ namespace BradaTo.SDK
 			IntPtr points_p = points.instance;
 			IntPtr outlines_p = outlines.instance;
 			IntPtr ret = Djinee.Delaunay_TryTriangulate_PointD3Array_PolyMesh2D(points_p, outlines_p);
-			bool ret_IsNew = false;
+			bool found = false;
 			Mesh ret_budo = (IntPtr.Zero == ret) ? null : 
-				Mesh.Factory.Get(out ret_IsNew, ret);
-			if (ret_IsNew)
+				Mesh.Factory.Get(out found, ret);
+			if (found)
 				Djinee.Mesh_Release(ret);
 
 			GC.KeepAlive(points);
@@ -426,10 +426,10 @@ namespace BradaTo.SDK
 			{
 				IntPtr ret = Djinee.BBox2DTree_Factory_Get();
 
-				bool ret_IsNew = false;
+				bool found = false;
 				BBox2DTree ret_budo = (IntPtr.Zero == ret) ? null : 
-					BBox2DTree.Factory.Get(out ret_IsNew, ret);
-				if (ret_IsNew)
+					BBox2DTree.Factory.Get(out found, ret);
+				if (found)
 					Djinee.BBox2DTree_Release(ret);
 
 				return ret_budo;

@@ -36,9 +36,9 @@ public class Array_IfcObject : IEnumerable<IfcObject>
       managedResult = default(IfcObject) :
       ((Func<IfcObject>) (() =>
       {
-        bool newInstance;
-        var res = IfcObject.Factory.Get(out newInstance, nativeResult);
-        if (newInstance)
+        bool found;
+        var res = IfcObject.Factory.Get(out found, nativeResult);
+        if (found)
           Djinee.IfcObject_Release(nativeResult);
         return res;
       }))();

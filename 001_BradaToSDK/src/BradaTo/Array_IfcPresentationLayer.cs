@@ -38,9 +38,9 @@ public class Array_IfcPresentationLayer : IEnumerable<IfcPresentationLayer>
       managedResult = default(IfcPresentationLayer) :
       ((Func<IfcPresentationLayer>) (() =>
       {
-        bool newInstance;
-        var res = IfcPresentationLayer.Factory.Get(out newInstance, nativeResult);
-        if (newInstance)
+        bool found;
+        var res = IfcPresentationLayer.Factory.Get(out found, nativeResult);
+        if (found)
           Djinee.IfcPresentationLayer_Release(nativeResult);
         return res;
       }))();

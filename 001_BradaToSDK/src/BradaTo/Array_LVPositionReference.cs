@@ -76,12 +76,12 @@ public class Array_LVPositionReference : IEnumerable<BradaTo.SDK.LVPositionRefer
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
+			bool found = false;
 			// Wrappers are shared through the factory. When a new wrapper was created, it owns its
 			// own reference, so the reference returned by GetAt is released here to keep the count
 			// balanced.
-			ret = BradaTo.SDK.LVPositionReference.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.LVPositionReference_Release(result);
+			ret = BradaTo.SDK.LVPositionReference.Factory.Get(out found, result);
+			if (found) Djinee.LVPositionReference_Release(result);
 		}
 
 		System.GC.KeepAlive(this);

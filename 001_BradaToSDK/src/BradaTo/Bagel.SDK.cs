@@ -73,12 +73,12 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
+          bool found;
           // The factory may hand back a wrapper it already holds for this handle. The returned
-          // handle is released here only when the factory reports `created`, and is left alone
+          // handle is released here only when the factory reports `found`, and is left alone
           // otherwise.
-          __ret = LKItem.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKItem_Release( native__ret );
+          __ret = LKItem.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKItem_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -98,9 +98,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = LKItem.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKItem_Release( native__ret );
+          bool found;
+          __ret = LKItem.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKItem_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -115,9 +115,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = LKItem.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKItem_Release( native__ret );
+          bool found;
+          __ret = LKItem.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKItem_Release( native__ret );
         }
         GC.KeepAlive(this);
         // Keeps the guid wrapper alive until the native lookup has finished with its handle.
@@ -133,9 +133,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = LKPosition.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKPosition_Release( native__ret );
+          bool found;
+          __ret = LKPosition.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKPosition_Release( native__ret );
         }
         GC.KeepAlive(this);
         GC.KeepAlive(guid);
@@ -172,9 +172,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = CompProperties.Factory.Get(out created, native__ret);
-          if( created ) Djinee.CompProperties_Release( native__ret );
+          bool found;
+          __ret = CompProperties.Factory.Get(out found, native__ret);
+          if( found ) Djinee.CompProperties_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -195,9 +195,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = DomainObject.Factory.Get(out created, native__ret);
-          if( created ) Djinee.DomainObject_Release( native__ret );
+          bool found;
+          __ret = DomainObject.Factory.Get(out found, native__ret);
+          if( found ) Djinee.DomainObject_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -325,9 +325,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = LKFolgetext.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKFolgetext_Release( native__ret );
+          bool found;
+          __ret = LKFolgetext.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKFolgetext_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -341,9 +341,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = LKFolgetext.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKFolgetext_Release( native__ret );
+          bool found;
+          __ret = LKFolgetext.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKFolgetext_Release( native__ret );
         }
         GC.KeepAlive(this);
         GC.KeepAlive(guid);
@@ -384,9 +384,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = CompProperties.Factory.Get(out created, native__ret);
-          if( created ) Djinee.CompProperties_Release( native__ret );
+          bool found;
+          __ret = CompProperties.Factory.Get(out found, native__ret);
+          if( found ) Djinee.CompProperties_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -404,9 +404,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = DomainObject.Factory.Get(out created, native__ret);
-          if( created ) Djinee.DomainObject_Release( native__ret );
+          bool found;
+          __ret = DomainObject.Factory.Get(out found, native__ret);
+          if( found ) Djinee.DomainObject_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -491,9 +491,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = LKPosition.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKPosition_Release( native__ret );
+          bool found;
+          __ret = LKPosition.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKPosition_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -507,9 +507,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = LKPosition.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKPosition_Release( native__ret );
+          bool found;
+          __ret = LKPosition.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKPosition_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -523,9 +523,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = LKPosition.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKPosition_Release( native__ret );
+          bool found;
+          __ret = LKPosition.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKPosition_Release( native__ret );
         }
         GC.KeepAlive(this);
         // Keeps the guid's handle valid until the native lookup returns.
@@ -573,9 +573,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = CompProperties.Factory.Get(out created, native__ret);
-          if( created ) Djinee.CompProperties_Release( native__ret );
+          bool found;
+          __ret = CompProperties.Factory.Get(out found, native__ret);
+          if( found ) Djinee.CompProperties_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -593,9 +593,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = DomainObject.Factory.Get(out created, native__ret);
-          if( created ) Djinee.DomainObject_Release( native__ret );
+          bool found;
+          __ret = DomainObject.Factory.Get(out found, native__ret);
+          if( found ) Djinee.DomainObject_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -723,9 +723,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = CompProperties.Factory.Get(out created, native__ret);
-          if( created ) Djinee.CompProperties_Release( native__ret );
+          bool found;
+          __ret = CompProperties.Factory.Get(out found, native__ret);
+          if( found ) Djinee.CompProperties_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -743,9 +743,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = DomainObject.Factory.Get(out created, native__ret);
-          if( created ) Djinee.DomainObject_Release( native__ret );
+          bool found;
+          __ret = DomainObject.Factory.Get(out found, native__ret);
+          if( found ) Djinee.DomainObject_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -826,9 +826,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = LKPosition.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKPosition_Release( native__ret );
+          bool found;
+          __ret = LKPosition.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKPosition_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -848,9 +848,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = LKItem.Factory.Get(out created, native__ret);
-          if( created ) Djinee.LKItem_Release( native__ret );
+          bool found;
+          __ret = LKItem.Factory.Get(out found, native__ret);
+          if( found ) Djinee.LKItem_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -899,9 +899,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = CompProperties.Factory.Get(out created, native__ret);
-          if( created ) Djinee.CompProperties_Release( native__ret );
+          bool found;
+          __ret = CompProperties.Factory.Get(out found, native__ret);
+          if( found ) Djinee.CompProperties_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -919,9 +919,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = DomainObject.Factory.Get(out created, native__ret);
-          if( created ) Djinee.DomainObject_Release( native__ret );
+          bool found;
+          __ret = DomainObject.Factory.Get(out found, native__ret);
+          if( found ) Djinee.DomainObject_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -944,9 +944,9 @@ namespace BradaTo
           if (IntPtr.Zero == native__ret) __ret = null;
           else
           {
-            bool created;
-            __ret = LKEval.Factory.Get(out created, native__ret);
-            if( created ) Djinee.LKEval_Release( native__ret );
+            bool found;
+            __ret = LKEval.Factory.Get(out found, native__ret);
+            if( found ) Djinee.LKEval_Release( native__ret );
           }
           // KeepAlive is only meaningful for a non-null item. For null there is no handle to
           // protect.
@@ -965,9 +965,9 @@ namespace BradaTo
           if (IntPtr.Zero == native__ret) __ret = null;
           else
           {
-            bool created;
-            __ret = LKEval.Factory.Get(out created, native__ret);
-            if( created ) Djinee.LKEval_Release( native__ret );
+            bool found;
+            __ret = LKEval.Factory.Get(out found, native__ret);
+            if( found ) Djinee.LKEval_Release( native__ret );
           }
           // Keeps the position alive until the native factory call has returned.
           if (lkPosition != null)
@@ -1071,9 +1071,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = CompProperties.Factory.Get(out created, native__ret);
-          if( created ) Djinee.CompProperties_Release( native__ret );
+          bool found;
+          __ret = CompProperties.Factory.Get(out found, native__ret);
+          if( found ) Djinee.CompProperties_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -1091,9 +1091,9 @@ namespace BradaTo
         if (IntPtr.Zero == native__ret) __ret = null;
         else
         {
-          bool created;
-          __ret = DomainObject.Factory.Get(out created, native__ret);
-          if( created ) Djinee.DomainObject_Release( native__ret );
+          bool found;
+          __ret = DomainObject.Factory.Get(out found, native__ret);
+          if( found ) Djinee.DomainObject_Release( native__ret );
         }
         GC.KeepAlive(this);
         return __ret;
@@ -1116,11 +1116,11 @@ namespace BradaTo
           if (IntPtr.Zero == native__ret) __ret = null;
           else
           {
-            bool created;
+            bool found;
             // Asking for the same connection again may return an existing wrapper. The handle is
-            // released here only when `created` is reported.
-            __ret = LKConnection.Factory.Get(out created, native__ret);
-            if( created ) Djinee.LKConnection_Release( native__ret );
+            // released here only when `found` is reported.
+            __ret = LKConnection.Factory.Get(out found, native__ret);
+            if( found ) Djinee.LKConnection_Release( native__ret );
           }
           GC.KeepAlive(connectionName);
           return __ret;

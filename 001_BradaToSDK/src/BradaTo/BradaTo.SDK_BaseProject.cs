@@ -88,14 +88,14 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    // The factory reports through is_new_managed whether it built a new wrapper
-                    // for res or returned an existing one.
-                    returnvalue = DomainObject.Factory.Get(out is_new_managed, res);
-                    // res is released only when a new wrapper was created. When an existing
-                    // wrapper was returned, res is left as it is. Every lookup below follows the
+                    bool found = false;
+                    // The factory reports through found whether it returned an existing wrapper
+                    // for res or built a new one.
+                    returnvalue = DomainObject.Factory.Get(out found, res);
+                    // res is released only when an existing wrapper was returned. When a new
+                    // wrapper was created, res is left as it is. Every lookup below follows the
                     // same rule.
-                    if (is_new_managed) Djinee.DomainObject_Release(res);
+                    if (found) Djinee.DomainObject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -114,9 +114,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DomainObject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.DomainObject_Release(res);
+                    bool found = false;
+                    returnvalue = DomainObject.Factory.Get(out found, res);
+                    if (found) Djinee.DomainObject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -133,9 +133,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DomainObject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.DomainObject_Release(res);
+                    bool found = false;
+                    returnvalue = DomainObject.Factory.Get(out found, res);
+                    if (found) Djinee.DomainObject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -156,9 +156,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DomainObject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.DomainObject_Release(res);
+                    bool found = false;
+                    returnvalue = DomainObject.Factory.Get(out found, res);
+                    if (found) Djinee.DomainObject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -178,9 +178,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DomainObject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.DomainObject_Release(res);
+                    bool found = false;
+                    returnvalue = DomainObject.Factory.Get(out found, res);
+                    if (found) Djinee.DomainObject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -268,9 +268,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = ObjectProvider.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.ObjectProvider_Release(res);
+                    bool found = false;
+                    returnvalue = ObjectProvider.Factory.Get(out found, res);
+                    if (found) Djinee.ObjectProvider_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -292,9 +292,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = ObjectContainer.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.ObjectContainer_Release(res);
+                    bool found = false;
+                    returnvalue = ObjectContainer.Factory.Get(out found, res);
+                    if (found) Djinee.ObjectContainer_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -320,9 +320,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.BaseProject_Release(res);
+                    bool found = false;
+                    returnvalue = Factory.Get(out found, res);
+                    if (found) Djinee.BaseProject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -344,9 +344,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = CompProperties.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.CompProperties_Release(res);
+                    bool found = false;
+                    returnvalue = CompProperties.Factory.Get(out found, res);
+                    if (found) Djinee.CompProperties_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -368,9 +368,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = EnergyDefinitionProject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.EnergyDefinitionProject_Release(res);
+                    bool found = false;
+                    returnvalue = EnergyDefinitionProject.Factory.Get(out found, res);
+                    if (found) Djinee.EnergyDefinitionProject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -392,9 +392,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = CompObjectTree.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.CompObjectTree_Release(res);
+                    bool found = false;
+                    returnvalue = CompObjectTree.Factory.Get(out found, res);
+                    if (found) Djinee.CompObjectTree_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -416,9 +416,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = BaseTreeProject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.BaseTreeProject_Release(res);
+                    bool found = false;
+                    returnvalue = BaseTreeProject.Factory.Get(out found, res);
+                    if (found) Djinee.BaseTreeProject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -440,9 +440,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DesignProject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.DesignProject_Release(res);
+                    bool found = false;
+                    returnvalue = DesignProject.Factory.Get(out found, res);
+                    if (found) Djinee.DesignProject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -464,9 +464,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = InventoryProject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.InventoryProject_Release(res);
+                    bool found = false;
+                    returnvalue = InventoryProject.Factory.Get(out found, res);
+                    if (found) Djinee.InventoryProject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -488,9 +488,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = SpotlightAlgorithmProject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.SpotlightAlgorithmProject_Release(res);
+                    bool found = false;
+                    returnvalue = SpotlightAlgorithmProject.Factory.Get(out found, res);
+                    if (found) Djinee.SpotlightAlgorithmProject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -512,9 +512,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = ObjLibProject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.ObjLibProject_Release(res);
+                    bool found = false;
+                    returnvalue = ObjLibProject.Factory.Get(out found, res);
+                    if (found) Djinee.ObjLibProject_Release(res);
                 }
 
                 GC.KeepAlive(this);

@@ -74,12 +74,12 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DomainObject.Factory.Get(out is_new_managed, res);
+                    bool found = false;
+                    returnvalue = DomainObject.Factory.Get(out found, res);
                     // The handle is released only when the factory reports that it created a new
                     // wrapper for res. The other lookups and conversions in this class use the
                     // same rule.
-                    if (is_new_managed) Djinee.DomainObject_Release(res);
+                    if (found) Djinee.DomainObject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -98,9 +98,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DomainObject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.DomainObject_Release(res);
+                    bool found = false;
+                    returnvalue = DomainObject.Factory.Get(out found, res);
+                    if (found) Djinee.DomainObject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -117,9 +117,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DomainObject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.DomainObject_Release(res);
+                    bool found = false;
+                    returnvalue = DomainObject.Factory.Get(out found, res);
+                    if (found) Djinee.DomainObject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -140,9 +140,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DomainObject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.DomainObject_Release(res);
+                    bool found = false;
+                    returnvalue = DomainObject.Factory.Get(out found, res);
+                    if (found) Djinee.DomainObject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -159,9 +159,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DomainObject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.DomainObject_Release(res);
+                    bool found = false;
+                    returnvalue = DomainObject.Factory.Get(out found, res);
+                    if (found) Djinee.DomainObject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -219,7 +219,7 @@ namespace BradaTo
 
             /// <summary>
             /// Returns null when the native project has no object tree. Otherwise the tree is
-            /// wrapped using the is_new_managed release rule.
+            /// wrapped using the found release rule.
             /// </summary>
             public ObjectTree GetObjectTree()
             {
@@ -229,9 +229,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = ObjectTree.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.ObjectTree_Release(res);
+                    bool found = false;
+                    returnvalue = ObjectTree.Factory.Get(out found, res);
+                    if (found) Djinee.ObjectTree_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -297,9 +297,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = ObjectProvider.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.ObjectProvider_Release(res);
+                    bool found = false;
+                    returnvalue = ObjectProvider.Factory.Get(out found, res);
+                    if (found) Djinee.ObjectProvider_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -321,9 +321,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = ObjectContainer.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.ObjectContainer_Release(res);
+                    bool found = false;
+                    returnvalue = ObjectContainer.Factory.Get(out found, res);
+                    if (found) Djinee.ObjectContainer_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -349,9 +349,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = BaseProject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.BaseProject_Release(res);
+                    bool found = false;
+                    returnvalue = BaseProject.Factory.Get(out found, res);
+                    if (found) Djinee.BaseProject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -373,9 +373,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = CompObjectTree.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.CompObjectTree_Release(res);
+                    bool found = false;
+                    returnvalue = CompObjectTree.Factory.Get(out found, res);
+                    if (found) Djinee.CompObjectTree_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -401,9 +401,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.BaseTreeProject_Release(res);
+                    bool found = false;
+                    returnvalue = Factory.Get(out found, res);
+                    if (found) Djinee.BaseTreeProject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -425,9 +425,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = DesignProject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.DesignProject_Release(res);
+                    bool found = false;
+                    returnvalue = DesignProject.Factory.Get(out found, res);
+                    if (found) Djinee.DesignProject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -449,9 +449,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = InventoryProject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.InventoryProject_Release(res);
+                    bool found = false;
+                    returnvalue = InventoryProject.Factory.Get(out found, res);
+                    if (found) Djinee.InventoryProject_Release(res);
                 }
 
                 GC.KeepAlive(this);
@@ -473,9 +473,9 @@ namespace BradaTo
                     returnvalue = null;
                 else
                 {
-                    bool is_new_managed = false;
-                    returnvalue = SpotlightAlgorithmProject.Factory.Get(out is_new_managed, res);
-                    if (is_new_managed) Djinee.SpotlightAlgorithmProject_Release(res);
+                    bool found = false;
+                    returnvalue = SpotlightAlgorithmProject.Factory.Get(out found, res);
+                    if (found) Djinee.SpotlightAlgorithmProject_Release(res);
                 }
 
                 GC.KeepAlive(this);

@@ -23,13 +23,13 @@ public class CloudExposure
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
+			bool found = false;
 			// May return a wrapper that already exists for the same native prospect rather than a
 			// new one.
-			ret = BradaTo.SDK.DelayedCloudProspect.Factory.Get(out wasCreated, result);
+			ret = BradaTo.SDK.DelayedCloudProspect.Factory.Get(out found, result);
 			// Releases the reference returned by the native call when a new wrapper was built, so
 			// the count stays balanced.
-			if (wasCreated) Djinee.DelayedCloudProspect_Release(result);
+			if (found) Djinee.DelayedCloudProspect_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -66,10 +66,10 @@ public class CloudExposure
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.CloudParticles.Factory.Get(out wasCreated, result);
+			bool found = false;
+			ret = BradaTo.SDK.CloudParticles.Factory.Get(out found, result);
 			// Balances the reference taken by the native call when a new wrapper was built.
-			if (wasCreated) Djinee.CloudParticles_Release(result);
+			if (found) Djinee.CloudParticles_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -207,12 +207,12 @@ public class CloudExposure
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
+			bool found = false;
 			// Shared per native pointer; a cast result may be the same object an earlier cast
 			// returned.
-			ret = BradaTo.SDK.CompProperties.Factory.Get(out wasCreated, result);
+			ret = BradaTo.SDK.CompProperties.Factory.Get(out found, result);
 			// Releases the extra reference from the cast only when this call created the wrapper.
-			if (wasCreated) Djinee.CompProperties_Release(result);
+			if (found) Djinee.CompProperties_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -243,9 +243,9 @@ public class CloudExposure
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.DomainObject.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.DomainObject_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.DomainObject.Factory.Get(out found, result);
+			if (found) Djinee.DomainObject_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -276,9 +276,9 @@ public class CloudExposure
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.PointSourceAspect.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.PointSourceAspect_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.PointSourceAspect.Factory.Get(out found, result);
+			if (found) Djinee.PointSourceAspect_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -309,9 +309,9 @@ public class CloudExposure
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.CompUpdatable.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.CompUpdatable_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.CompUpdatable.Factory.Get(out found, result);
+			if (found) Djinee.CompUpdatable_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -342,11 +342,11 @@ public class CloudExposure
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
+			bool found = false;
 			// Goes through the shared factory so both views of the same native object map to one
 			// wrapper while it lives.
-			ret = BradaTo.SDK.PerspectivesDependent.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.PerspectivesDependent_Release(result);
+			ret = BradaTo.SDK.PerspectivesDependent.Factory.Get(out found, result);
+			if (found) Djinee.PerspectivesDependent_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -377,9 +377,9 @@ public class CloudExposure
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.DelayedCloudProspect.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.DelayedCloudProspect_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.DelayedCloudProspect.Factory.Get(out found, result);
+			if (found) Djinee.DelayedCloudProspect_Release(result);
 		}
 
 		System.GC.KeepAlive(this);

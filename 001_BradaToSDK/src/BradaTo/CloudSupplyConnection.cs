@@ -164,13 +164,13 @@ public class CloudSupplyConnection
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
+			bool found = false;
 			// Shared wrappers mean the returned object may already be held elsewhere in the
 			// program.
-			ret = BradaTo.SDK.CompProperties.Factory.Get(out wasCreated, result);
+			ret = BradaTo.SDK.CompProperties.Factory.Get(out found, result);
 			// The native cast added a reference; it is dropped when a new wrapper was created,
 			// because that wrapper holds its own.
-			if (wasCreated) Djinee.CompProperties_Release(result);
+			if (found) Djinee.CompProperties_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -201,9 +201,9 @@ public class CloudSupplyConnection
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.DomainObject.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.DomainObject_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.DomainObject.Factory.Get(out found, result);
+			if (found) Djinee.DomainObject_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -234,9 +234,9 @@ public class CloudSupplyConnection
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.CompUpdatable.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.CompUpdatable_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.CompUpdatable.Factory.Get(out found, result);
+			if (found) Djinee.CompUpdatable_Release(result);
 		}
 
 		System.GC.KeepAlive(this);

@@ -48,9 +48,9 @@ public class IfcObjectTypeHelper
           managedResult = default(IfcObjectTypeHelper) :
           ((Func<IfcObjectTypeHelper>)(() =>
           {
-            bool newInstance;
-            var res = IfcObjectTypeHelper.Factory.Get(out newInstance, nativeResult);
-            if (newInstance)
+            bool found;
+            var res = IfcObjectTypeHelper.Factory.Get(out found, nativeResult);
+            if (found)
               Djinee.IfcObjectTypeHelper_Release(nativeResult);
             return res;
           }))();

@@ -96,12 +96,12 @@ public class IfcProperty
       managedResult = default(IfcProperty) :
       ((Func<IfcProperty>) (() =>
       {
-        bool newInstance;
+        bool found;
         // The factory may hand back an existing wrapper for the same handle. When it makes a new
         // one, the extra native reference the call returned is released here, so that exactly one
         // reference stays tied to the wrapper.
-        var res = IfcProperty.Factory.Get(out newInstance, nativeResult);
-        if (newInstance)
+        var res = IfcProperty.Factory.Get(out found, nativeResult);
+        if (found)
           Djinee.IfcProperty_Release(nativeResult);
         return res;
       }))();
@@ -139,9 +139,9 @@ public class IfcProperty
           managedResult = default(IfcProperty) :
           ((Func<IfcProperty>)(() =>
           {
-            bool newInstance;
-            var res = IfcProperty.Factory.Get(out newInstance, nativeResult);
-            if (newInstance)
+            bool found;
+            var res = IfcProperty.Factory.Get(out found, nativeResult);
+            if (found)
               Djinee.IfcProperty_Release(nativeResult);
             return res;
           }))();
@@ -159,9 +159,9 @@ public class IfcProperty
           managedResult = default(IfcProperty) :
           ((Func<IfcProperty>)(() =>
           {
-            bool newInstance;
-            var res = IfcProperty.Factory.Get(out newInstance, nativeResult);
-            if (newInstance)
+            bool found;
+            var res = IfcProperty.Factory.Get(out found, nativeResult);
+            if (found)
               Djinee.IfcProperty_Release(nativeResult);
             return res;
           }))();
@@ -179,9 +179,9 @@ public class IfcProperty
           managedResult = default(IfcProperty) :
           ((Func<IfcProperty>)(() =>
           {
-            bool newInstance;
-            var res = IfcProperty.Factory.Get(out newInstance, nativeResult);
-            if (newInstance)
+            bool found;
+            var res = IfcProperty.Factory.Get(out found, nativeResult);
+            if (found)
               Djinee.IfcProperty_Release(nativeResult);
             return res;
           }))();
@@ -200,9 +200,9 @@ public class IfcProperty
           managedResult = default(IfcProperty) :
           ((Func<IfcProperty>)(() =>
           {
-            bool newInstance;
-            var res = IfcProperty.Factory.Get(out newInstance, nativeResult);
-            if (newInstance)
+            bool found;
+            var res = IfcProperty.Factory.Get(out found, nativeResult);
+            if (found)
               Djinee.IfcProperty_Release(nativeResult);
             return res;
           }))();
@@ -224,9 +224,9 @@ public class IfcProperty
           managedResult = default(IfcProperty) :
           ((Func<IfcProperty>)(() =>
           {
-            bool newInstance;
-            var res = IfcProperty.Factory.Get(out newInstance, nativeResult);
-            if (newInstance)
+            bool found;
+            var res = IfcProperty.Factory.Get(out found, nativeResult);
+            if (found)
               Djinee.IfcProperty_Release(nativeResult);
             return res;
           }))();

@@ -101,11 +101,11 @@ public class IfcProtocoll
       managedResult = default(Protocoll) :
       ((Func<Protocoll>) (() =>
       {
-        bool newInstance;
-        var res = Protocoll.Factory.Get(out newInstance, nativeResult);
+        bool found;
+        var res = Protocoll.Factory.Get(out found, nativeResult);
         // Releases the extra reference only for a newly created wrapper, which leaves one
         // reference per wrapper.
-        if (newInstance)
+        if (found)
           Djinee.Protocoll_Release(nativeResult);
         return res;
       }))();
@@ -125,9 +125,9 @@ public class IfcProtocoll
         managedResult = default(IfcProtocoll) :
         ((Func<IfcProtocoll>) (() =>
         {
-          bool newInstance;
-          var res = IfcProtocoll.Factory.Get(out newInstance, nativeResult);
-          if (newInstance)
+          bool found;
+          var res = IfcProtocoll.Factory.Get(out found, nativeResult);
+          if (found)
             Djinee.IfcProtocoll_Release(nativeResult);
           return res;
         }))();

@@ -74,9 +74,9 @@ public class KNPServer
         managedResult = default(KNPServer) :
         ((Func<KNPServer>) (() =>
         {
-          bool newInstance;
-          var res = KNPServer.Factory.Get(out newInstance, nativeResult);
-          if (newInstance)
+          bool found;
+          var res = KNPServer.Factory.Get(out found, nativeResult);
+          if (found)
             Djinee.KNPServer_Release(nativeResult);
           return res;
         }))();

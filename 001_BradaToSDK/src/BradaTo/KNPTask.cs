@@ -128,9 +128,9 @@ public class KNPTask
       managedResult = default(Stream) :
       ((Func<Stream>) (() =>
       {
-        bool newInstance;
-        var res = Stream.Factory.Get(out newInstance, nativeResult);
-        if (newInstance)
+        bool found;
+        var res = Stream.Factory.Get(out found, nativeResult);
+        if (found)
           Djinee.Stream_Release(nativeResult);
         return res;
       }))();
@@ -198,9 +198,9 @@ public class KNPTask
           managedResult = default(KNPTask) :
           ((Func<KNPTask>)(() =>
           {
-            bool newInstance;
-            var res = KNPTask.Factory.Get(out newInstance, nativeResult);
-            if (newInstance)
+            bool found;
+            var res = KNPTask.Factory.Get(out found, nativeResult);
+            if (found)
               Djinee.KNPTask_Release(nativeResult);
             return res;
           }))();

@@ -74,13 +74,13 @@ public class PerspectivesDependent
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
+			bool found = false;
 			// Wrappers are looked up by native pointer, so the cast result may be a wrapper that
 			// already exists elsewhere.
-			ret = BradaTo.SDK.CompProperties.Factory.Get(out wasCreated, result);
+			ret = BradaTo.SDK.CompProperties.Factory.Get(out found, result);
 			// The cast returned its own reference; it is released only when a new wrapper was
 			// built, since that wrapper holds its own reference.
-			if (wasCreated) Djinee.CompProperties_Release(result);
+			if (found) Djinee.CompProperties_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -111,9 +111,9 @@ public class PerspectivesDependent
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.DomainObject.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.DomainObject_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.DomainObject.Factory.Get(out found, result);
+			if (found) Djinee.DomainObject_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -144,9 +144,9 @@ public class PerspectivesDependent
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.PointSourceAspect.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.PointSourceAspect_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.PointSourceAspect.Factory.Get(out found, result);
+			if (found) Djinee.PointSourceAspect_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -177,9 +177,9 @@ public class PerspectivesDependent
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.CompUpdatable.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.CompUpdatable_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.CompUpdatable.Factory.Get(out found, result);
+			if (found) Djinee.CompUpdatable_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -210,11 +210,11 @@ public class PerspectivesDependent
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
+			bool found = false;
 			// Casting to its own type still goes through the factory, so the result may be a
 			// different managed object that wraps the same native instance.
-			ret = BradaTo.SDK.PerspectivesDependent.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.PerspectivesDependent_Release(result);
+			ret = BradaTo.SDK.PerspectivesDependent.Factory.Get(out found, result);
+			if (found) Djinee.PerspectivesDependent_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -245,9 +245,9 @@ public class PerspectivesDependent
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.DelayedCloudProspect.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.DelayedCloudProspect_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.DelayedCloudProspect.Factory.Get(out found, result);
+			if (found) Djinee.DelayedCloudProspect_Release(result);
 		}
 
 		System.GC.KeepAlive(this);
@@ -278,9 +278,9 @@ public class PerspectivesDependent
 			ret = null;
 		else
 		{
-			bool wasCreated = false;
-			ret = BradaTo.SDK.CloudExposure.Factory.Get(out wasCreated, result);
-			if (wasCreated) Djinee.CloudExposure_Release(result);
+			bool found = false;
+			ret = BradaTo.SDK.CloudExposure.Factory.Get(out found, result);
+			if (found) Djinee.CloudExposure_Release(result);
 		}
 
 		System.GC.KeepAlive(this);

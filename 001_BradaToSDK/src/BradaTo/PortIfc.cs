@@ -27,9 +27,9 @@ public class PortIfc
       managedResult = default(IfcObject) :
       ((Func<IfcObject>) (() =>
       {
-        bool newInstance;
-        var res = IfcObject.Factory.Get(out newInstance, nativeResult);
-        if (newInstance)
+        bool found;
+        var res = IfcObject.Factory.Get(out found, nativeResult);
+        if (found)
           Djinee.IfcObject_Release(nativeResult);
         return res;
       }))();
@@ -92,9 +92,9 @@ public class PortIfc
         managedResult = default(PortIfc) :
         ((Func<PortIfc>) (() =>
         {
-          bool newInstance;
-          var res = PortIfc.Factory.Get(out newInstance, nativeResult);
-          if (newInstance)
+          bool found;
+          var res = PortIfc.Factory.Get(out found, nativeResult);
+          if (found)
             Djinee.PortIfc_Release(nativeResult);
           return res;
         }))();
