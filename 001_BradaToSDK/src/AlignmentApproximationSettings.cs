@@ -21,9 +21,9 @@ namespace BradaTo.SDK
 			CompProperties ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = CompProperties.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = CompProperties.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.CompProperties_Release(var_return_value_local);
 				}
@@ -51,11 +51,11 @@ namespace BradaTo.SDK
 				AlignmentApproximationSettings ret_val;
 				if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 				{
-					var var_is_temporary_local = false;
+					var found = false;
 					// A temporary handle is released after wrapping, and the returned wrapper is
 					// kept.
-					ret_val = AlignmentApproximationSettings.Factory.Get(out var_is_temporary_local, var_return_value_local);
-					if (var_is_temporary_local)
+					ret_val = AlignmentApproximationSettings.Factory.Get(out found, var_return_value_local);
+					if (found)
 					{
 						Djinee.AlignmentApproximationSettings_Release(var_return_value_local);
 					}

@@ -23,10 +23,10 @@ namespace BradaTo.SDK
 
         public int Size() { int nativeRet = Djinee.Array_TreeGroup_Size(instance); GC.KeepAlive(this); return nativeRet; }
         /// <summary>
-        /// Returns null for a null native element. When b is true, the extra native reference is
+        /// Returns null for a null native element. When found is true, the extra native reference is
         /// released.
         /// </summary>
-        public TreeGroup GetAt(int index) { System.IntPtr nativeRet = Djinee.Array_TreeGroup_GetAt_IndexT(instance, index); TreeGroup managedRet; if (System.IntPtr.Zero == nativeRet) { managedRet = null; } else { bool b; managedRet = TreeGroup.Factory.Get(out b, nativeRet); if (b) Djinee.TreeGroup_Release(nativeRet); } GC.KeepAlive(this); return managedRet; }
+        public TreeGroup GetAt(int index) { System.IntPtr nativeRet = Djinee.Array_TreeGroup_GetAt_IndexT(instance, index); TreeGroup managedRet; if (System.IntPtr.Zero == nativeRet) { managedRet = null; } else { bool found; managedRet = TreeGroup.Factory.Get(out found, nativeRet); if (found) Djinee.TreeGroup_Release(nativeRet); } GC.KeepAlive(this); return managedRet; }
         /// <summary>
         /// A null item is passed through as a null pointer.
         /// </summary>

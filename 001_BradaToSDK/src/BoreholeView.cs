@@ -14,11 +14,11 @@ namespace BradaTo.SDK
     {
       // Zero from the engine means no borehole. It becomes null instead of a wrapper.
       System.IntPtr __impl_ret = Djinee.BoreholeView_TryGetBorehole(instance);
-      bool __impl_ret_is_generic_instance = false;
-      AbstractBorehole __ret = (__impl_ret == System.IntPtr.Zero) ? null : (AbstractBorehole.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
+      bool found = false;
+      AbstractBorehole __ret = (__impl_ret == System.IntPtr.Zero) ? null : (AbstractBorehole.Factory.Get(out found, __impl_ret));
       // When the factory reports a generic instance, the handle returned by this call is released
       // right away. The wrapper the factory returned stays valid.
-      if (__impl_ret_is_generic_instance) Djinee.AbstractBorehole_Release(__impl_ret);
+      if (found) Djinee.AbstractBorehole_Release(__impl_ret);
       // Keeps this wrapper reachable until the native call has returned. Otherwise the finalizer
       // could release `instance` while the engine is still using it.
       System.GC.KeepAlive(this);
@@ -47,9 +47,9 @@ namespace BradaTo.SDK
       System.IntPtr __impl_layer = (layer != null ? (layer.instance) : (System.IntPtr.Zero));
       // Returns an UpdateContainer describing the change, or null if the engine returns zero.
       System.IntPtr __impl_ret = Djinee.BoreholeView_RemoveLayer_GroundLayer2(instance, __impl_layer);
-      bool __impl_ret_is_generic_instance = false;
-      UpdateContainer __ret = (__impl_ret == System.IntPtr.Zero) ? null : (UpdateContainer.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.UpdateContainer_Release(__impl_ret);
+      bool found = false;
+      UpdateContainer __ret = (__impl_ret == System.IntPtr.Zero) ? null : (UpdateContainer.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.UpdateContainer_Release(__impl_ret);
       System.GC.KeepAlive(this);
       // Guarded because KeepAlive on a null argument would have nothing to protect.
       if (layer != null) System.GC.KeepAlive(layer);
@@ -64,9 +64,9 @@ namespace BradaTo.SDK
     {
       System.IntPtr __impl_layer = (layer != null ? (layer.instance) : (System.IntPtr.Zero));
       System.IntPtr __impl_ret = Djinee.BoreholeView_SplittAndCreateLayerAbove_GroundLayer2(instance, __impl_layer);
-      bool __impl_ret_is_generic_instance = false;
-      UpdateContainer __ret = (__impl_ret == System.IntPtr.Zero) ? null : (UpdateContainer.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.UpdateContainer_Release(__impl_ret);
+      bool found = false;
+      UpdateContainer __ret = (__impl_ret == System.IntPtr.Zero) ? null : (UpdateContainer.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.UpdateContainer_Release(__impl_ret);
       System.GC.KeepAlive(this);
       if (layer != null) System.GC.KeepAlive(layer);
       return __ret;
@@ -79,9 +79,9 @@ namespace BradaTo.SDK
     {
       System.IntPtr __impl_layer = (layer != null ? (layer.instance) : (System.IntPtr.Zero));
       System.IntPtr __impl_ret = Djinee.BoreholeView_SplittAndCreateLayerUnder_GroundLayer2(instance, __impl_layer);
-      bool __impl_ret_is_generic_instance = false;
-      UpdateContainer __ret = (__impl_ret == System.IntPtr.Zero) ? null : (UpdateContainer.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.UpdateContainer_Release(__impl_ret);
+      bool found = false;
+      UpdateContainer __ret = (__impl_ret == System.IntPtr.Zero) ? null : (UpdateContainer.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.UpdateContainer_Release(__impl_ret);
       System.GC.KeepAlive(this);
       if (layer != null) System.GC.KeepAlive(layer);
       return __ret;
@@ -119,9 +119,9 @@ namespace BradaTo.SDK
     public CompProperties AsType_CompProperties()
     {
       System.IntPtr __impl_ret = Djinee.BoreholeView_AsType_CompProperties(instance);
-      bool __impl_ret_is_generic_instance = false;
-      CompProperties __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompProperties.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.CompProperties_Release(__impl_ret);
+      bool found = false;
+      CompProperties __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompProperties.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.CompProperties_Release(__impl_ret);
       System.GC.KeepAlive(this);
       return __ret;
     }
@@ -136,9 +136,9 @@ namespace BradaTo.SDK
     public DomainObject AsType_DomainObject()
     {
       System.IntPtr __impl_ret = Djinee.BoreholeView_AsType_DomainObject(instance);
-      bool __impl_ret_is_generic_instance = false;
-      DomainObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (DomainObject.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.DomainObject_Release(__impl_ret);
+      bool found = false;
+      DomainObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (DomainObject.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.DomainObject_Release(__impl_ret);
       System.GC.KeepAlive(this);
       return __ret;
     }
@@ -155,9 +155,9 @@ namespace BradaTo.SDK
         System.IntPtr __impl_borehole = (borehole != null ? (borehole.instance) : (System.IntPtr.Zero));
         System.IntPtr __impl_groundModel = (groundModel != null ? (groundModel.instance) : (System.IntPtr.Zero));
         System.IntPtr __impl_ret = Djinee.BoreholeView_Factory_Get_Guid_AbstractBorehole_GroundModel2(__impl_id, __impl_borehole, __impl_groundModel);
-        bool __impl_ret_is_generic_instance = false;
-        BoreholeView __ret = (__impl_ret == System.IntPtr.Zero) ? null : (BoreholeView.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-        if (__impl_ret_is_generic_instance) Djinee.BoreholeView_Release(__impl_ret);
+        bool found = false;
+        BoreholeView __ret = (__impl_ret == System.IntPtr.Zero) ? null : (BoreholeView.Factory.Get(out found, __impl_ret));
+        if (found) Djinee.BoreholeView_Release(__impl_ret);
         // All three arguments stay reachable until after the native call. `id` is kept
         // unconditionally because it was already required to be non-null.
         System.GC.KeepAlive(id);

@@ -171,12 +171,12 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero == result) {
 				returnValue = null;
 			} else {
-				bool premature_return_value;
-				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out premature_return_value, result);
+				bool found;
+				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out found, result);
 				// When the factory sets this flag, the handle from the native call is handed back
 				// through RouteElement2D_Release at once. The wrapper from the factory is still
 				// returned.
-				if(premature_return_value) {
+				if(found) {
 					Djinee.RouteElement2D_Release(result);
 				}
 			}
@@ -223,9 +223,9 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero == result) {
 				returnValue = null;
 			} else {
-				bool premature_return_value;
-				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out premature_return_value, result);
-				if(premature_return_value) {
+				bool found;
+				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out found, result);
+				if(found) {
 					Djinee.RouteElement2D_Release(result);
 				}
 			}
@@ -457,11 +457,11 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero == result) {
 				returnValue = null;
 			} else {
-				bool premature_return_value;
+				bool found;
 				// The flag reports that the handle from the native call is not kept. In that case
 				// it is released here, and the factory's wrapper is returned as is.
-				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out premature_return_value, result);
-				if(premature_return_value) {
+				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out found, result);
+				if(found) {
 					Djinee.RouteElement2D_Release(result);
 				}
 			}
@@ -503,9 +503,9 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero == result) {
 				returnValue = null;
 			} else {
-				bool premature_return_value;
-				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out premature_return_value, result);
-				if(premature_return_value) {
+				bool found;
+				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out found, result);
+				if(found) {
 					Djinee.RouteElement2D_Release(result);
 				}
 			}
@@ -547,11 +547,11 @@ namespace BradaTo.SDK
 				if (System.IntPtr.Zero == result) {
 					returnValue = null;
 				} else {
-					bool premature_return_value;
-					returnValue = BradaTo.SDK.RouteCircularArc.Factory.Get(out premature_return_value, result);
+					bool found;
+					returnValue = BradaTo.SDK.RouteCircularArc.Factory.Get(out found, result);
 					// The flag means the handle from the native call is released here and is not
 					// kept by the returned wrapper.
-					if(premature_return_value) {
+					if(found) {
 						Djinee.RouteCircularArc_Release(result);
 					}
 				}
@@ -755,11 +755,11 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero == result) {
 				returnValue = null;
 			} else {
-				bool premature_return_value;
-				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out premature_return_value, result);
+				bool found;
+				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out found, result);
 				// When the factory sets the flag, the handle from the native call is released here
 				// and the factory's wrapper is still returned.
-				if(premature_return_value) {
+				if(found) {
 					Djinee.RouteElement2D_Release(result);
 				}
 			}
@@ -801,9 +801,9 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero == result) {
 				returnValue = null;
 			} else {
-				bool premature_return_value;
-				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out premature_return_value, result);
-				if(premature_return_value) {
+				bool found;
+				returnValue = BradaTo.SDK.RouteElement2D.Factory.Get(out found, result);
+				if(found) {
 					Djinee.RouteElement2D_Release(result);
 				}
 			}

@@ -330,15 +330,15 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
+                Boolean found = new bool();
                 // The factory reports through the out flag whether this call must release the
                 // handle itself. When the flag is true, Mesh_Release runs on the handle straight
                 // away. When it is false, the handle is left alone and the returned wrapper is the
                 // only thing tied to it.
-                ret = Mesh.Factory.Get(out __tmpV00, __tmpV0);
+                ret = Mesh.Factory.Get(out found, __tmpV0);
                 // Only this branch releases the handle. Dropping it would leak one native
                 // reference per GetAt call whenever the factory sets the flag.
-                if (__tmpV00)
+                if (found)
                 {
                     Djinee.Mesh_Release(__tmpV0);
                 }
@@ -588,11 +588,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
+                Boolean found = new bool();
                 // Same ownership rule as the other factory lookups. If the flag comes back true,
                 // the handle from ImageSource_GetImage is released here, not by the wrapper.
-                ret = Image.Factory.Get(out __tmpV00, __tmpV0);
-                if (__tmpV00)
+                ret = Image.Factory.Get(out found, __tmpV0);
+                if (found)
                 {
                     Djinee.Image_Release(__tmpV0);
                 }
@@ -754,12 +754,12 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
+                Boolean found = new bool();
                 // A cast goes back through the shared factory so the result is built the same way
                 // as any other PetMaterialData handle. When the flag is true, the extra native
                 // reference is released here.
-                ret = PetMaterialData.Factory.Get(out __tmpV00, __tmpV0);
-                if (__tmpV00)
+                ret = PetMaterialData.Factory.Get(out found, __tmpV0);
+                if (found)
                 {
                     Djinee.PetMaterialData_Release(__tmpV0);
                 }
@@ -788,9 +788,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
-                ret = PetMaterialDataColor.Factory.Get(out __tmpV00, __tmpV0);
-                if (__tmpV00)
+                Boolean found = new bool();
+                ret = PetMaterialDataColor.Factory.Get(out found, __tmpV0);
+                if (found)
                 {
                     Djinee.PetMaterialDataColor_Release(__tmpV0);
                 }
@@ -818,9 +818,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
-                ret = PetMaterialDataAlpha.Factory.Get(out __tmpV00, __tmpV0);
-                if (__tmpV00)
+                Boolean found = new bool();
+                ret = PetMaterialDataAlpha.Factory.Get(out found, __tmpV0);
+                if (found)
                 {
                     Djinee.PetMaterialDataAlpha_Release(__tmpV0);
                 }
@@ -848,9 +848,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
-                ret = PetMaterialDataTransparency.Factory.Get(out __tmpV00, __tmpV0);
-                if (__tmpV00)
+                Boolean found = new bool();
+                ret = PetMaterialDataTransparency.Factory.Get(out found, __tmpV0);
+                if (found)
                 {
                     Djinee.PetMaterialDataTransparency_Release(__tmpV0);
                 }
@@ -925,12 +925,12 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    Boolean __tmpV10 = new bool();
+                    Boolean found = new bool();
                     // Every GetColor, GetAlpha and GetTransparency overload ends in this same
                     // pattern. A zero handle gives null, and a true flag means the handle is
                     // released in this method.
-                    ret = PetMaterialData.Factory.Get(out __tmpV10, __tmpV1);
-                    if (__tmpV10)
+                    ret = PetMaterialData.Factory.Get(out found, __tmpV1);
+                    if (found)
                     {
                         Djinee.PetMaterialData_Release(__tmpV1);
                     }
@@ -949,9 +949,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    Boolean __tmpV10 = new bool();
-                    ret = PetMaterialData.Factory.Get(out __tmpV10, __tmpV1);
-                    if (__tmpV10)
+                    Boolean found = new bool();
+                    ret = PetMaterialData.Factory.Get(out found, __tmpV1);
+                    if (found)
                     {
                         Djinee.PetMaterialData_Release(__tmpV1);
                     }
@@ -970,9 +970,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    Boolean __tmpV10 = new bool();
-                    ret = PetMaterialData.Factory.Get(out __tmpV10, __tmpV1);
-                    if (__tmpV10)
+                    Boolean found = new bool();
+                    ret = PetMaterialData.Factory.Get(out found, __tmpV1);
+                    if (found)
                     {
                         Djinee.PetMaterialData_Release(__tmpV1);
                     }
@@ -996,9 +996,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    Boolean __tmpV20 = new bool();
-                    ret = PetMaterialData.Factory.Get(out __tmpV20, __tmpV2);
-                    if (__tmpV20)
+                    Boolean found = new bool();
+                    ret = PetMaterialData.Factory.Get(out found, __tmpV2);
+                    if (found)
                     {
                         Djinee.PetMaterialData_Release(__tmpV2);
                     }
@@ -1019,9 +1019,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    Boolean __tmpV20 = new bool();
-                    ret = PetMaterialData.Factory.Get(out __tmpV20, __tmpV2);
-                    if (__tmpV20)
+                    Boolean found = new bool();
+                    ret = PetMaterialData.Factory.Get(out found, __tmpV2);
+                    if (found)
                     {
                         Djinee.PetMaterialData_Release(__tmpV2);
                     }
@@ -1045,9 +1045,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    Boolean __tmpV20 = new bool();
-                    ret = PetMaterialData.Factory.Get(out __tmpV20, __tmpV2);
-                    if (__tmpV20)
+                    Boolean found = new bool();
+                    ret = PetMaterialData.Factory.Get(out found, __tmpV2);
+                    if (found)
                     {
                         Djinee.PetMaterialData_Release(__tmpV2);
                     }
@@ -1069,9 +1069,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    Boolean __tmpV30 = new bool();
-                    ret = PetMaterialData.Factory.Get(out __tmpV30, __tmpV3);
-                    if (__tmpV30)
+                    Boolean found = new bool();
+                    ret = PetMaterialData.Factory.Get(out found, __tmpV3);
+                    if (found)
                     {
                         Djinee.PetMaterialData_Release(__tmpV3);
                     }
@@ -1092,9 +1092,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    Boolean __tmpV10 = new bool();
-                    ret = PetMaterialData.Factory.Get(out __tmpV10, __tmpV1);
-                    if (__tmpV10)
+                    Boolean found = new bool();
+                    ret = PetMaterialData.Factory.Get(out found, __tmpV1);
+                    if (found)
                     {
                         Djinee.PetMaterialData_Release(__tmpV1);
                     }
@@ -1115,9 +1115,9 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    Boolean __tmpV00 = new bool();
-                    ret = PetMaterialData.Factory.Get(out __tmpV00, __tmpV0);
-                    if (__tmpV00)
+                    Boolean found = new bool();
+                    ret = PetMaterialData.Factory.Get(out found, __tmpV0);
+                    if (found)
                     {
                         Djinee.PetMaterialData_Release(__tmpV0);
                     }
@@ -1159,9 +1159,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
-                ret = PetTexture.Factory.Get(out __tmpV00, __tmpV0);
-                if (__tmpV00)
+                Boolean found = new bool();
+                ret = PetTexture.Factory.Get(out found, __tmpV0);
+                if (found)
                 {
                     Djinee.PetTexture_Release(__tmpV0);
                 }
@@ -1189,9 +1189,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
-                ret = KorFinTexture.Factory.Get(out __tmpV00, __tmpV0);
-                if (__tmpV00)
+                Boolean found = new bool();
+                ret = KorFinTexture.Factory.Get(out found, __tmpV0);
+                if (found)
                 {
                     Djinee.KorFinTexture_Release(__tmpV0);
                 }
@@ -1219,9 +1219,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
-                ret = LocationTexture.Factory.Get(out __tmpV00, __tmpV0);
-                if (__tmpV00)
+                Boolean found = new bool();
+                ret = LocationTexture.Factory.Get(out found, __tmpV0);
+                if (found)
                 {
                     Djinee.LocationTexture_Release(__tmpV0);
                 }
@@ -1249,9 +1249,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
-                ret = ImageTexture.Factory.Get(out __tmpV00, __tmpV0);
-                if (__tmpV00)
+                Boolean found = new bool();
+                ret = ImageTexture.Factory.Get(out found, __tmpV0);
+                if (found)
                 {
                     Djinee.ImageTexture_Release(__tmpV0);
                 }
@@ -1345,9 +1345,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean __tmpV00 = new bool();
-                ret = PetTexture.Factory.Get(out __tmpV00, __tmpV0);
-                if (__tmpV00)
+                Boolean found = new bool();
+                ret = PetTexture.Factory.Get(out found, __tmpV0);
+                if (found)
                 {
                     Djinee.PetTexture_Release(__tmpV0);
                 }

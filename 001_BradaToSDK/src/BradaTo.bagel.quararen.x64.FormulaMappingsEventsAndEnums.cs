@@ -100,13 +100,13 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _;
+                Boolean found;
                 // The factory sets the flag when the native reference from this call is not needed
                 // by the returned wrapper, and it is then released here. When the flag is clear,
                 // the reference belongs to the returned wrapper, and its finalizer releases it.
                 // Releasing it in both cases, or in neither, would unbalance the native count.
-                result = CompProperties.Factory.Get(out _, nativeResult);
-                if (_) Djinee.CompProperties_Release(nativeResult);
+                result = CompProperties.Factory.Get(out found, nativeResult);
+                if (found) Djinee.CompProperties_Release(nativeResult);
             }
             GC.KeepAlive(this);
             return result;
@@ -133,9 +133,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _;
-                result = DomainObject.Factory.Get(out _, nativeResult);
-                if (_) Djinee.DomainObject_Release(nativeResult);
+                Boolean found;
+                result = DomainObject.Factory.Get(out found, nativeResult);
+                if (found) Djinee.DomainObject_Release(nativeResult);
             }
             GC.KeepAlive(this);
             return result;
@@ -278,9 +278,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _;
-                result = CompProperties.Factory.Get(out _, nativeResult);
-                if (_) Djinee.CompProperties_Release(nativeResult);
+                Boolean found;
+                result = CompProperties.Factory.Get(out found, nativeResult);
+                if (found) Djinee.CompProperties_Release(nativeResult);
             }
             GC.KeepAlive(this);
             return result;
@@ -303,9 +303,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _;
-                result = DomainObject.Factory.Get(out _, nativeResult);
-                if (_) Djinee.DomainObject_Release(nativeResult);
+                Boolean found;
+                result = DomainObject.Factory.Get(out found, nativeResult);
+                if (found) Djinee.DomainObject_Release(nativeResult);
             }
             GC.KeepAlive(this);
             return result;
@@ -402,9 +402,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _;
-                result = LeistungskatalogFormulaMappingContainer.Factory.Get(out _, nativeResult);
-                if (_) Djinee.LeistungskatalogFormulaMappingContainer_Release(nativeResult);
+                Boolean found;
+                result = LeistungskatalogFormulaMappingContainer.Factory.Get(out found, nativeResult);
+                if (found) Djinee.LeistungskatalogFormulaMappingContainer_Release(nativeResult);
             }
             GC.KeepAlive(this);
             return result;
@@ -493,9 +493,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _;
-                result = LeistungskatalogFormulaMapping.Factory.Get(out _, nativeResult);
-                if (_) Djinee.LeistungskatalogFormulaMapping_Release(nativeResult);
+                Boolean found;
+                result = LeistungskatalogFormulaMapping.Factory.Get(out found, nativeResult);
+                if (found) Djinee.LeistungskatalogFormulaMapping_Release(nativeResult);
             }
             GC.KeepAlive(this);
             return result;
@@ -575,9 +575,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _;
-                result = LKEval.Factory.Get(out _, nativeResult);
-                if (_) Djinee.LKEval_Release(nativeResult);
+                Boolean found;
+                result = LKEval.Factory.Get(out found, nativeResult);
+                if (found) Djinee.LKEval_Release(nativeResult);
             }
             GC.KeepAlive(this);
             return result;
@@ -657,9 +657,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _;
-                result = LKFormulaMappingAlias.Factory.Get(out _, nativeResult);
-                if (_) Djinee.LKFormulaMappingAlias_Release(nativeResult);
+                Boolean found;
+                result = LKFormulaMappingAlias.Factory.Get(out found, nativeResult);
+                if (found) Djinee.LKFormulaMappingAlias_Release(nativeResult);
             }
             GC.KeepAlive(this);
             return result;
@@ -786,12 +786,12 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _0;
+                Boolean found;
                 // Same ownership rule as the other factory lookups: when the flag is set, the
                 // native reference passed into this callback is released here. Otherwise the
                 // managed container keeps it.
-                container = CreateObjectContainer.Factory.Get(out _0, _container);
-                if (_0)
+                container = CreateObjectContainer.Factory.Get(out found, _container);
+                if (found)
                     Djinee.CreateObjectContainer_Release(_container);
             }
             
@@ -865,9 +865,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _0;
-                request = BimRequestObject.Factory.Get(out _0, _request);
-                if (_0)
+                Boolean found;
+                request = BimRequestObject.Factory.Get(out found, _request);
+                if (found)
                     Djinee.BimRequestObject_Release(_request);
             }
             
@@ -946,9 +946,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _0;
-                operation = BimOperation.Factory.Get(out _0, _operation);
-                if (_0)
+                Boolean found;
+                operation = BimOperation.Factory.Get(out found, _operation);
+                if (found)
                     Djinee.BimOperation_Release(_operation);
             }
             // A zero pointer for the id gives a null Guid in the arguments. Handlers must expect
@@ -961,9 +961,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _1;
-                bimObject = BIMObject.Factory.Get(out _1, _bimObject);
-                if (_1)
+                Boolean found;
+                bimObject = BIMObject.Factory.Get(out found, _bimObject);
+                if (found)
                     Djinee.BIMObject_Release(_bimObject);
             }
             
@@ -1034,9 +1034,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _0;
-                connection = DbConnection.Factory.Get(out _0, _connection);
-                if (_0)
+                Boolean found;
+                connection = DbConnection.Factory.Get(out found, _connection);
+                if (found)
                     Djinee.DbConnection_Release(_connection);
             }
             
@@ -1107,9 +1107,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                Boolean _0;
-                task = DbCommandTask.Factory.Get(out _0, _task);
-                if (_0)
+                Boolean found;
+                task = DbCommandTask.Factory.Get(out found, _task);
+                if (found)
                     Djinee.DbCommandTask_Release(_task);
             }
             

@@ -163,11 +163,11 @@ namespace BradaTo.SDK
 					// caller gets null instead of a wrapper.
 					return null;
 				}
-				bool flag = false;
+				bool found = false;
 				// When the factory sets the flag, the native reference just obtained is released
 				// here, so the returned wrapper is the only holder of a reference from this call.
-				DXTCompressor result = DXTCompressor.Factory.Get(out flag, intPtr);
-				if (flag)
+				DXTCompressor result = DXTCompressor.Factory.Get(out found, intPtr);
+				if (found)
 				{
 					Djinee.DXTCompressor_Release(intPtr);
 				}
@@ -394,10 +394,10 @@ namespace BradaTo.SDK
 				GC.KeepAlive(fileLocation);
 				return null;
 			}
-			bool flag = false;
+			bool found = false;
 			// If the factory sets the flag, the extra native reference from this call is released.
-			Stream result = Stream.Factory.Get(out flag, intPtr);
-			if (flag)
+			Stream result = Stream.Factory.Get(out found, intPtr);
+			if (found)
 			{
 				Djinee.Stream_Release(intPtr);
 			}
@@ -517,9 +517,9 @@ namespace BradaTo.SDK
 				GC.KeepAlive(filename);
 				return null;
 			}
-			bool flag = false;
-			Stream result = Stream.Factory.Get(out flag, intPtr);
-			if (flag)
+			bool found = false;
+			Stream result = Stream.Factory.Get(out found, intPtr);
+			if (found)
 			{
 				Djinee.Stream_Release(intPtr);
 			}
@@ -537,9 +537,9 @@ namespace BradaTo.SDK
 				GC.KeepAlive(filename);
 				return null;
 			}
-			bool flag = false;
-			Stream result = Stream.Factory.Get(out flag, intPtr);
-			if (flag)
+			bool found = false;
+			Stream result = Stream.Factory.Get(out found, intPtr);
+			if (found)
 			{
 				Djinee.Stream_Release(intPtr);
 			}
@@ -554,9 +554,9 @@ namespace BradaTo.SDK
 			{
 				return null;
 			}
-			bool flag = false;
-			Stream result = Stream.Factory.Get(out flag, intPtr);
-			if (flag)
+			bool found = false;
+			Stream result = Stream.Factory.Get(out found, intPtr);
+			if (found)
 			{
 				Djinee.Stream_Release(intPtr);
 			}
@@ -676,9 +676,9 @@ namespace BradaTo.SDK
 				GC.KeepAlive(this);
 				return null;
 			}
-			bool flag = false;
-			Stream result = Stream.Factory.Get(out flag, intPtr);
-			if (flag)
+			bool found = false;
+			Stream result = Stream.Factory.Get(out found, intPtr);
+			if (found)
 			{
 				Djinee.Stream_Release(intPtr);
 			}
@@ -804,9 +804,9 @@ namespace BradaTo.SDK
 					GC.KeepAlive(location);
 					return null;
 				}
-				bool flag = false;
-				Archive result = Archive.Factory.Get(out flag, intPtr);
-				if (flag)
+				bool found = false;
+				Archive result = Archive.Factory.Get(out found, intPtr);
+				if (found)
 				{
 					Djinee.Archive_Release(intPtr);
 				}
@@ -858,9 +858,9 @@ namespace BradaTo.SDK
 				GC.KeepAlive(this);
 				return null;
 			}
-			bool flag = false;
-			Stream result = Stream.Factory.Get(out flag, intPtr);
-			if (flag)
+			bool found = false;
+			Stream result = Stream.Factory.Get(out found, intPtr);
+			if (found)
 			{
 				Djinee.Stream_Release(intPtr);
 			}
@@ -949,9 +949,9 @@ namespace BradaTo.SDK
 				GC.KeepAlive(this);
 				return null;
 			}
-			bool flag = false;
-			ArchiveFileEntry result = ArchiveFileEntry.Factory.Get(out flag, intPtr);
-			if (flag)
+			bool found = false;
+			ArchiveFileEntry result = ArchiveFileEntry.Factory.Get(out found, intPtr);
+			if (found)
 			{
 				Djinee.ArchiveFileEntry_Release(intPtr);
 			}

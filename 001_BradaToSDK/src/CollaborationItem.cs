@@ -57,9 +57,9 @@ public class CollaborationItem
   /// Factory-backed results: when the out flag is set, the factory did not keep this native
   /// reference and it is released at once.
   /// </summary>
-  public CollaborationComment GetCommentAt(int index) { nint r = Djinee.CollaborationItem_GetCommentAt_IndexT(instance, index); bool b = false; CollaborationComment ret = IntPtr.Zero == r ? null : CollaborationComment.Factory.Get(out b, r); if (b) Djinee.CollaborationComment_Release(r); GC.KeepAlive(this); return ret; }
+  public CollaborationComment GetCommentAt(int index) { nint r = Djinee.CollaborationItem_GetCommentAt_IndexT(instance, index); bool found = false; CollaborationComment ret = IntPtr.Zero == r ? null : CollaborationComment.Factory.Get(out found, r); if (found) Djinee.CollaborationComment_Release(r); GC.KeepAlive(this); return ret; }
   public CollaborationComment TryGetCommentById(Guid guid) {
-    nint a = guid.instance; nint r = Djinee.CollaborationItem_TryGetCommentById_Guid(instance, a); bool b = false; CollaborationComment ret = IntPtr.Zero == r ? null : CollaborationComment.Factory.Get(out b, r); if (b) Djinee.CollaborationComment_Release(r); GC.KeepAlive(this); GC.KeepAlive(guid); return ret; }
+    nint a = guid.instance; nint r = Djinee.CollaborationItem_TryGetCommentById_Guid(instance, a); bool found = false; CollaborationComment ret = IntPtr.Zero == r ? null : CollaborationComment.Factory.Get(out found, r); if (found) Djinee.CollaborationComment_Release(r); GC.KeepAlive(this); GC.KeepAlive(guid); return ret; }
   public void AddComment(CollaborationComment comment) {
     // Unlike the setters above, a null comment is allowed and passed as a zero pointer, and
     // KeepAlive runs only when one was given.
@@ -70,21 +70,21 @@ public class CollaborationItem
   public void RemoveCommentAt(int index) { Djinee.CollaborationItem_RemoveCommentAt_IndexT(instance, index); GC.KeepAlive(this); }
   public bool TryRemoveCommentById(Guid guid) {
     nint a = guid.instance; bool ret = Djinee.CollaborationItem_TryRemoveCommentById_Guid(instance, a); GC.KeepAlive(this); GC.KeepAlive(guid); return ret; }
-  public CollaborationViewpoint TryGetViewpoint() { nint r = Djinee.CollaborationItem_TryGetViewpoint(instance); bool b = false; CollaborationViewpoint ret = IntPtr.Zero == r ? null : CollaborationViewpoint.Factory.Get(out b, r); if (b) Djinee.CollaborationViewpoint_Release(r); GC.KeepAlive(this); return ret; }
+  public CollaborationViewpoint TryGetViewpoint() { nint r = Djinee.CollaborationItem_TryGetViewpoint(instance); bool found = false; CollaborationViewpoint ret = IntPtr.Zero == r ? null : CollaborationViewpoint.Factory.Get(out found, r); if (found) Djinee.CollaborationViewpoint_Release(r); GC.KeepAlive(this); return ret; }
   public void SetViewpoint(CollaborationViewpoint _viewpoint) {
     // Null is passed as a zero pointer; what the native side does with it is not shown.
     nint a = _viewpoint != null ? _viewpoint.instance : IntPtr.Zero; Djinee.CollaborationItem_SetViewpoint_CollaborationViewpoint(instance, a); GC.KeepAlive(this); if (_viewpoint != null) { GC.KeepAlive(_viewpoint); }; }
   public bool HasViewpoint() { bool ret = Djinee.CollaborationItem_HasViewpoint(instance); GC.KeepAlive(this); return ret; }
   public int GetNumViewpoints() { int ret = Djinee.CollaborationItem_GetNumViewpoints(instance); GC.KeepAlive(this); return ret; }
-  public CollaborationViewpoint GetViewpointAt(int index) { nint r = Djinee.CollaborationItem_GetViewpointAt_IndexT(instance, index); bool b = false; CollaborationViewpoint ret = IntPtr.Zero == r ? null : CollaborationViewpoint.Factory.Get(out b, r); if (b) Djinee.CollaborationViewpoint_Release(r); GC.KeepAlive(this); return ret; }
+  public CollaborationViewpoint GetViewpointAt(int index) { nint r = Djinee.CollaborationItem_GetViewpointAt_IndexT(instance, index); bool found = false; CollaborationViewpoint ret = IntPtr.Zero == r ? null : CollaborationViewpoint.Factory.Get(out found, r); if (found) Djinee.CollaborationViewpoint_Release(r); GC.KeepAlive(this); return ret; }
   public CollaborationViewpoint TryGetViewpointById(Guid guid) {
-    nint a = guid.instance; nint r = Djinee.CollaborationItem_TryGetViewpointById_Guid(instance, a); bool b = false; CollaborationViewpoint ret = IntPtr.Zero == r ? null : CollaborationViewpoint.Factory.Get(out b, r); if (b) Djinee.CollaborationViewpoint_Release(r); GC.KeepAlive(this); GC.KeepAlive(guid); return ret; }
+    nint a = guid.instance; nint r = Djinee.CollaborationItem_TryGetViewpointById_Guid(instance, a); bool found = false; CollaborationViewpoint ret = IntPtr.Zero == r ? null : CollaborationViewpoint.Factory.Get(out found, r); if (found) Djinee.CollaborationViewpoint_Release(r); GC.KeepAlive(this); GC.KeepAlive(guid); return ret; }
   /// <summary>
   /// The flag is forwarded as is; the parameter name suggests it picks the last comment's snapshot,
   /// and null means none was found.
   /// </summary>
-  public Image TryGetSnapshot(bool lastCommentSnapshot) { nint r = Djinee.CollaborationItem_TryGetSnapshot_bool(instance, lastCommentSnapshot); bool b = false; Image ret = IntPtr.Zero == r ? null : Image.Factory.Get(out b, r); if (b) Djinee.Image_Release(r); GC.KeepAlive(this); return ret; }
-  public CollaborationCamera TryGetCamera(bool lastCommentCamera) { nint r = Djinee.CollaborationItem_TryGetCamera_bool(instance, lastCommentCamera); bool b = false; CollaborationCamera ret = IntPtr.Zero == r ? null : CollaborationCamera.Factory.Get(out b, r); if (b) Djinee.CollaborationCamera_Release(r); GC.KeepAlive(this); return ret; }
+  public Image TryGetSnapshot(bool lastCommentSnapshot) { nint r = Djinee.CollaborationItem_TryGetSnapshot_bool(instance, lastCommentSnapshot); bool found = false; Image ret = IntPtr.Zero == r ? null : Image.Factory.Get(out found, r); if (found) Djinee.Image_Release(r); GC.KeepAlive(this); return ret; }
+  public CollaborationCamera TryGetCamera(bool lastCommentCamera) { nint r = Djinee.CollaborationItem_TryGetCamera_bool(instance, lastCommentCamera); bool found = false; CollaborationCamera ret = IntPtr.Zero == r ? null : CollaborationCamera.Factory.Get(out found, r); if (found) Djinee.CollaborationCamera_Release(r); GC.KeepAlive(this); return ret; }
   public PointD3 GetPosition() { nint r = Djinee.CollaborationItem_GetPosition(instance); PointD3 ret = r == IntPtr.Zero ? null : new PointD3(r); GC.KeepAlive(this); return ret; }
   public void SetPosition(PointD3 newPosition) {
     nint a = newPosition.instance; Djinee.CollaborationItem_SetPosition_PointD3(instance, a); GC.KeepAlive(this); GC.KeepAlive(newPosition); }
@@ -100,9 +100,9 @@ public class CollaborationItem
   /// <summary>
   /// Check IsType_CompProperties first; a failed cast yields null rather than throwing.
   /// </summary>
-  public CompProperties AsType_CompProperties() { nint r = Djinee.CollaborationItem_AsType_CompProperties(instance); bool b = false; CompProperties ret = IntPtr.Zero == r ? null : CompProperties.Factory.Get(out b, r); if (b) Djinee.CompProperties_Release(r); GC.KeepAlive(this); return ret; }
+  public CompProperties AsType_CompProperties() { nint r = Djinee.CollaborationItem_AsType_CompProperties(instance); bool found = false; CompProperties ret = IntPtr.Zero == r ? null : CompProperties.Factory.Get(out found, r); if (found) Djinee.CompProperties_Release(r); GC.KeepAlive(this); return ret; }
   public bool IsType_DomainObject() { bool ret = Djinee.CollaborationItem_IsType_DomainObject(instance); GC.KeepAlive(this); return ret; }
-  public DomainObject AsType_DomainObject() { nint r = Djinee.CollaborationItem_AsType_DomainObject(instance); bool b = false; DomainObject ret = IntPtr.Zero == r ? null : DomainObject.Factory.Get(out b, r); if (b) Djinee.DomainObject_Release(r); GC.KeepAlive(this); return ret; }
+  public DomainObject AsType_DomainObject() { nint r = Djinee.CollaborationItem_AsType_DomainObject(instance); bool found = false; DomainObject ret = IntPtr.Zero == r ? null : DomainObject.Factory.Get(out found, r); if (found) Djinee.DomainObject_Release(r); GC.KeepAlive(this); return ret; }
   /// <summary>
   /// Same double-checked lazy factory as the other wrappers; the lock guards only the first
   /// creation.
@@ -120,10 +120,10 @@ public class CollaborationItem
   {
     public CollaborationItem Get(Guid id, UString name) {
       // Both arguments must be non-null; they are kept alive until the native call returns.
-      nint a = id.instance; nint b = name.instance; nint r = Djinee.CollaborationItem_Factory_Get_Guid_UString(a, b); bool o = false; CollaborationItem ret = IntPtr.Zero == r ? null : CollaborationItem.Factory.Get(out o, r); if (o) Djinee.CollaborationItem_Release(r); GC.KeepAlive(id); GC.KeepAlive(name); return ret; }
+      nint a = id.instance; nint b = name.instance; nint r = Djinee.CollaborationItem_Factory_Get_Guid_UString(a, b); bool found = false; CollaborationItem ret = IntPtr.Zero == r ? null : CollaborationItem.Factory.Get(out found, r); if (found) Djinee.CollaborationItem_Release(r); GC.KeepAlive(id); GC.KeepAlive(name); return ret; }
     public CollaborationItem Get(Guid id, UString title, UString name, CalendarTime creationDate, UString creationAuthor, Array_CollaborationComment comments) {
       // All six arguments are dereferenced, so none may be null, including the comment array.
-      nint a = id.instance; nint b = title.instance; nint c = name.instance; nint d = creationDate.instance; nint e = creationAuthor.instance; nint f = comments.instance; nint r = Djinee.CollaborationItem_Factory_Get_Guid_UString_UString_CalendarTime_UString_Array_CollaborationComment(a, b, c, d, e, f); bool o = false; CollaborationItem ret = IntPtr.Zero == r ? null : CollaborationItem.Factory.Get(out o, r); if (o) Djinee.CollaborationItem_Release(r); GC.KeepAlive(id); GC.KeepAlive(title); GC.KeepAlive(name); GC.KeepAlive(creationDate); GC.KeepAlive(creationAuthor); GC.KeepAlive(comments); return ret; }
+      nint a = id.instance; nint b = title.instance; nint c = name.instance; nint d = creationDate.instance; nint e = creationAuthor.instance; nint f = comments.instance; nint r = Djinee.CollaborationItem_Factory_Get_Guid_UString_UString_CalendarTime_UString_Array_CollaborationComment(a, b, c, d, e, f); bool found = false; CollaborationItem ret = IntPtr.Zero == r ? null : CollaborationItem.Factory.Get(out found, r); if (found) Djinee.CollaborationItem_Release(r); GC.KeepAlive(id); GC.KeepAlive(title); GC.KeepAlive(name); GC.KeepAlive(creationDate); GC.KeepAlive(creationAuthor); GC.KeepAlive(comments); return ret; }
     internal override CollaborationItem CreateManaged(nint native) { ILog.Assert(IntPtr.Zero != native); return new CollaborationItem(native); }
   }
 }

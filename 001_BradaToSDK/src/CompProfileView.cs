@@ -20,9 +20,9 @@ namespace BradaTo.SDK
                 ret = null;
             else
             {
-                bool freeITFDel;
-                ret = Viewport.Factory.Get(out freeITFDel, ret_native);
-                if (freeITFDel)
+                bool found;
+                ret = Viewport.Factory.Get(out found, ret_native);
+                if (found)
                 {
                     Djinee.Viewport_Release(ret_native);
                 }
@@ -50,9 +50,9 @@ namespace BradaTo.SDK
                 ret = null;
             else
             {
-                bool freeITFDel;
-                ret = CompSelectionContext.Factory.Get(out freeITFDel, ret_native);
-                if (freeITFDel)
+                bool found;
+                ret = CompSelectionContext.Factory.Get(out found, ret_native);
+                if (found)
                 {
                     Djinee.CompSelectionContext_Release(ret_native);
                 }
@@ -80,9 +80,9 @@ namespace BradaTo.SDK
                 ret = null;
             else
             {
-                bool freeITFDel;
-                ret = CompProfileView.Factory.Get(out freeITFDel, ret_native);
-                if (freeITFDel)
+                bool found;
+                ret = CompProfileView.Factory.Get(out found, ret_native);
+                if (found)
                 {
                     Djinee.CompProfileView_Release(ret_native);
                 }
@@ -106,9 +106,9 @@ namespace BradaTo.SDK
                 ret = null;
             else
             {
-                bool freeITFDel;
-                ret = CompSpatialView.Factory.Get(out freeITFDel, ret_native);
-                if (freeITFDel)
+                bool found;
+                ret = CompSpatialView.Factory.Get(out found, ret_native);
+                if (found)
                 {
                     Djinee.CompSpatialView_Release(ret_native);
                 }
@@ -132,9 +132,9 @@ namespace BradaTo.SDK
                 ret = null;
             else
             {
-                bool freeITFDel;
-                ret = PylonDefinitionsAppPart.Factory.Get(out freeITFDel, ret_native);
-                if (freeITFDel)
+                bool found;
+                ret = PylonDefinitionsAppPart.Factory.Get(out found, ret_native);
+                if (found)
                 {
                     Djinee.PylonDefinitionsAppPart_Release(ret_native);
                 }
@@ -158,9 +158,9 @@ namespace BradaTo.SDK
                 ret = null;
             else
             {
-                bool freeITFDel;
-                ret = ConductorDefinitionAppPart.Factory.Get(out freeITFDel, ret_native);
-                if (freeITFDel)
+                bool found;
+                ret = ConductorDefinitionAppPart.Factory.Get(out found, ret_native);
+                if (found)
                 {
                     Djinee.ConductorDefinitionAppPart_Release(ret_native);
                 }
@@ -184,9 +184,9 @@ namespace BradaTo.SDK
                 ret = null;
             else
             {
-                bool freeITFDel;
-                ret = IsolatorDefinitionsAppPart.Factory.Get(out freeITFDel, ret_native);
-                if (freeITFDel)
+                bool found;
+                ret = IsolatorDefinitionsAppPart.Factory.Get(out found, ret_native);
+                if (found)
                 {
                     Djinee.IsolatorDefinitionsAppPart_Release(ret_native);
                 }

@@ -69,11 +69,11 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND15 = false;
-                var _tmp_mget_ret4 = BIMObject.Factory.Get(out __IND15, result);
+                bool found = false;
+                var _tmp_mget_ret4 = BIMObject.Factory.Get(out found, result);
                 // Drops the extra native reference when the factory returned an already existing
                 // wrapper for this record.
-                if (__IND15)
+                if (found)
                 {
                     Djinee.BIMObject_Release(result);
                 }
@@ -105,9 +105,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND18 = false;
-                var _tmp_mget_ret5 = BIMObject.Factory.Get(out __IND18, result);
-                if (__IND18)
+                bool found = false;
+                var _tmp_mget_ret5 = BIMObject.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.BIMObject_Release(result);
                 }
@@ -162,9 +162,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND21 = false;
-                var _tmp_mget_ret6 = BradaTo.SDK.CompProperties.Factory.Get(out __IND21, result);
-                if (__IND21)
+                bool found = false;
+                var _tmp_mget_ret6 = BradaTo.SDK.CompProperties.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompProperties_Release(result);
                 }
@@ -191,9 +191,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND23 = false;
-                var _tmp_mget_ret7 = BradaTo.SDK.DomainObject.Factory.Get(out __IND23, result);
-                if (__IND23)
+                bool found = false;
+                var _tmp_mget_ret7 = BradaTo.SDK.DomainObject.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.DomainObject_Release(result);
                 }
@@ -223,9 +223,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND25 = false;
-                var _tmp_mget_ret8 = BradaTo.SDK.CompGeometry3DObject.Factory.Get(out __IND25, result);
-                if (__IND25)
+                bool found = false;
+                var _tmp_mget_ret8 = BradaTo.SDK.CompGeometry3DObject.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompGeometry3DObject_Release(result);
                 }
@@ -252,9 +252,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND27 = false;
-                var _tmp_mget_ret9 = BradaTo.SDK.CompUpdatable.Factory.Get(out __IND27, result);
-                if (__IND27)
+                bool found = false;
+                var _tmp_mget_ret9 = BradaTo.SDK.CompUpdatable.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompUpdatable_Release(result);
                 }
@@ -286,9 +286,9 @@ namespace BradaTo.SDK
             {
                 // Set by the factory when a wrapper for this handle already existed, which makes
                 // the extra reference redundant.
-                bool __IND29 = false;
-                var _tmp_mget_ret10 = BradaTo.SDK.CompBIM.Factory.Get(out __IND29, result);
-                if (__IND29)
+                bool found = false;
+                var _tmp_mget_ret10 = BradaTo.SDK.CompBIM.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompBIM_Release(result);
                 }

@@ -262,9 +262,9 @@ namespace BradaTo.SDK
                     ret = null;
                 else
                 {
-                    bool freeITFDel;
-                    ret = D3CameraMDL.Factory.Get(out freeITFDel, ret_native);
-                    if (freeITFDel)
+                    bool found;
+                    ret = D3CameraMDL.Factory.Get(out found, ret_native);
+                    if (found)
                     {
                         Djinee.D3CameraMDL_Release(ret_native);
                     }
@@ -285,9 +285,9 @@ namespace BradaTo.SDK
                     ret = null;
                 else
                 {
-                    bool freeITFDel;
-                    ret = D3CameraMDL.Factory.Get(out freeITFDel, ret_native);
-                    if (freeITFDel)
+                    bool found;
+                    ret = D3CameraMDL.Factory.Get(out found, ret_native);
+                    if (found)
                     {
                         Djinee.D3CameraMDL_Release(ret_native);
                     }

@@ -51,10 +51,10 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == _args) {
                 args = null;
             } else {
-                bool __isNew21 = false;
+                bool found = false;
                 // The incoming reference is released only when the factory made a new wrapper,
                 // which keeps its own reference.
-                args = ObjectsChangedArgs.Factory.Get(out __isNew21, _args); if (__isNew21) { Djinee.ObjectsChangedArgs_Release(_args); }
+                args = ObjectsChangedArgs.Factory.Get(out found, _args); if (found) { Djinee.ObjectsChangedArgs_Release(_args); }
             }
 
             var eventArgs = new ObjectsChangedHandlerArgs(args);

@@ -51,10 +51,10 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == _data) {
                 data = null;
             } else {
-                bool __isNew30 = false;
+                bool found = false;
                 // Only a newly made wrapper takes its own reference, so only then is the passed
                 // reference released.
-                data = RequestDomainObjectData.Factory.Get(out __isNew30, _data); if (__isNew30) { Djinee.RequestDomainObjectData_Release(_data); }
+                data = RequestDomainObjectData.Factory.Get(out found, _data); if (found) { Djinee.RequestDomainObjectData_Release(_data); }
             }
 
             var args = new RequestDataHandlerArgs(data);

@@ -51,10 +51,10 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == _request) {
                 request = null;
             } else {
-                bool __isNew48 = false;
+                bool found = false;
                 // When the factory creates a new wrapper, that wrapper holds its own reference, so
                 // the reference passed in is released. An existing wrapper is returned unchanged.
-                request = RequestObjectContainer.Factory.Get(out __isNew48, _request); if (__isNew48) { Djinee.RequestObjectContainer_Release(_request); }
+                request = RequestObjectContainer.Factory.Get(out found, _request); if (found) { Djinee.RequestObjectContainer_Release(_request); }
             }
 
             var args = new RequestObjectsHandlerArgs(request);

@@ -51,10 +51,10 @@ namespace BradaTo.SDK {
             if (IntPtr.Zero == _args) {
                 args = null;
             } else {
-                bool __isNew3 = false;
+                bool found = false;
                 // A newly built wrapper holds its own reference, so the incoming one is released.
                 // An existing wrapper is reused.
-                args = TreeChangedArgs.Factory.Get(out __isNew3, _args); if (__isNew3) { Djinee.TreeChangedArgs_Release(_args); }
+                args = TreeChangedArgs.Factory.Get(out found, _args); if (found) { Djinee.TreeChangedArgs_Release(_args); }
             }
 
             var eventArgs = new TreeChangedHandlerArgs(args);

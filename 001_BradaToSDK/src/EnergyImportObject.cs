@@ -90,9 +90,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND34 = false;
-                var _tmp_mget_ret11 = BradaTo.SDK.CompProperties.Factory.Get(out __IND34, result);
-                if (__IND34)
+                bool found = false;
+                var _tmp_mget_ret11 = BradaTo.SDK.CompProperties.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompProperties_Release(result);
                 }
@@ -119,9 +119,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND36 = false;
-                var _tmp_mget_ret12 = BradaTo.SDK.DomainObject.Factory.Get(out __IND36, result);
-                if (__IND36)
+                bool found = false;
+                var _tmp_mget_ret12 = BradaTo.SDK.DomainObject.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.DomainObject_Release(result);
                 }
@@ -148,9 +148,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND38 = false;
-                var _tmp_mget_ret13 = BradaTo.SDK.CompUpdatable.Factory.Get(out __IND38, result);
-                if (__IND38)
+                bool found = false;
+                var _tmp_mget_ret13 = BradaTo.SDK.CompUpdatable.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompUpdatable_Release(result);
                 }
@@ -181,9 +181,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND40 = false;
-                var _tmp_mget_ret14 = BradaTo.SDK.CompDataProvider.Factory.Get(out __IND40, result);
-                if (__IND40)
+                bool found = false;
+                var _tmp_mget_ret14 = BradaTo.SDK.CompDataProvider.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompDataProvider_Release(result);
                 }
@@ -241,11 +241,11 @@ namespace BradaTo.SDK
                 }
                 else
                 {
-                    bool __IND44 = false;
+                    bool found = false;
                     // Goes through the static Factory so that existing wrappers are reused for the
                     // returned handle.
-                    var _tmp_mget_ret15 = BradaTo.SDK.EnergyImportObject.Factory.Get(out __IND44, result);
-                    if (__IND44)
+                    var _tmp_mget_ret15 = BradaTo.SDK.EnergyImportObject.Factory.Get(out found, result);
+                    if (found)
                     {
                         Djinee.EnergyImportObject_Release(result);
                     }

@@ -17,11 +17,11 @@ namespace BradaTo.SDK
                 if (System.IntPtr.Zero == nativeRet) {
                     managedRet = null;
                 } else {
-                    bool b;
+                    bool found;
                     // The new native pointer goes through Forest.Factory, so an existing wrapper
-                    // is reused and the extra reference is released when b is true.
-                    managedRet = Forest.Factory.Get(out b, nativeRet);
-                    if (b) Djinee.Forest_Release(nativeRet);
+                    // is reused and the extra reference is released when found is true.
+                    managedRet = Forest.Factory.Get(out found, nativeRet);
+                    if (found) Djinee.Forest_Release(nativeRet);
                 }
 
                 // Both arguments are kept alive past the native call so their native handles stay

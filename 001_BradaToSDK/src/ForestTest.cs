@@ -71,12 +71,12 @@ namespace BradaTo.SDK
             if (System.IntPtr.Zero == nativeRet) {
                 managedRet = null;
             } else {
-                bool b;
-                // When the factory reports b as true, the native reference returned here is
+                bool found;
+                // When the factory reports found as true, the native reference returned here is
                 // released at once. This keeps the native reference count balanced when a wrapper
                 // for that pointer is reused.
-                managedRet = CompProperties.Factory.Get(out b, nativeRet);
-                if (b) Djinee.CompProperties_Release(nativeRet);
+                managedRet = CompProperties.Factory.Get(out found, nativeRet);
+                if (found) Djinee.CompProperties_Release(nativeRet);
             }
 
             GC.KeepAlive(this);
@@ -86,7 +86,7 @@ namespace BradaTo.SDK
         public bool IsType_DomainObject() { bool nativeRet = Djinee.Forest_IsType_DomainObject(instance); GC.KeepAlive(this); return nativeRet; }
         /// <summary>
         /// Same conversion pattern as AsType_CompProperties: a null pointer becomes null, and a
-        /// surplus native reference is released when b is true.
+        /// surplus native reference is released when found is true.
         /// </summary>
         public DomainObject AsType_DomainObject()
         {
@@ -95,9 +95,9 @@ namespace BradaTo.SDK
             if (System.IntPtr.Zero == nativeRet) {
                 managedRet = null;
             } else {
-                bool b;
-                managedRet = DomainObject.Factory.Get(out b, nativeRet);
-                if (b) Djinee.DomainObject_Release(nativeRet);
+                bool found;
+                managedRet = DomainObject.Factory.Get(out found, nativeRet);
+                if (found) Djinee.DomainObject_Release(nativeRet);
             }
 
             GC.KeepAlive(this);
@@ -112,9 +112,9 @@ namespace BradaTo.SDK
             if (System.IntPtr.Zero == nativeRet) {
                 managedRet = null;
             } else {
-                bool b;
-                managedRet = CompExport.Factory.Get(out b, nativeRet);
-                if (b) Djinee.CompExport_Release(nativeRet);
+                bool found;
+                managedRet = CompExport.Factory.Get(out found, nativeRet);
+                if (found) Djinee.CompExport_Release(nativeRet);
             }
 
             GC.KeepAlive(this);
@@ -129,9 +129,9 @@ namespace BradaTo.SDK
             if (System.IntPtr.Zero == nativeRet) {
                 managedRet = null;
             } else {
-                bool b;
-                managedRet = CompPropertyChanged.Factory.Get(out b, nativeRet);
-                if (b) Djinee.CompPropertyChanged_Release(nativeRet);
+                bool found;
+                managedRet = CompPropertyChanged.Factory.Get(out found, nativeRet);
+                if (found) Djinee.CompPropertyChanged_Release(nativeRet);
             }
 
             GC.KeepAlive(this);

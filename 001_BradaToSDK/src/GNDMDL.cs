@@ -14,9 +14,9 @@ namespace BradaTo.SDK
 			RailNetwork ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = RailNetwork.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = RailNetwork.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.RailNetwork_Release(var_return_value_local);
 				}
@@ -61,9 +61,9 @@ namespace BradaTo.SDK
 			CompProperties ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = CompProperties.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = CompProperties.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.CompProperties_Release(var_return_value_local);
 				}
@@ -88,9 +88,9 @@ namespace BradaTo.SDK
 			DomainObject ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = DomainObject.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = DomainObject.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.DomainObject_Release(var_return_value_local);
 				}
@@ -119,9 +119,9 @@ namespace BradaTo.SDK
 				GNDMDL ret_val;
 				if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 				{
-					var var_is_temporary_local = false;
-					ret_val = GNDMDL.Factory.Get(out var_is_temporary_local, var_return_value_local);
-					if (var_is_temporary_local)
+					var found = false;
+					ret_val = GNDMDL.Factory.Get(out found, var_return_value_local);
+					if (found)
 					{
 						Djinee.GNDMDL_Release(var_return_value_local);
 					}

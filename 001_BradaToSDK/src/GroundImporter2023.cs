@@ -28,10 +28,10 @@ namespace BradaTo.SDK
       System.IntPtr __impl_groundFile2023 = groundFile2023.instance;
       System.IntPtr __impl_rootPath = rootPath.instance;
       System.IntPtr __impl_ret = Djinee.GroundImporter2023_TryImport_ObjectProvider_CompMeshObject_Transformer_Location_Location(__impl_projectContext, __impl_optDtm, __impl_optTransformer, __impl_groundFile2023, __impl_rootPath);
-      bool __impl_ret_is_generic_instance = false;
+      bool found = false;
       // Null here signals a failed import, since the engine returned zero.
-      UpdateContainer __ret = (__impl_ret == System.IntPtr.Zero) ? null : (UpdateContainer.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.UpdateContainer_Release(__impl_ret);
+      UpdateContainer __ret = (__impl_ret == System.IntPtr.Zero) ? null : (UpdateContainer.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.UpdateContainer_Release(__impl_ret);
       // Every argument is kept reachable until the import has returned, so no finalizer can
       // release a handle the engine is reading.
       if (projectContext != null) System.GC.KeepAlive(projectContext);

@@ -49,9 +49,9 @@ namespace BradaTo.SDK
     {
       System.IntPtr __impl_manager = (manager != null ? (manager.instance) : (System.IntPtr.Zero));
       System.IntPtr __impl_ret = Djinee.GroundSection_TryGetBIMObject_BIMStorageManager(instance, __impl_manager);
-      bool __impl_ret_is_generic_instance = false;
-      BIMObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (BIMObject.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.BIMObject_Release(__impl_ret);
+      bool found = false;
+      BIMObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (BIMObject.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.BIMObject_Release(__impl_ret);
       System.GC.KeepAlive(this);
       if (manager != null) System.GC.KeepAlive(manager);
       return __ret;
@@ -65,9 +65,9 @@ namespace BradaTo.SDK
     {
       System.IntPtr __impl_manager = (manager != null ? (manager.instance) : (System.IntPtr.Zero));
       System.IntPtr __impl_ret = Djinee.GroundSection_GetOrCreateBIMObject_BIMStorageManager(instance, __impl_manager);
-      bool __impl_ret_is_generic_instance = false;
-      BIMObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (BIMObject.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.BIMObject_Release(__impl_ret);
+      bool found = false;
+      BIMObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (BIMObject.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.BIMObject_Release(__impl_ret);
       System.GC.KeepAlive(this);
       if (manager != null) System.GC.KeepAlive(manager);
       return __ret;
@@ -96,9 +96,9 @@ namespace BradaTo.SDK
     public CompProperties AsType_CompProperties()
     {
       System.IntPtr __impl_ret = Djinee.GroundSection_AsType_CompProperties(instance);
-      bool __impl_ret_is_generic_instance = false;
-      CompProperties __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompProperties.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.CompProperties_Release(__impl_ret);
+      bool found = false;
+      CompProperties __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompProperties.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.CompProperties_Release(__impl_ret);
       System.GC.KeepAlive(this);
       return __ret;
     }
@@ -113,9 +113,9 @@ namespace BradaTo.SDK
     public DomainObject AsType_DomainObject()
     {
       System.IntPtr __impl_ret = Djinee.GroundSection_AsType_DomainObject(instance);
-      bool __impl_ret_is_generic_instance = false;
-      DomainObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (DomainObject.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.DomainObject_Release(__impl_ret);
+      bool found = false;
+      DomainObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (DomainObject.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.DomainObject_Release(__impl_ret);
       System.GC.KeepAlive(this);
       return __ret;
     }
@@ -133,9 +133,9 @@ namespace BradaTo.SDK
     public CompBIM AsType_CompBIM()
     {
       System.IntPtr __impl_ret = Djinee.GroundSection_AsType_CompBIM(instance);
-      bool __impl_ret_is_generic_instance = false;
-      CompBIM __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompBIM.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.CompBIM_Release(__impl_ret);
+      bool found = false;
+      CompBIM __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompBIM.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.CompBIM_Release(__impl_ret);
       System.GC.KeepAlive(this);
       return __ret;
     }
@@ -150,11 +150,11 @@ namespace BradaTo.SDK
       {
         System.IntPtr __impl_domainObjectId = domainObjectId.instance;
         System.IntPtr __impl_ret = Djinee.GroundSection_Factory_Get_Guid(__impl_domainObjectId);
-        bool __impl_ret_is_generic_instance = false;
-        GroundSection __ret = (__impl_ret == System.IntPtr.Zero) ? null : (GroundSection.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
+        bool found = false;
+        GroundSection __ret = (__impl_ret == System.IntPtr.Zero) ? null : (GroundSection.Factory.Get(out found, __impl_ret));
         // A generic instance means the handle from this lookup is released here, and the factory's
         // wrapper is returned.
-        if (__impl_ret_is_generic_instance) Djinee.GroundSection_Release(__impl_ret);
+        if (found) Djinee.GroundSection_Release(__impl_ret);
         System.GC.KeepAlive(domainObjectId);
         return __ret;
       }

@@ -71,9 +71,9 @@ namespace BradaTo.SDK
     {
       System.IntPtr __impl_manager = (manager != null ? (manager.instance) : (System.IntPtr.Zero));
       System.IntPtr __impl_ret = Djinee.GroundWaterType_TryGetBIMObject_BIMStorageManager(instance, __impl_manager);
-      bool __impl_ret_is_generic_instance = false;
-      BIMObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (BIMObject.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.BIMObject_Release(__impl_ret);
+      bool found = false;
+      BIMObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (BIMObject.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.BIMObject_Release(__impl_ret);
       System.GC.KeepAlive(this);
       if (manager != null) System.GC.KeepAlive(manager);
       return __ret;
@@ -87,9 +87,9 @@ namespace BradaTo.SDK
     {
       System.IntPtr __impl_manager = (manager != null ? (manager.instance) : (System.IntPtr.Zero));
       System.IntPtr __impl_ret = Djinee.GroundWaterType_GetOrCreateBIMObject_BIMStorageManager(instance, __impl_manager);
-      bool __impl_ret_is_generic_instance = false;
-      BIMObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (BIMObject.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.BIMObject_Release(__impl_ret);
+      bool found = false;
+      BIMObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (BIMObject.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.BIMObject_Release(__impl_ret);
       System.GC.KeepAlive(this);
       if (manager != null) System.GC.KeepAlive(manager);
       return __ret;
@@ -117,9 +117,9 @@ namespace BradaTo.SDK
     public CompProperties AsType_CompProperties()
     {
       System.IntPtr __impl_ret = Djinee.GroundWaterType_AsType_CompProperties(instance);
-      bool __impl_ret_is_generic_instance = false;
-      CompProperties __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompProperties.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.CompProperties_Release(__impl_ret);
+      bool found = false;
+      CompProperties __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompProperties.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.CompProperties_Release(__impl_ret);
       System.GC.KeepAlive(this);
       return __ret;
     }
@@ -134,9 +134,9 @@ namespace BradaTo.SDK
     public DomainObject AsType_DomainObject()
     {
       System.IntPtr __impl_ret = Djinee.GroundWaterType_AsType_DomainObject(instance);
-      bool __impl_ret_is_generic_instance = false;
-      DomainObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (DomainObject.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.DomainObject_Release(__impl_ret);
+      bool found = false;
+      DomainObject __ret = (__impl_ret == System.IntPtr.Zero) ? null : (DomainObject.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.DomainObject_Release(__impl_ret);
       System.GC.KeepAlive(this);
       return __ret;
     }
@@ -154,9 +154,9 @@ namespace BradaTo.SDK
     public CompUpdatable AsType_CompUpdatable()
     {
       System.IntPtr __impl_ret = Djinee.GroundWaterType_AsType_CompUpdatable(instance);
-      bool __impl_ret_is_generic_instance = false;
-      CompUpdatable __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompUpdatable.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.CompUpdatable_Release(__impl_ret);
+      bool found = false;
+      CompUpdatable __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompUpdatable.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.CompUpdatable_Release(__impl_ret);
       System.GC.KeepAlive(this);
       return __ret;
     }
@@ -171,9 +171,9 @@ namespace BradaTo.SDK
     public CompBIM AsType_CompBIM()
     {
       System.IntPtr __impl_ret = Djinee.GroundWaterType_AsType_CompBIM(instance);
-      bool __impl_ret_is_generic_instance = false;
-      CompBIM __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompBIM.Factory.Get(out __impl_ret_is_generic_instance, __impl_ret));
-      if (__impl_ret_is_generic_instance) Djinee.CompBIM_Release(__impl_ret);
+      bool found = false;
+      CompBIM __ret = (__impl_ret == System.IntPtr.Zero) ? null : (CompBIM.Factory.Get(out found, __impl_ret));
+      if (found) Djinee.CompBIM_Release(__impl_ret);
       System.GC.KeepAlive(this);
       return __ret;
     }

@@ -29,8 +29,8 @@ namespace BradaTo.SDK
 			IfcMaterial returnGen = null;
 			if (System.IntPtr.Zero != return_native)
 			{
-				returnGen = IfcMaterial.Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = IfcMaterial.Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.IfcMaterial_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -64,8 +64,8 @@ namespace BradaTo.SDK
 				IfcGeometry3D returnGen = null;
 				if (System.IntPtr.Zero != return_native)
 				{
-					returnGen = IfcGeometry3D.Factory.Get(out var cs, return_native);
-					if (cs)
+					returnGen = IfcGeometry3D.Factory.Get(out var found, return_native);
+					if (found)
 						Djinee.IfcGeometry3D_Release(return_native);
 				}
 				// Keeping the buffers alive here keeps their finalizers from releasing native

@@ -62,8 +62,8 @@ namespace BradaTo.SDK
 				IfcMaterial returnGen = null;
 				if (System.IntPtr.Zero != return_native)
 				{
-					returnGen = IfcMaterial.Factory.Get(out var cs, return_native);
-					if (cs)
+					returnGen = IfcMaterial.Factory.Get(out var found, return_native);
+					if (found)
 						Djinee.IfcMaterial_Release(return_native);
 				}
 				System.GC.KeepAlive(name);
@@ -80,8 +80,8 @@ namespace BradaTo.SDK
 				IfcMaterial returnGen = null;
 				if (System.IntPtr.Zero != return_native)
 				{
-					returnGen = IfcMaterial.Factory.Get(out var cs, return_native);
-					if (cs)
+					returnGen = IfcMaterial.Factory.Get(out var found, return_native);
+					if (found)
 						Djinee.IfcMaterial_Release(return_native);
 				}
 				System.GC.KeepAlive(objectType);

@@ -90,11 +90,11 @@ namespace BradaTo.SDK
 			IfcRepresentation returnGen = null;
 			if (System.IntPtr.Zero != return_native)
 			{
-				// The factory may hand back an existing wrapper for this handle; cs is then true
+				// The factory may hand back an existing wrapper for this handle; found is then true
 				// and the extra native reference from this call is released so the count stays
 				// balanced.
-				returnGen = IfcRepresentation.Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = IfcRepresentation.Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.IfcRepresentation_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -116,8 +116,8 @@ namespace BradaTo.SDK
 			IfcMaterial returnGen = null;
 			if (System.IntPtr.Zero != return_native)
 			{
-				returnGen = IfcMaterial.Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = IfcMaterial.Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.IfcMaterial_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -150,8 +150,8 @@ namespace BradaTo.SDK
 			{
 				// Children go through the same factory, so repeated calls for the same native
 				// child give the wrapper the factory chooses, not a new owner each time.
-				returnGen = Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.IfcObject_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -177,8 +177,8 @@ namespace BradaTo.SDK
 			IfcPropertySet returnGen = null;
 			if (System.IntPtr.Zero != return_native)
 			{
-				returnGen = IfcPropertySet.Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = IfcPropertySet.Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.IfcPropertySet_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -245,8 +245,8 @@ namespace BradaTo.SDK
 			BIMObject returnGen = null;
 			if (System.IntPtr.Zero != return_native)
 			{
-				returnGen = BIMObject.Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = BIMObject.Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.BIMObject_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -261,8 +261,8 @@ namespace BradaTo.SDK
 			BIMObject returnGen = null;
 			if (System.IntPtr.Zero != return_native)
 			{
-				returnGen = BIMObject.Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = BIMObject.Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.BIMObject_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -290,8 +290,8 @@ namespace BradaTo.SDK
 			CompProperties returnGen = null;
 			if (System.IntPtr.Zero != return_native)
 			{
-				returnGen = CompProperties.Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = CompProperties.Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.CompProperties_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -309,8 +309,8 @@ namespace BradaTo.SDK
 			DomainObject returnGen = null;
 			if (System.IntPtr.Zero != return_native)
 			{
-				returnGen = DomainObject.Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = DomainObject.Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.DomainObject_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -328,8 +328,8 @@ namespace BradaTo.SDK
 			CompBIM returnGen = null;
 			if (System.IntPtr.Zero != return_native)
 			{
-				returnGen = CompBIM.Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = CompBIM.Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.CompBIM_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -357,8 +357,8 @@ namespace BradaTo.SDK
 				IfcObject returnGen = null;
 				if (System.IntPtr.Zero != return_native)
 				{
-					returnGen = IfcObject.Factory.Get(out var cs, return_native);
-					if (cs)
+					returnGen = IfcObject.Factory.Get(out var found, return_native);
+					if (found)
 						Djinee.IfcObject_Release(return_native);
 				}
 				System.GC.KeepAlive(id);

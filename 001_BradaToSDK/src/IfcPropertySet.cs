@@ -49,8 +49,8 @@ namespace BradaTo.SDK
 			IfcProperty returnGen = null;
 			if (System.IntPtr.Zero != return_native)
 			{
-				returnGen = IfcProperty.Factory.Get(out var cs, return_native);
-				if (cs)
+				returnGen = IfcProperty.Factory.Get(out var found, return_native);
+				if (found)
 					Djinee.IfcProperty_Release(return_native);
 			}
 			System.GC.KeepAlive(this);
@@ -86,8 +86,8 @@ namespace BradaTo.SDK
 				{
 					// Resolves the new handle through the shared factory so that an existing
 					// wrapper is reused and the duplicate native reference is released.
-					returnGen = IfcPropertySet.Factory.Get(out var cs, return_native);
-					if (cs)
+					returnGen = IfcPropertySet.Factory.Get(out var found, return_native);
+					if (found)
 						Djinee.IfcPropertySet_Release(return_native);
 				}
 				System.GC.KeepAlive(id);

@@ -50,8 +50,8 @@ namespace BradaTo.SDK
 			aimSegment = null;
 			if (System.IntPtr.Zero != aimSegment_native)
 			{
-				aimSegment = IfcGeometry3D.Factory.Get(out var cs, aimSegment_native);
-				if (cs)
+				aimSegment = IfcGeometry3D.Factory.Get(out var found, aimSegment_native);
+				if (found)
 					Djinee.IfcGeometry3D_Release(aimSegment_native);
 			}
 		}
@@ -98,8 +98,8 @@ namespace BradaTo.SDK
 				IfcRepresentation returnGen = null;
 				if (System.IntPtr.Zero != return_native)
 				{
-					returnGen = IfcRepresentation.Factory.Get(out var cs, return_native);
-					if (cs)
+					returnGen = IfcRepresentation.Factory.Get(out var found, return_native);
+					if (found)
 						Djinee.IfcRepresentation_Release(return_native);
 				}
 				return returnGen;

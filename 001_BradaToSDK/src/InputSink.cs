@@ -20,11 +20,11 @@ namespace BradaTo.SDK
                 ret = null;
             else
             {
-                bool freeITFDel;
+                bool found;
                 // Reuses a wrapper when the factory already has one for this pointer, and releases
                 // the duplicate native reference.
-                ret = Factory.Get(out freeITFDel, ret_native);
-                if (freeITFDel)
+                ret = Factory.Get(out found, ret_native);
+                if (found)
                 {
                     Djinee.InputSink_Release(ret_native);
                 }

@@ -25,11 +25,11 @@ namespace BradaTo.SDK
 				return null;
 			}
 			
-			var native_holder = false;
+			var found = false;
 			// A handler wrapper may be shared with earlier calls; a duplicate native reference is
 			// released here.
-			var result = BradaTo.SDK.KFE_Primitive2DHandler.Factory.Get(out native_holder, native_result);
-			if(native_holder)
+			var result = BradaTo.SDK.KFE_Primitive2DHandler.Factory.Get(out found, native_result);
+			if(found)
 			{
 				Djinee.KFE_Primitive2DHandler_Release(native_result);
 			}
@@ -47,9 +47,9 @@ namespace BradaTo.SDK
 				return null;
 			}
 			
-			var native_holder = false;
-			var result = BradaTo.SDK.KFE_Primitive2DClientHandler.Factory.Get(out native_holder, native_result);
-			if(native_holder)
+			var found = false;
+			var result = BradaTo.SDK.KFE_Primitive2DClientHandler.Factory.Get(out found, native_result);
+			if(found)
 			{
 				Djinee.KFE_Primitive2DClientHandler_Release(native_result);
 			}
@@ -67,9 +67,9 @@ namespace BradaTo.SDK
 				return null;
 			}
 			
-			var native_holder = false;
-			var result = BradaTo.SDK.KFE_Primitive3DHandler.Factory.Get(out native_holder, native_result);
-			if(native_holder)
+			var found = false;
+			var result = BradaTo.SDK.KFE_Primitive3DHandler.Factory.Get(out found, native_result);
+			if(found)
 			{
 				Djinee.KFE_Primitive3DHandler_Release(native_result);
 			}
@@ -186,11 +186,11 @@ namespace BradaTo.SDK
 				return null;
 			}
 			
-			var native_holder = false;
+			var found = false;
 			// The scene wrapper may be an existing object for the same handle, with the extra
 			// reference released.
-			var result = BradaTo.SDK.KFE_D3DrawScene.Factory.Get(out native_holder, native_result);
-			if(native_holder)
+			var result = BradaTo.SDK.KFE_D3DrawScene.Factory.Get(out found, native_result);
+			if(found)
 			{
 				Djinee.KFE_D3DrawScene_Release(native_result);
 			}
@@ -208,9 +208,9 @@ namespace BradaTo.SDK
 				return null;
 			}
 			
-			var native_holder = false;
-			var result = BradaTo.SDK.KFE_D3DrawScene.Factory.Get(out native_holder, native_result);
-			if(native_holder)
+			var found = false;
+			var result = BradaTo.SDK.KFE_D3DrawScene.Factory.Get(out found, native_result);
+			if(found)
 			{
 				Djinee.KFE_D3DrawScene_Release(native_result);
 			}

@@ -16,11 +16,11 @@ namespace BradaTo.SDK
 					return null;
 				}
 				
-				var native_holder = false;
+				var found = false;
 				// An already-wrapped handle gives back the existing object, and the extra native
 				// reference is dropped.
-				var result = BradaTo.SDK.KFE_LayerSettings.Factory.Get(out native_holder, native_result);
-				if(native_holder)
+				var result = BradaTo.SDK.KFE_LayerSettings.Factory.Get(out found, native_result);
+				if(found)
 				{
 					Djinee.KFE_LayerSettings_Release(native_result);
 				}

@@ -18,11 +18,11 @@ namespace BradaTo.SDK
 					return null;
 				}
 				
-				var native_holder = false;
-				// When native_holder is set, a wrapper for this handle already exists and the
+				var found = false;
+				// When found is set, a wrapper for this handle already exists and the
 				// extra native reference from this call is released.
-				var result = BradaTo.SDK.KFE_OffscreenDisplay.Factory.Get(out native_holder, native_result);
-				if(native_holder)
+				var result = BradaTo.SDK.KFE_OffscreenDisplay.Factory.Get(out found, native_result);
+				if(found)
 				{
 					Djinee.KFE_OffscreenDisplay_Release(native_result);
 				}
@@ -40,9 +40,9 @@ namespace BradaTo.SDK
 					return null;
 				}
 				
-				var native_holder = false;
-				var result = BradaTo.SDK.KFE_OffscreenDisplay.Factory.Get(out native_holder, native_result);
-				if(native_holder)
+				var found = false;
+				var result = BradaTo.SDK.KFE_OffscreenDisplay.Factory.Get(out found, native_result);
+				if(found)
 				{
 					Djinee.KFE_OffscreenDisplay_Release(native_result);
 				}
@@ -88,9 +88,9 @@ namespace BradaTo.SDK
 				return null;
 			}
 			
-			var native_holder = false;
-			var result = BradaTo.SDK.OffscreenBuffer.Factory.Get(out native_holder, native_result);
-			if(native_holder)
+			var found = false;
+			var result = BradaTo.SDK.OffscreenBuffer.Factory.Get(out found, native_result);
+			if(found)
 			{
 				Djinee.OffscreenBuffer_Release(native_result);
 			}
@@ -109,9 +109,9 @@ namespace BradaTo.SDK
 				return null;
 			}
 			
-			var native_holder = false;
-			var result = BradaTo.SDK.KFE_LayerSettings.Factory.Get(out native_holder, native_result);
-			if(native_holder)
+			var found = false;
+			var result = BradaTo.SDK.KFE_LayerSettings.Factory.Get(out found, native_result);
+			if(found)
 			{
 				Djinee.KFE_LayerSettings_Release(native_result);
 			}
@@ -132,9 +132,9 @@ namespace BradaTo.SDK
 				return null;
 			}
 			
-			var native_holder = false;
-			var result = BradaTo.SDK.KFE_D3DrawContext.Factory.Get(out native_holder, native_result);
-			if(native_holder)
+			var found = false;
+			var result = BradaTo.SDK.KFE_D3DrawContext.Factory.Get(out found, native_result);
+			if(found)
 			{
 				Djinee.KFE_D3DrawContext_Release(native_result);
 			}
@@ -155,9 +155,9 @@ namespace BradaTo.SDK
 				return null;
 			}
 			
-			var native_holder = false;
-			var result = BradaTo.SDK.KFE_D2DrawContext.Factory.Get(out native_holder, native_result);
-			if(native_holder)
+			var found = false;
+			var result = BradaTo.SDK.KFE_D2DrawContext.Factory.Get(out found, native_result);
+			if(found)
 			{
 				Djinee.KFE_D2DrawContext_Release(native_result);
 			}

@@ -53,8 +53,8 @@ namespace BradaTo.SDK {
 			if (IntPtr.Zero == _sender) {
 				sender = null;
 			} else {
-				bool __isNew81 = false;
-				sender = KNPTask.Factory.Get(out __isNew81, _sender); if (__isNew81) { Djinee.KNPTask_Release(_sender); }
+				bool found = false;
+				sender = KNPTask.Factory.Get(out found, _sender); if (found) { Djinee.KNPTask_Release(_sender); }
 			}
 
 			// The reason string is wrapped directly, with no factory lookup or release, unlike the

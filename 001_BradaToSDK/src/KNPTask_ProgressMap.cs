@@ -58,8 +58,8 @@ namespace BradaTo.SDK {
 			if (IntPtr.Zero == _sender) {
 				sender = null;
 			} else {
-				bool __isNew66 = false;
-				sender = KNPTask.Factory.Get(out __isNew66, _sender); if (__isNew66) { Djinee.KNPTask_Release(_sender); }
+				bool found = false;
+				sender = KNPTask.Factory.Get(out found, _sender); if (found) { Djinee.KNPTask_Release(_sender); }
 			}
 
 			var args = new KNPTask_ProgressHandlerArgs(sender, min, max, current);

@@ -55,8 +55,8 @@ namespace BradaTo.SDK {
 			if (IntPtr.Zero == _task) {
 				task = null;
 			} else {
-				bool __isNew9 = false;
-				task = KNPTask.Factory.Get(out __isNew9, _task); if (__isNew9) { Djinee.KNPTask_Release(_task); }
+				bool found = false;
+				task = KNPTask.Factory.Get(out found, _task); if (found) { Djinee.KNPTask_Release(_task); }
 			}
 
 			var args = new KNPTask_ReceivedHandlerArgs(task);

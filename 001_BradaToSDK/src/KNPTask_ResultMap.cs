@@ -54,17 +54,17 @@ namespace BradaTo.SDK {
 			if (IntPtr.Zero == _sender) {
 				sender = null;
 			} else {
-				bool __isNew87 = false;
-				sender = KNPTask.Factory.Get(out __isNew87, _sender); if (__isNew87) { Djinee.KNPTask_Release(_sender); }
+				bool found = false;
+				sender = KNPTask.Factory.Get(out found, _sender); if (found) { Djinee.KNPTask_Release(_sender); }
 			}
 
 			Stream result;
 			if (IntPtr.Zero == _result) {
 				result = null;
 			} else {
-				bool __isNew88 = false;
+				bool found = false;
 				// Reference handling for the stream follows the same rule as the sender above.
-				result = Stream.Factory.Get(out __isNew88, _result); if (__isNew88) { Djinee.Stream_Release(_result); }
+				result = Stream.Factory.Get(out found, _result); if (found) { Djinee.Stream_Release(_result); }
 			}
 
 			var args = new KNPTask_ResultHandlerArgs(sender, result);

@@ -52,8 +52,8 @@ namespace BradaTo.SDK {
 			if (IntPtr.Zero == _sender) {
 				sender = null;
 			} else {
-				bool __isNew45 = false;
-				sender = KNPTask.Factory.Get(out __isNew45, _sender); if (__isNew45) { Djinee.KNPTask_Release(_sender); }
+				bool found = false;
+				sender = KNPTask.Factory.Get(out found, _sender); if (found) { Djinee.KNPTask_Release(_sender); }
 			}
 
 			var args = new KNPTask_StartedHandlerArgs(sender);

@@ -20,11 +20,11 @@ namespace BradaTo.SDK
             LKLeistungskatalogFormulaMappingModule nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = LKLeistungskatalogFormulaMappingModule.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = LKLeistungskatalogFormulaMappingModule.Factory.Get( out found, lret );
+                if ( found )
                 {
-                    // On isConcrete, the reference returned by TryGet is released here.
+                    // On found, the reference returned by TryGet is released here.
                     Djinee.LKLeistungskatalogFormulaMappingModule_Release( lret );
                 }                
             }
@@ -81,10 +81,10 @@ namespace BradaTo.SDK
             LeistungskatalogFormulaMappingContainer nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = LeistungskatalogFormulaMappingContainer.Factory.Get( out isConcrete, lret );
-                // The reference from the lookup is released when the factory reports isConcrete.
-                if ( isConcrete )
+                Boolean found;
+                nret = LeistungskatalogFormulaMappingContainer.Factory.Get( out found, lret );
+                // The reference from the lookup is released when the factory reports found.
+                if ( found )
                 {
                     Djinee.LeistungskatalogFormulaMappingContainer_Release( lret );
                 }                
@@ -105,10 +105,10 @@ namespace BradaTo.SDK
             LeistungskatalogFormulaMapping nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                // The reference from the lookup is released when the factory reports isConcrete.
-                nret = LeistungskatalogFormulaMapping.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                // The reference from the lookup is released when the factory reports found.
+                nret = LeistungskatalogFormulaMapping.Factory.Get( out found, lret );
+                if ( found )
                 {
                     Djinee.LeistungskatalogFormulaMapping_Release( lret );
                 }                
@@ -134,9 +134,9 @@ namespace BradaTo.SDK
             LeistungskatalogFormulaMapping nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = LeistungskatalogFormulaMapping.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = LeistungskatalogFormulaMapping.Factory.Get( out found, lret );
+                if ( found )
                 {
                     // Same release rule as the other factory lookups.
                     Djinee.LeistungskatalogFormulaMapping_Release( lret );
@@ -171,9 +171,9 @@ namespace BradaTo.SDK
             LeistungskatalogFormulaMappingContainer nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = LeistungskatalogFormulaMappingContainer.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = LeistungskatalogFormulaMappingContainer.Factory.Get( out found, lret );
+                if ( found )
                 {
                     // Same release rule as the other factory lookups.
                     Djinee.LeistungskatalogFormulaMappingContainer_Release( lret );
@@ -200,9 +200,9 @@ namespace BradaTo.SDK
             LeistungskatalogFormulaMappingContainer nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = LeistungskatalogFormulaMappingContainer.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = LeistungskatalogFormulaMappingContainer.Factory.Get( out found, lret );
+                if ( found )
                 {
                     // Same release rule as the other factory lookups.
                     Djinee.LeistungskatalogFormulaMappingContainer_Release( lret );
@@ -301,12 +301,12 @@ namespace BradaTo.SDK
             LKFormulaMappingAlias nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = LKFormulaMappingAlias.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = LKFormulaMappingAlias.Factory.Get( out found, lret );
+                if ( found )
                 {
                     // The reference from the lookup is released when the factory reports
-                    // isConcrete.
+                    // found.
                     Djinee.LKFormulaMappingAlias_Release( lret );
                 }                
             }

@@ -21,11 +21,11 @@ namespace BradaTo.SDK
             LKLeistungskatalogFormulaModule nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = LKLeistungskatalogFormulaModule.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = LKLeistungskatalogFormulaModule.Factory.Get( out found, lret );
+                if ( found )
                 {
-                    // On isConcrete, the reference returned by TryGet is released here. Otherwise
+                    // On found, the reference returned by TryGet is released here. Otherwise
                     // the wrapper owns it.
                     Djinee.LKLeistungskatalogFormulaModule_Release( lret );
                 }                
@@ -75,11 +75,11 @@ namespace BradaTo.SDK
             LKEval nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = LKEval.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = LKEval.Factory.Get( out found, lret );
+                if ( found )
                 {
-                    // The extra reference is released on the isConcrete path, as with the other
+                    // The extra reference is released on the found path, as with the other
                     // factory lookups.
                     Djinee.LKEval_Release( lret );
                 }                
@@ -152,9 +152,9 @@ namespace BradaTo.SDK
             LKEval nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = LKEval.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = LKEval.Factory.Get( out found, lret );
+                if ( found )
                 {
                     Djinee.LKEval_Release( lret );
                 }                

@@ -118,7 +118,7 @@ namespace BradaTo.SDK
       // return null.
       System.IntPtr naResult = Djinee.LVInfo_GetOZGliedAtIndex_IndexT(instance, index);
       LVOZGlied result;
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = LVOZGlied.Factory.Get(out casted, naResult); if (casted) { Djinee.LVOZGlied_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = LVOZGlied.Factory.Get(out found, naResult); if (found) { Djinee.LVOZGlied_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -259,7 +259,7 @@ namespace BradaTo.SDK
     {
       System.IntPtr naResult = Djinee.LVInfo_AsType_CompProperties(instance);
       CompProperties result;
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = CompProperties.Factory.Get(out casted, naResult); if (casted) { Djinee.CompProperties_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = CompProperties.Factory.Get(out found, naResult); if (found) { Djinee.CompProperties_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -279,7 +279,7 @@ namespace BradaTo.SDK
     {
       System.IntPtr naResult = Djinee.LVInfo_AsType_DomainObject(instance);
       DomainObject result;
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = DomainObject.Factory.Get(out casted, naResult); if (casted) { Djinee.DomainObject_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = DomainObject.Factory.Get(out found, naResult); if (found) { Djinee.DomainObject_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -327,9 +327,9 @@ namespace BradaTo.SDK
         // creation.
         System.IntPtr naResult = Djinee.LVInfo_Factory_Get_Guid_UString_Array_LVOZGlied_Float64_Float64_Float64(_id, _name, _ozgliederung, summe, summeBrutto, umsatzsteuer);
         LVInfo result;
-        // When casted is true the factory already holds a reference, so the one from the native
+        // When found is true the factory already holds a reference, so the one from the native
         // factory call is released.
-        if (System.IntPtr.Zero != naResult){bool casted = false; result = LVInfo.Factory.Get(out casted, naResult); if (casted) { Djinee.LVInfo_Release(naResult); }}
+        if (System.IntPtr.Zero != naResult){bool found = false; result = LVInfo.Factory.Get(out found, naResult); if (found) { Djinee.LVInfo_Release(naResult); }}
         else { result = null;}
         // Keeps the reference arguments alive until the native factory has read them.
         System.GC.KeepAlive(id);

@@ -16,7 +16,7 @@ namespace BradaTo.SDK
       // object can share one wrapper.
       System.IntPtr naResult = Djinee.LVLeistungsverzeichnis_GetLVInfo(instance);
       LVInfo result;
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = LVInfo.Factory.Get(out casted, naResult); if (casted) { Djinee.LVInfo_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = LVInfo.Factory.Get(out found, naResult); if (found) { Djinee.LVInfo_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -74,7 +74,7 @@ namespace BradaTo.SDK
       // to the native call, which may return null.
       System.IntPtr naResult = Djinee.LVLeistungsverzeichnis_GetLVBereichAtIndex_IndexT(instance, index);
       LVBereich result;
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = LVBereich.Factory.Get(out casted, naResult); if (casted) { Djinee.LVBereich_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = LVBereich.Factory.Get(out found, naResult); if (found) { Djinee.LVBereich_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -99,7 +99,7 @@ namespace BradaTo.SDK
       // that Guid was found.
       System.IntPtr naResult = Djinee.LVLeistungsverzeichnis_TryGetLVSubBereichByGUID_Guid_bool(instance, _guid, recursive);
       LVBereich result;
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = LVBereich.Factory.Get(out casted, naResult); if (casted) { Djinee.LVBereich_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = LVBereich.Factory.Get(out found, naResult); if (found) { Djinee.LVBereich_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       System.GC.KeepAlive(guid);
@@ -113,7 +113,7 @@ namespace BradaTo.SDK
       // Null is returned when no position has this Guid.
       System.IntPtr naResult = Djinee.LVLeistungsverzeichnis_TryGetLVPositionByGUID_Guid(instance, _id);
       LVPosition result;
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = LVPosition.Factory.Get(out casted, naResult); if (casted) { Djinee.LVPosition_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = LVPosition.Factory.Get(out found, naResult); if (found) { Djinee.LVPosition_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       System.GC.KeepAlive(id);
@@ -168,7 +168,7 @@ namespace BradaTo.SDK
     {
       System.IntPtr naResult = Djinee.LVLeistungsverzeichnis_AsType_CompProperties(instance);
       CompProperties result;
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = CompProperties.Factory.Get(out casted, naResult); if (casted) { Djinee.CompProperties_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = CompProperties.Factory.Get(out found, naResult); if (found) { Djinee.CompProperties_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -188,7 +188,7 @@ namespace BradaTo.SDK
     {
       System.IntPtr naResult = Djinee.LVLeistungsverzeichnis_AsType_DomainObject(instance);
       DomainObject result;
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = DomainObject.Factory.Get(out casted, naResult); if (casted) { Djinee.DomainObject_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = DomainObject.Factory.Get(out found, naResult); if (found) { Djinee.DomainObject_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -233,7 +233,7 @@ namespace BradaTo.SDK
         LVLeistungsverzeichnis result;
         // The new root is registered through the factory; the surplus native reference is released
         // when the factory keeps its own.
-        if (System.IntPtr.Zero != naResult){bool casted = false; result = LVLeistungsverzeichnis.Factory.Get(out casted, naResult); if (casted) { Djinee.LVLeistungsverzeichnis_Release(naResult); }}
+        if (System.IntPtr.Zero != naResult){bool found = false; result = LVLeistungsverzeichnis.Factory.Get(out found, naResult); if (found) { Djinee.LVLeistungsverzeichnis_Release(naResult); }}
         else { result = null;}
         System.GC.KeepAlive(id);
         // Only a real info object needs to be kept alive across the native call.

@@ -86,10 +86,10 @@ namespace BradaTo.SDK
     {
       System.IntPtr naResult = Djinee.LVProjektinfo_AsType_CompProperties(instance);
       CompProperties result;
-      // When the factory reports casted, the manager already holds its own reference for this
+      // When the factory reports found, the manager already holds its own reference for this
       // pointer, so the extra reference handed back by the native call is released here to keep
       // the count balanced.
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = CompProperties.Factory.Get(out casted, naResult); if (casted) { Djinee.CompProperties_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = CompProperties.Factory.Get(out found, naResult); if (found) { Djinee.CompProperties_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -109,7 +109,7 @@ namespace BradaTo.SDK
     {
       System.IntPtr naResult = Djinee.LVProjektinfo_AsType_DomainObject(instance);
       DomainObject result;
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = DomainObject.Factory.Get(out casted, naResult); if (casted) { Djinee.DomainObject_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = DomainObject.Factory.Get(out found, naResult); if (found) { Djinee.DomainObject_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -154,7 +154,7 @@ namespace BradaTo.SDK
         LVProjektinfo result;
         // The new native object goes through the shared factory, so an existing wrapper for the
         // same pointer can be returned instead of a second one.
-        if (System.IntPtr.Zero != naResult){bool casted = false; result = LVProjektinfo.Factory.Get(out casted, naResult); if (casted) { Djinee.LVProjektinfo_Release(naResult); }}
+        if (System.IntPtr.Zero != naResult){bool found = false; result = LVProjektinfo.Factory.Get(out found, naResult); if (found) { Djinee.LVProjektinfo_Release(naResult); }}
         else { result = null;}
         System.GC.KeepAlive(id);
         System.GC.KeepAlive(name);

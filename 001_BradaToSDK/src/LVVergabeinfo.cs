@@ -176,7 +176,7 @@ namespace BradaTo.SDK
       CompProperties result;
       // Releases the extra native reference when the factory has taken its own, so the native
       // count ends one higher only for the wrapper that is kept.
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = CompProperties.Factory.Get(out casted, naResult); if (casted) { Djinee.CompProperties_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = CompProperties.Factory.Get(out found, naResult); if (found) { Djinee.CompProperties_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -197,7 +197,7 @@ namespace BradaTo.SDK
       System.IntPtr naResult = Djinee.LVVergabeinfo_AsType_DomainObject(instance);
       DomainObject result;
       // Same reference balancing as above, for the DomainObject view of the same native object.
-      if (System.IntPtr.Zero != naResult){bool casted = false; result = DomainObject.Factory.Get(out casted, naResult); if (casted) { Djinee.DomainObject_Release(naResult); }}
+      if (System.IntPtr.Zero != naResult){bool found = false; result = DomainObject.Factory.Get(out found, naResult); if (found) { Djinee.DomainObject_Release(naResult); }}
       else { result = null;}
       System.GC.KeepAlive(this);
       return result;
@@ -244,8 +244,8 @@ namespace BradaTo.SDK
         System.IntPtr naResult = Djinee.LVVergabeinfo_Factory_Get_Guid_Int32_UString(_id, datenaustauschphase, _waehrung);
         LVVergabeinfo result;
         // The factory either reuses the wrapper already known for this pointer or creates one;
-        // when casted is true the surplus reference is released.
-        if (System.IntPtr.Zero != naResult){bool casted = false; result = LVVergabeinfo.Factory.Get(out casted, naResult); if (casted) { Djinee.LVVergabeinfo_Release(naResult); }}
+        // when found is true the surplus reference is released.
+        if (System.IntPtr.Zero != naResult){bool found = false; result = LVVergabeinfo.Factory.Get(out found, naResult); if (found) { Djinee.LVVergabeinfo_Release(naResult); }}
         else { result = null;}
         // Keeps both arguments alive until the native factory has read their pointers.
         System.GC.KeepAlive(id);

@@ -84,11 +84,11 @@ namespace BradaTo.SDK
             CompProperties nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = CompProperties.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = CompProperties.Factory.Get( out found, lret );
+                if ( found )
                 {
-                    // On isConcrete, the returned reference is released here. Otherwise the
+                    // On found, the returned reference is released here. Otherwise the
                     // wrapper keeps it.
                     Djinee.CompProperties_Release( lret );
                 }                
@@ -115,11 +115,11 @@ namespace BradaTo.SDK
             DomainObject nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = DomainObject.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = DomainObject.Factory.Get( out found, lret );
+                if ( found )
                 {
-                    // On isConcrete, the returned reference is released here. Otherwise the
+                    // On found, the returned reference is released here. Otherwise the
                     // wrapper keeps it.
                     Djinee.DomainObject_Release( lret );
                 }                

@@ -52,13 +52,13 @@ namespace BradaTo.SDK
         {
             nint local1 = instanceID.instance;
             nint local2 = Djinee.ObjectContainer_TryGetById_Guid(this.instance, local1);
-            bool local3 = false;
+            bool found = false;
             // A zero handle means nothing matched, and null is returned. Otherwise the factory
             // supplies the managed wrapper for the handle.
-            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out local3, local2);
+            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out found, local2);
             // When the factory reports it, the reference handed back by the native call is
             // released here. The lookup then leaves no extra native reference behind.
-            if (local3)
+            if (found)
             {
                 Djinee.DomainObject_Release(local2);
             }
@@ -73,11 +73,11 @@ namespace BradaTo.SDK
         {
             nint local1 = objectID.instance;
             nint local2 = Djinee.ObjectContainer_TryGetByObjectID_ObjectID(this.instance, local1);
-            bool local3 = false;
+            bool found = false;
             // A zero handle yields null. Otherwise the handle goes through the factory and is
             // released when the factory reports it, as in TryGetById.
-            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out local3, local2);
-            if (local3)
+            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out found, local2);
+            if (found)
             {
                 Djinee.DomainObject_Release(local2);
             }
@@ -90,10 +90,10 @@ namespace BradaTo.SDK
         {
             nint local1 = name.instance;
             nint local2 = Djinee.ObjectContainer_TryGetByName_UString(this.instance, local1);
-            bool local3 = false;
+            bool found = false;
             // A zero handle means no object has this name, and null is returned.
-            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out local3, local2);
-            if (local3)
+            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out found, local2);
+            if (found)
             {
                 Djinee.DomainObject_Release(local2);
             }
@@ -108,11 +108,11 @@ namespace BradaTo.SDK
             // with the engine's type numbering.
             int local1 = (int) objectType;
             nint local2 = Djinee.ObjectContainer_TryGetByType_PredefinedObjectType(this.instance, local1);
-            bool local3 = false;
+            bool found = false;
             // The same null-or-wrap pattern is used here. The enum argument needs no KeepAlive
             // because it is a plain int.
-            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out local3, local2);
-            if (local3)
+            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out found, local2);
+            if (found)
             {
                 Djinee.DomainObject_Release(local2);
             }
@@ -126,9 +126,9 @@ namespace BradaTo.SDK
             int local2 = (int) objectType;
             // Name and type are sent together in one native call, so a match has to satisfy both.
             nint local3 = Djinee.ObjectContainer_TryGetByNameAndType_UString_PredefinedObjectType(this.instance, local1, local2);
-            bool local4 = false;
-            DomainObject local5 = (IntPtr.Zero == local3) ? default(DomainObject) : DomainObject.Factory.Get(out local4, local3);
-            if (local4)
+            bool found = false;
+            DomainObject local5 = (IntPtr.Zero == local3) ? default(DomainObject) : DomainObject.Factory.Get(out found, local3);
+            if (found)
             {
                 Djinee.DomainObject_Release(local3);
             }
@@ -201,9 +201,9 @@ namespace BradaTo.SDK
             // A zero handle means this container is not that kind, and null is returned instead of
             // throwing.
             nint local1 = Djinee.ObjectContainer_AsType_ObjectProvider(this.instance);
-            bool local2 = false;
-            ObjectProvider local3 = (IntPtr.Zero == local1) ? default(ObjectProvider) : ObjectProvider.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            ObjectProvider local3 = (IntPtr.Zero == local1) ? default(ObjectProvider) : ObjectProvider.Factory.Get(out found, local1);
+            if (found)
             {
                 // Releases the reference from the cast call when the factory reports it. Otherwise
                 // each cast would add a native reference.
@@ -223,11 +223,11 @@ namespace BradaTo.SDK
         public ObjectContainer AsType_ObjectContainer()
         {
             nint local1 = Djinee.ObjectContainer_AsType_ObjectContainer(this.instance);
-            bool local2 = false;
+            bool found = false;
             // The cast back to this type uses this class's own factory. The result may be a
             // different wrapper object than this one.
-            ObjectContainer local3 = (IntPtr.Zero == local1) ? default(ObjectContainer) : Factory.Get(out local2, local1);
-            if (local2)
+            ObjectContainer local3 = (IntPtr.Zero == local1) ? default(ObjectContainer) : Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.ObjectContainer_Release(local1);
             }
@@ -245,11 +245,11 @@ namespace BradaTo.SDK
         public BaseProject AsType_BaseProject()
         {
             nint local1 = Djinee.ObjectContainer_AsType_BaseProject(this.instance);
-            bool local2 = false;
+            bool found = false;
             // The same cast pattern is used for each project kind: null when the kind does not
             // match, otherwise a wrapper from that kind's factory.
-            BaseProject local3 = (IntPtr.Zero == local1) ? default(BaseProject) : BaseProject.Factory.Get(out local2, local1);
-            if (local2)
+            BaseProject local3 = (IntPtr.Zero == local1) ? default(BaseProject) : BaseProject.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.BaseProject_Release(local1);
             }
@@ -267,9 +267,9 @@ namespace BradaTo.SDK
         public CompProperties AsType_CompProperties()
         {
             nint local1 = Djinee.ObjectContainer_AsType_CompProperties(this.instance);
-            bool local2 = false;
-            CompProperties local3 = (IntPtr.Zero == local1) ? default(CompProperties) : CompProperties.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            CompProperties local3 = (IntPtr.Zero == local1) ? default(CompProperties) : CompProperties.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.CompProperties_Release(local1);
             }
@@ -287,9 +287,9 @@ namespace BradaTo.SDK
         public EnergyDefinitionProject AsType_EnergyDefinitionProject()
         {
             nint local1 = Djinee.ObjectContainer_AsType_EnergyDefinitionProject(this.instance);
-            bool local2 = false;
-            EnergyDefinitionProject local3 = (IntPtr.Zero == local1) ? default(EnergyDefinitionProject) : EnergyDefinitionProject.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            EnergyDefinitionProject local3 = (IntPtr.Zero == local1) ? default(EnergyDefinitionProject) : EnergyDefinitionProject.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.EnergyDefinitionProject_Release(local1);
             }
@@ -307,9 +307,9 @@ namespace BradaTo.SDK
         public CompObjectTree AsType_CompObjectTree()
         {
             nint local1 = Djinee.ObjectContainer_AsType_CompObjectTree(this.instance);
-            bool local2 = false;
-            CompObjectTree local3 = (IntPtr.Zero == local1) ? default(CompObjectTree) : CompObjectTree.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            CompObjectTree local3 = (IntPtr.Zero == local1) ? default(CompObjectTree) : CompObjectTree.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.CompObjectTree_Release(local1);
             }
@@ -327,9 +327,9 @@ namespace BradaTo.SDK
         public BaseTreeProject AsType_BaseTreeProject()
         {
             nint local1 = Djinee.ObjectContainer_AsType_BaseTreeProject(this.instance);
-            bool local2 = false;
-            BaseTreeProject local3 = (IntPtr.Zero == local1) ? default(BaseTreeProject) : BaseTreeProject.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            BaseTreeProject local3 = (IntPtr.Zero == local1) ? default(BaseTreeProject) : BaseTreeProject.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.BaseTreeProject_Release(local1);
             }
@@ -347,9 +347,9 @@ namespace BradaTo.SDK
         public DesignProject AsType_DesignProject()
         {
             nint local1 = Djinee.ObjectContainer_AsType_DesignProject(this.instance);
-            bool local2 = false;
-            DesignProject local3 = (IntPtr.Zero == local1) ? default(DesignProject) : DesignProject.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            DesignProject local3 = (IntPtr.Zero == local1) ? default(DesignProject) : DesignProject.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.DesignProject_Release(local1);
             }
@@ -367,9 +367,9 @@ namespace BradaTo.SDK
         public InventoryProject AsType_InventoryProject()
         {
             nint local1 = Djinee.ObjectContainer_AsType_InventoryProject(this.instance);
-            bool local2 = false;
-            InventoryProject local3 = (IntPtr.Zero == local1) ? default(InventoryProject) : InventoryProject.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            InventoryProject local3 = (IntPtr.Zero == local1) ? default(InventoryProject) : InventoryProject.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.InventoryProject_Release(local1);
             }
@@ -387,9 +387,9 @@ namespace BradaTo.SDK
         public SpotlightAlgorithmProject AsType_SpotlightAlgorithmProject()
         {
             nint local1 = Djinee.ObjectContainer_AsType_SpotlightAlgorithmProject(this.instance);
-            bool local2 = false;
-            SpotlightAlgorithmProject local3 = (IntPtr.Zero == local1) ? default(SpotlightAlgorithmProject) : SpotlightAlgorithmProject.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            SpotlightAlgorithmProject local3 = (IntPtr.Zero == local1) ? default(SpotlightAlgorithmProject) : SpotlightAlgorithmProject.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.SpotlightAlgorithmProject_Release(local1);
             }
@@ -407,9 +407,9 @@ namespace BradaTo.SDK
         public ObjLibProject AsType_ObjLibProject()
         {
             nint local1 = Djinee.ObjectContainer_AsType_ObjLibProject(this.instance);
-            bool local2 = false;
-            ObjLibProject local3 = (IntPtr.Zero == local1) ? default(ObjLibProject) : ObjLibProject.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            ObjLibProject local3 = (IntPtr.Zero == local1) ? default(ObjLibProject) : ObjLibProject.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.ObjLibProject_Release(local1);
             }
@@ -427,9 +427,9 @@ namespace BradaTo.SDK
         public SDK_Project AsType_SDK_Project()
         {
             nint local1 = Djinee.ObjectContainer_AsType_SDK_Project(this.instance);
-            bool local2 = false;
-            SDK_Project local3 = (IntPtr.Zero == local1) ? default(SDK_Project) : SDK_Project.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            SDK_Project local3 = (IntPtr.Zero == local1) ? default(SDK_Project) : SDK_Project.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.SDK_Project_Release(local1);
             }
@@ -447,9 +447,9 @@ namespace BradaTo.SDK
         public CompGetGeoSystem AsType_CompGetGeoSystem()
         {
             nint local1 = Djinee.ObjectContainer_AsType_CompGetGeoSystem(this.instance);
-            bool local2 = false;
-            CompGetGeoSystem local3 = (IntPtr.Zero == local1) ? default(CompGetGeoSystem) : CompGetGeoSystem.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            CompGetGeoSystem local3 = (IntPtr.Zero == local1) ? default(CompGetGeoSystem) : CompGetGeoSystem.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.CompGetGeoSystem_Release(local1);
             }
@@ -467,9 +467,9 @@ namespace BradaTo.SDK
         public KorFinProject AsType_KorFinProject()
         {
             nint local1 = Djinee.ObjectContainer_AsType_KorFinProject(this.instance);
-            bool local2 = false;
-            KorFinProject local3 = (IntPtr.Zero == local1) ? default(KorFinProject) : KorFinProject.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            KorFinProject local3 = (IntPtr.Zero == local1) ? default(KorFinProject) : KorFinProject.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.KorFinProject_Release(local1);
             }
@@ -726,11 +726,11 @@ namespace BradaTo.SDK
         {
             nint local1 = instanceID.instance;
             nint local2 = Djinee.ObjectRequester_TryGetById_Guid(this.instance, local1);
-            bool local3 = false;
+            bool found = false;
             // A zero handle gives null. Otherwise the wrapper comes from the factory, which
             // releases the native reference when it reports it.
-            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out local3, local2);
-            if (local3)
+            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out found, local2);
+            if (found)
             {
                 Djinee.DomainObject_Release(local2);
             }
@@ -743,9 +743,9 @@ namespace BradaTo.SDK
         {
             nint local1 = objectID.instance;
             nint local2 = Djinee.ObjectRequester_TryGetByObjectID_ObjectID(this.instance, local1);
-            bool local3 = false;
-            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out local3, local2);
-            if (local3)
+            bool found = false;
+            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out found, local2);
+            if (found)
             {
                 Djinee.DomainObject_Release(local2);
             }
@@ -758,9 +758,9 @@ namespace BradaTo.SDK
         {
             nint local1 = name.instance;
             nint local2 = Djinee.ObjectRequester_TryGetByName_UString(this.instance, local1);
-            bool local3 = false;
-            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out local3, local2);
-            if (local3)
+            bool found = false;
+            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out found, local2);
+            if (found)
             {
                 Djinee.DomainObject_Release(local2);
             }
@@ -773,9 +773,9 @@ namespace BradaTo.SDK
         {
             int local1 = (int) objectType;
             nint local2 = Djinee.ObjectRequester_TryGetByType_PredefinedObjectType(this.instance, local1);
-            bool local3 = false;
-            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out local3, local2);
-            if (local3)
+            bool found = false;
+            DomainObject local4 = (IntPtr.Zero == local2) ? default(DomainObject) : DomainObject.Factory.Get(out found, local2);
+            if (found)
             {
                 Djinee.DomainObject_Release(local2);
             }
@@ -788,9 +788,9 @@ namespace BradaTo.SDK
             nint local1 = name.instance;
             int local2 = (int) objectType;
             nint local3 = Djinee.ObjectRequester_TryGetByNameAndType_UString_PredefinedObjectType(this.instance, local1, local2);
-            bool local4 = false;
-            DomainObject local5 = (IntPtr.Zero == local3) ? default(DomainObject) : DomainObject.Factory.Get(out local4, local3);
-            if (local4)
+            bool found = false;
+            DomainObject local5 = (IntPtr.Zero == local3) ? default(DomainObject) : DomainObject.Factory.Get(out found, local3);
+            if (found)
             {
                 Djinee.DomainObject_Release(local3);
             }
@@ -851,9 +851,9 @@ namespace BradaTo.SDK
         {
             // A zero handle means this requester is not an object provider, and null is returned.
             nint local1 = Djinee.ObjectRequester_AsType_ObjectProvider(this.instance);
-            bool local2 = false;
-            ObjectProvider local3 = (IntPtr.Zero == local1) ? default(ObjectProvider) : ObjectProvider.Factory.Get(out local2, local1);
-            if (local2)
+            bool found = false;
+            ObjectProvider local3 = (IntPtr.Zero == local1) ? default(ObjectProvider) : ObjectProvider.Factory.Get(out found, local1);
+            if (found)
             {
                 Djinee.ObjectProvider_Release(local1);
             }
@@ -981,9 +981,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool local4 = false;
-                aimOldObject = DomainObject.Factory.Get(out local4, local2);
-                if (local4)
+                bool found = false;
+                aimOldObject = DomainObject.Factory.Get(out found, local2);
+                if (found)
                 {
                     // Releases the reference from the native call when the factory reports it, the
                     // same as in the lookup methods.
@@ -998,9 +998,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool local5 = false;
-                aimNewObject = DomainObject.Factory.Get(out local5, local3);
-                if (local5)
+                bool found = false;
+                aimNewObject = DomainObject.Factory.Get(out found, local3);
+                if (found)
                 {
                     Djinee.DomainObject_Release(local3);
                 }
@@ -1055,10 +1055,10 @@ namespace BradaTo.SDK
                 // a container.
                 nint local1 = (objectProvider != null) ? objectProvider.instance : IntPtr.Zero;
                 nint local2 = Djinee.UpdateContainer_Factory_Get_ObjectProvider(local1);
-                bool local3 = false;
+                bool found = false;
                 // A zero handle gives a null container.
-                UpdateContainer local4 = (IntPtr.Zero == local2) ? default(UpdateContainer) : UpdateContainer.Factory.Get(out local3, local2);
-                if (local3)
+                UpdateContainer local4 = (IntPtr.Zero == local2) ? default(UpdateContainer) : UpdateContainer.Factory.Get(out found, local2);
+                if (found)
                 {
                     Djinee.UpdateContainer_Release(local2);
                 }

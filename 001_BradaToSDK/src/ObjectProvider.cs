@@ -38,12 +38,12 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
+                bool found;
                 // The factory may hand back a wrapper that already exists for this handle. When it
-                // sets needsKeepAlive, the handle returned by this call is released here, so this
+                // sets found, the handle returned by this call is released here, so this
                 // method keeps no reference of its own.
-                ret = DomainObject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.DomainObject_Release(retval);
+                ret = DomainObject.Factory.Get(out found, retval);
+                if(found) Djinee.DomainObject_Release(retval);
             }
             GC.KeepAlive(this);
             // The Guid wrapper owns the native id handle read above, so it must outlive the call
@@ -66,9 +66,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = DomainObject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.DomainObject_Release(retval);
+                bool found;
+                ret = DomainObject.Factory.Get(out found, retval);
+                if(found) Djinee.DomainObject_Release(retval);
             }
             GC.KeepAlive(this);
             GC.KeepAlive(objectID);
@@ -89,9 +89,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = DomainObject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.DomainObject_Release(retval);
+                bool found;
+                ret = DomainObject.Factory.Get(out found, retval);
+                if(found) Djinee.DomainObject_Release(retval);
             }
             GC.KeepAlive(this);
             GC.KeepAlive(name);
@@ -112,9 +112,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = DomainObject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.DomainObject_Release(retval);
+                bool found;
+                ret = DomainObject.Factory.Get(out found, retval);
+                if(found) Djinee.DomainObject_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -134,9 +134,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = DomainObject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.DomainObject_Release(retval);
+                bool found;
+                ret = DomainObject.Factory.Get(out found, retval);
+                if(found) Djinee.DomainObject_Release(retval);
             }
             GC.KeepAlive(this);
             GC.KeepAlive(name);
@@ -221,12 +221,12 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
+                bool found;
                 // A result from this conversion is released with the release call for its own
                 // kind. Each AsType_ method below pairs its factory with the matching release
                 // call.
-                ret = ObjectProvider.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.ObjectProvider_Release(retval);
+                ret = ObjectProvider.Factory.Get(out found, retval);
+                if(found) Djinee.ObjectProvider_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -251,9 +251,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = ObjectContainer.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.ObjectContainer_Release(retval);
+                bool found;
+                ret = ObjectContainer.Factory.Get(out found, retval);
+                if(found) Djinee.ObjectContainer_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -275,9 +275,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = BaseProject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.BaseProject_Release(retval);
+                bool found;
+                ret = BaseProject.Factory.Get(out found, retval);
+                if(found) Djinee.BaseProject_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -299,9 +299,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = CompProperties.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.CompProperties_Release(retval);
+                bool found;
+                ret = CompProperties.Factory.Get(out found, retval);
+                if(found) Djinee.CompProperties_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -323,9 +323,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = EnergyDefinitionProject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.EnergyDefinitionProject_Release(retval);
+                bool found;
+                ret = EnergyDefinitionProject.Factory.Get(out found, retval);
+                if(found) Djinee.EnergyDefinitionProject_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -347,9 +347,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = CompObjectTree.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.CompObjectTree_Release(retval);
+                bool found;
+                ret = CompObjectTree.Factory.Get(out found, retval);
+                if(found) Djinee.CompObjectTree_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -371,9 +371,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = BaseTreeProject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.BaseTreeProject_Release(retval);
+                bool found;
+                ret = BaseTreeProject.Factory.Get(out found, retval);
+                if(found) Djinee.BaseTreeProject_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -395,9 +395,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = DesignProject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.DesignProject_Release(retval);
+                bool found;
+                ret = DesignProject.Factory.Get(out found, retval);
+                if(found) Djinee.DesignProject_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -419,9 +419,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = InventoryProject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.InventoryProject_Release(retval);
+                bool found;
+                ret = InventoryProject.Factory.Get(out found, retval);
+                if(found) Djinee.InventoryProject_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -443,9 +443,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = SpotlightAlgorithmProject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.SpotlightAlgorithmProject_Release(retval);
+                bool found;
+                ret = SpotlightAlgorithmProject.Factory.Get(out found, retval);
+                if(found) Djinee.SpotlightAlgorithmProject_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -467,9 +467,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = ObjLibProject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.ObjLibProject_Release(retval);
+                bool found;
+                ret = ObjLibProject.Factory.Get(out found, retval);
+                if(found) Djinee.ObjLibProject_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -491,9 +491,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = SDK_Project.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.SDK_Project_Release(retval);
+                bool found;
+                ret = SDK_Project.Factory.Get(out found, retval);
+                if(found) Djinee.SDK_Project_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -515,9 +515,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = CompGetGeoSystem.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.CompGetGeoSystem_Release(retval);
+                bool found;
+                ret = CompGetGeoSystem.Factory.Get(out found, retval);
+                if(found) Djinee.CompGetGeoSystem_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -539,9 +539,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = KorFinProject.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.KorFinProject_Release(retval);
+                bool found;
+                ret = KorFinProject.Factory.Get(out found, retval);
+                if(found) Djinee.KorFinProject_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;
@@ -563,9 +563,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool needsKeepAlive;
-                ret = ObjectRequester.Factory.Get(out needsKeepAlive, retval);
-                if(needsKeepAlive) Djinee.ObjectRequester_Release(retval);
+                bool found;
+                ret = ObjectRequester.Factory.Get(out found, retval);
+                if(found) Djinee.ObjectRequester_Release(retval);
             }
             GC.KeepAlive(this);
             return ret;

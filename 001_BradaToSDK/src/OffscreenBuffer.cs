@@ -18,12 +18,12 @@ namespace BradaTo.SDK
 					return null;
 				}
 				
-				var native_holder = false;
+				var found = false;
 				// The factory may hand back an existing wrapper for this handle; when
-				// native_holder is set, this call's extra native reference is released so the
+				// found is set, this call's extra native reference is released so the
 				// handle is held once.
-				var result = BradaTo.SDK.OffscreenBuffer.Factory.Get(out native_holder, native_result);
-				if(native_holder)
+				var result = BradaTo.SDK.OffscreenBuffer.Factory.Get(out found, native_result);
+				if(found)
 				{
 					Djinee.OffscreenBuffer_Release(native_result);
 				}
@@ -43,9 +43,9 @@ namespace BradaTo.SDK
 					return null;
 				}
 				
-				var native_holder = false;
-				var result = BradaTo.SDK.OffscreenBuffer.Factory.Get(out native_holder, native_result);
-				if(native_holder)
+				var found = false;
+				var result = BradaTo.SDK.OffscreenBuffer.Factory.Get(out found, native_result);
+				if(found)
 				{
 					Djinee.OffscreenBuffer_Release(native_result);
 				}

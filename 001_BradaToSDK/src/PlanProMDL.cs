@@ -52,9 +52,9 @@ namespace BradaTo.SDK
 			CompProperties ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = CompProperties.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = CompProperties.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.CompProperties_Release(var_return_value_local);
 				}
@@ -79,9 +79,9 @@ namespace BradaTo.SDK
 			DomainObject ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = DomainObject.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = DomainObject.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.DomainObject_Release(var_return_value_local);
 				}
@@ -110,9 +110,9 @@ namespace BradaTo.SDK
 				PlanProMDL ret_val;
 				if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 				{
-					var var_is_temporary_local = false;
-					ret_val = PlanProMDL.Factory.Get(out var_is_temporary_local, var_return_value_local);
-					if (var_is_temporary_local)
+					var found = false;
+					ret_val = PlanProMDL.Factory.Get(out found, var_return_value_local);
+					if (found)
 					{
 						Djinee.PlanProMDL_Release(var_return_value_local);
 					}

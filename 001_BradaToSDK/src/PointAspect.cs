@@ -58,11 +58,11 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = CompProperties.Factory.Get(out result, __ret);
+        bool found;
+        __retObj = CompProperties.Factory.Get(out found, __ret);
         // When the factory reports true, the handle from the cast is released here. Otherwise it
         // is left for the returned wrapper.
-        if (result)
+        if (found)
         {
           Djinee.CompProperties_Release(__ret);
         }
@@ -87,9 +87,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = DomainObject.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = DomainObject.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.DomainObject_Release(__ret);
         }

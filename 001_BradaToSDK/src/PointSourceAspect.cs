@@ -62,11 +62,11 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = CompProperties.Factory.Get(out result, __ret);
+        bool found;
+        __retObj = CompProperties.Factory.Get(out found, __ret);
         // A true result from the factory means the cast's handle is released at once. When false,
         // the handle is kept by the returned wrapper.
-        if (result)
+        if (found)
         {
           Djinee.CompProperties_Release(__ret);
         }
@@ -93,9 +93,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = DomainObject.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = DomainObject.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.DomainObject_Release(__ret);
         }
@@ -123,11 +123,11 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = Factory.Get(out result, __ret);
+        bool found;
+        __retObj = Factory.Get(out found, __ret);
         // Releases the extra handle from the cast when the factory reports true, so no native
         // reference is left without an owner.
-        if (result)
+        if (found)
         {
           Djinee.PointSourceAspect_Release(__ret);
         }
@@ -152,9 +152,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = CompUpdatable.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = CompUpdatable.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.CompUpdatable_Release(__ret);
         }
@@ -179,9 +179,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = ImportPointsObject.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = ImportPointsObject.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.ImportPointsObject_Release(__ret);
         }
@@ -206,9 +206,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = PerspectivesDependent.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = PerspectivesDependent.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.PerspectivesDependent_Release(__ret);
         }
@@ -233,9 +233,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = DelayedCloudProspect.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = DelayedCloudProspect.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.DelayedCloudProspect_Release(__ret);
         }
@@ -260,9 +260,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = CloudExposure.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = CloudExposure.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.CloudExposure_Release(__ret);
         }
@@ -287,9 +287,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = SpatStencil.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = SpatStencil.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.SpatStencil_Release(__ret);
         }
@@ -314,9 +314,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = RangeStencil.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = RangeStencil.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.RangeStencil_Release(__ret);
         }
@@ -341,9 +341,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = BallStencil.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = BallStencil.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.BallStencil_Release(__ret);
         }
@@ -368,9 +368,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = LongitudinalSection.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = LongitudinalSection.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.LongitudinalSection_Release(__ret);
         }
@@ -395,9 +395,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = CrossSection.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = CrossSection.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.CrossSection_Release(__ret);
         }
@@ -422,9 +422,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = TrackIntegral.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = TrackIntegral.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.TrackIntegral_Release(__ret);
         }

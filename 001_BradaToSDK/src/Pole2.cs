@@ -90,9 +90,9 @@ namespace BradaTo.SDK
                 // The factory sets the flag when it already holds a wrapper for this handle; the
                 // extra reference returned here is then released so the native count stays
                 // balanced.
-                bool __IND4 = false;
-                var _tmp_mget_ret0 = BradaTo.SDK.CompProperties.Factory.Get(out __IND4, result);
-                if (__IND4)
+                bool found = false;
+                var _tmp_mget_ret0 = BradaTo.SDK.CompProperties.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompProperties_Release(result);
                 }
@@ -123,9 +123,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND6 = false;
-                var _tmp_mget_ret1 = BradaTo.SDK.DomainObject.Factory.Get(out __IND6, result);
-                if (__IND6)
+                bool found = false;
+                var _tmp_mget_ret1 = BradaTo.SDK.DomainObject.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.DomainObject_Release(result);
                 }
@@ -156,9 +156,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND8 = false;
-                var _tmp_mget_ret2 = BradaTo.SDK.CompUpdatable.Factory.Get(out __IND8, result);
-                if (__IND8)
+                bool found = false;
+                var _tmp_mget_ret2 = BradaTo.SDK.CompUpdatable.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompUpdatable_Release(result);
                 }
@@ -189,9 +189,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND10 = false;
-                var _tmp_mget_ret3 = BradaTo.SDK.CompDataProviderObject.Factory.Get(out __IND10, result);
-                if (__IND10)
+                bool found = false;
+                var _tmp_mget_ret3 = BradaTo.SDK.CompDataProviderObject.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompDataProviderObject_Release(result);
                 }

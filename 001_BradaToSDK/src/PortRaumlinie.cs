@@ -18,9 +18,9 @@ public class PortRaumlinie
 		// A zero result means the import failed, and null is returned.
 		if (IntPtr.Zero != nativeResult)
 		{
-			var nativeResult_valid = false;
-			result = SuperElevationContainer.Factory.Get(out nativeResult_valid, nativeResult);
-			if (nativeResult_valid) {Djinee.SuperElevationContainer_Release(nativeResult);}
+			var found = false;
+			result = SuperElevationContainer.Factory.Get(out found, nativeResult);
+			if (found) {Djinee.SuperElevationContainer_Release(nativeResult);}
 		}
 
         if (optStationConverter != null) {GC.KeepAlive(optStationConverter);}

@@ -33,9 +33,9 @@ namespace BradaTo.SDK
             // null instead of throwing.
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = CompProperties.Factory.Get(out I, _ret_);
-                if (I) { Djinee.CompProperties_Release(_ret_); }
+                bool found = false;
+                ret = CompProperties.Factory.Get(out found, _ret_);
+                if (found) { Djinee.CompProperties_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -51,9 +51,9 @@ namespace BradaTo.SDK
             DomainObject ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = DomainObject.Factory.Get(out I, _ret_);
-                if (I) { Djinee.DomainObject_Release(_ret_); }
+                bool found = false;
+                ret = DomainObject.Factory.Get(out found, _ret_);
+                if (found) { Djinee.DomainObject_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -69,11 +69,11 @@ namespace BradaTo.SDK
             PylonPoint ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
+                bool found = false;
                 // Casting to the same type still goes through the factory, so an existing wrapper
                 // for the returned handle is reused rather than duplicated.
-                ret = Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonPoint_Release(_ret_); }
+                ret = Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonPoint_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -89,9 +89,9 @@ namespace BradaTo.SDK
             PylonTraversePoint ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = PylonTraversePoint.Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonTraversePoint_Release(_ret_); }
+                bool found = false;
+                ret = PylonTraversePoint.Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonTraversePoint_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -107,9 +107,9 @@ namespace BradaTo.SDK
             PylonTopHamperPoint ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = PylonTopHamperPoint.Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonTopHamperPoint_Release(_ret_); }
+                bool found = false;
+                ret = PylonTopHamperPoint.Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonTopHamperPoint_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -218,9 +218,9 @@ namespace BradaTo.SDK
             CompProperties ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = CompProperties.Factory.Get(out I, _ret_);
-                if (I) { Djinee.CompProperties_Release(_ret_); }
+                bool found = false;
+                ret = CompProperties.Factory.Get(out found, _ret_);
+                if (found) { Djinee.CompProperties_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -236,9 +236,9 @@ namespace BradaTo.SDK
             DomainObject ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = DomainObject.Factory.Get(out I, _ret_);
-                if (I) { Djinee.DomainObject_Release(_ret_); }
+                bool found = false;
+                ret = DomainObject.Factory.Get(out found, _ret_);
+                if (found) { Djinee.DomainObject_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -254,9 +254,9 @@ namespace BradaTo.SDK
             PylonPoint ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = PylonPoint.Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonPoint_Release(_ret_); }
+                bool found = false;
+                ret = PylonPoint.Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonPoint_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -353,9 +353,9 @@ namespace BradaTo.SDK
             CompProperties ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = CompProperties.Factory.Get(out I, _ret_);
-                if (I) { Djinee.CompProperties_Release(_ret_); }
+                bool found = false;
+                ret = CompProperties.Factory.Get(out found, _ret_);
+                if (found) { Djinee.CompProperties_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -371,9 +371,9 @@ namespace BradaTo.SDK
             DomainObject ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = DomainObject.Factory.Get(out I, _ret_);
-                if (I) { Djinee.DomainObject_Release(_ret_); }
+                bool found = false;
+                ret = DomainObject.Factory.Get(out found, _ret_);
+                if (found) { Djinee.DomainObject_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -389,9 +389,9 @@ namespace BradaTo.SDK
             PylonPoint ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = PylonPoint.Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonPoint_Release(_ret_); }
+                bool found = false;
+                ret = PylonPoint.Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonPoint_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -473,9 +473,9 @@ namespace BradaTo.SDK
             CompProperties ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = CompProperties.Factory.Get(out I, _ret_);
-                if (I) { Djinee.CompProperties_Release(_ret_); }
+                bool found = false;
+                ret = CompProperties.Factory.Get(out found, _ret_);
+                if (found) { Djinee.CompProperties_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -491,9 +491,9 @@ namespace BradaTo.SDK
             DomainObject ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = DomainObject.Factory.Get(out I, _ret_);
-                if (I) { Djinee.DomainObject_Release(_ret_); }
+                bool found = false;
+                ret = DomainObject.Factory.Get(out found, _ret_);
+                if (found) { Djinee.DomainObject_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -509,9 +509,9 @@ namespace BradaTo.SDK
             PylonDefinition ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonDefinition_Release(_ret_); }
+                bool found = false;
+                ret = Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonDefinition_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -527,9 +527,9 @@ namespace BradaTo.SDK
             PylonDefinitionKorFin ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = PylonDefinitionKorFin.Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonDefinitionKorFin_Release(_ret_); }
+                bool found = false;
+                ret = PylonDefinitionKorFin.Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonDefinitionKorFin_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -545,9 +545,9 @@ namespace BradaTo.SDK
             PylonDefinitionGeneric ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = PylonDefinitionGeneric.Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonDefinitionGeneric_Release(_ret_); }
+                bool found = false;
+                ret = PylonDefinitionGeneric.Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonDefinitionGeneric_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -628,9 +628,9 @@ namespace BradaTo.SDK
             CompProperties ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = CompProperties.Factory.Get(out I, _ret_);
-                if (I) { Djinee.CompProperties_Release(_ret_); }
+                bool found = false;
+                ret = CompProperties.Factory.Get(out found, _ret_);
+                if (found) { Djinee.CompProperties_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -646,9 +646,9 @@ namespace BradaTo.SDK
             DomainObject ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = DomainObject.Factory.Get(out I, _ret_);
-                if (I) { Djinee.DomainObject_Release(_ret_); }
+                bool found = false;
+                ret = DomainObject.Factory.Get(out found, _ret_);
+                if (found) { Djinee.DomainObject_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -728,9 +728,9 @@ namespace BradaTo.SDK
             CompProperties ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = CompProperties.Factory.Get(out I, _ret_);
-                if (I) { Djinee.CompProperties_Release(_ret_); }
+                bool found = false;
+                ret = CompProperties.Factory.Get(out found, _ret_);
+                if (found) { Djinee.CompProperties_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -746,9 +746,9 @@ namespace BradaTo.SDK
             DomainObject ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = DomainObject.Factory.Get(out I, _ret_);
-                if (I) { Djinee.DomainObject_Release(_ret_); }
+                bool found = false;
+                ret = DomainObject.Factory.Get(out found, _ret_);
+                if (found) { Djinee.DomainObject_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -764,9 +764,9 @@ namespace BradaTo.SDK
             PylonDefinition ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = PylonDefinition.Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonDefinition_Release(_ret_); }
+                bool found = false;
+                ret = PylonDefinition.Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonDefinition_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -802,11 +802,11 @@ namespace BradaTo.SDK
                 PylonDefinitionKorFin ret;
                 if (IntPtr.Zero == _ret_) { ret = null; }
                 else {
-                    bool I = false;
+                    bool found = false;
                     // Routes the found handle through the shared factory so a wrapper already held
                     // for it is reused.
-                    ret = PylonDefinitionKorFin.Factory.Get(out I, _ret_);
-                    if (I) { Djinee.PylonDefinitionKorFin_Release(_ret_); }
+                    ret = PylonDefinitionKorFin.Factory.Get(out found, _ret_);
+                    if (found) { Djinee.PylonDefinitionKorFin_Release(_ret_); }
                 }
                 
                 // Keeps the name string alive until the native lookup has finished with its
@@ -863,9 +863,9 @@ namespace BradaTo.SDK
             PylonBase ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = PylonBase.Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonBase_Release(_ret_); }
+                bool found = false;
+                ret = PylonBase.Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonBase_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -879,9 +879,9 @@ namespace BradaTo.SDK
             PylonTopHamper ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = PylonTopHamper.Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonTopHamper_Release(_ret_); }
+                bool found = false;
+                ret = PylonTopHamper.Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonTopHamper_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -917,9 +917,9 @@ namespace BradaTo.SDK
             CompProperties ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = CompProperties.Factory.Get(out I, _ret_);
-                if (I) { Djinee.CompProperties_Release(_ret_); }
+                bool found = false;
+                ret = CompProperties.Factory.Get(out found, _ret_);
+                if (found) { Djinee.CompProperties_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -935,9 +935,9 @@ namespace BradaTo.SDK
             DomainObject ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = DomainObject.Factory.Get(out I, _ret_);
-                if (I) { Djinee.DomainObject_Release(_ret_); }
+                bool found = false;
+                ret = DomainObject.Factory.Get(out found, _ret_);
+                if (found) { Djinee.DomainObject_Release(_ret_); }
             }
             
             GC.KeepAlive(this);
@@ -953,9 +953,9 @@ namespace BradaTo.SDK
             PylonDefinition ret;
             if (IntPtr.Zero == _ret_) { ret = null; }
             else {
-                bool I = false;
-                ret = PylonDefinition.Factory.Get(out I, _ret_);
-                if (I) { Djinee.PylonDefinition_Release(_ret_); }
+                bool found = false;
+                ret = PylonDefinition.Factory.Get(out found, _ret_);
+                if (found) { Djinee.PylonDefinition_Release(_ret_); }
             }
             
             GC.KeepAlive(this);

@@ -27,10 +27,10 @@ public class PylonBase
 		if (System.IntPtr.Zero != returnValue)
 		{
 			// The factory may reuse an existing wrapper for this handle. When it reports
-			// invokeCountUp, the reference returned by this call is released right away, so the
+			// found, the reference returned by this call is released right away, so the
 			// wrapper's own hold is the only one kept.
-			retVal = PylonPoint.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonPoint_Release(returnValue); }
+			retVal = PylonPoint.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonPoint_Release(returnValue); }
 		}
 		// Both KeepAlive calls come after the native call. This stops the finalizer of either
 		// wrapper from releasing its handle while native code still uses it.
@@ -50,8 +50,8 @@ public class PylonBase
 		// A zero handle means no point with this ID exists, and null is returned.
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = PylonPoint.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonPoint_Release(returnValue); }
+			retVal = PylonPoint.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonPoint_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		GC.KeepAlive(name);
@@ -167,8 +167,8 @@ public class PylonBase
 		{
 			// Same reuse-and-release rule as the point lookups: when the factory counted up, the
 			// extra reference from the cast is dropped.
-			retVal = CompProperties.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.CompProperties_Release(returnValue); }
+			retVal = CompProperties.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.CompProperties_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -185,8 +185,8 @@ public class PylonBase
 		DomainObject retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = DomainObject.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.DomainObject_Release(returnValue); }
+			retVal = DomainObject.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.DomainObject_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -203,8 +203,8 @@ public class PylonBase
 		CompExport retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = CompExport.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.CompExport_Release(returnValue); }
+			retVal = CompExport.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.CompExport_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -221,8 +221,8 @@ public class PylonBase
 		SimplePylonBase retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = SimplePylonBase.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.SimplePylonBase_Release(returnValue); }
+			retVal = SimplePylonBase.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.SimplePylonBase_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -245,8 +245,8 @@ public class PylonBase
 		{
 			// Factory here is this class's own factory. The release below uses PylonBase_Release
 			// to match.
-			retVal = Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonBase_Release(returnValue); }
+			retVal = Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonBase_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -263,8 +263,8 @@ public class PylonBase
 		PylonVariantKorFin retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = PylonVariantKorFin.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonVariantKorFin_Release(returnValue); }
+			retVal = PylonVariantKorFin.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonVariantKorFin_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -281,8 +281,8 @@ public class PylonBase
 		PylonBaseGeneric retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = PylonBaseGeneric.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonBaseGeneric_Release(returnValue); }
+			retVal = PylonBaseGeneric.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonBaseGeneric_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -299,8 +299,8 @@ public class PylonBase
 		PylonVariantGeneric retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = PylonVariantGeneric.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonVariantGeneric_Release(returnValue); }
+			retVal = PylonVariantGeneric.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonVariantGeneric_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;

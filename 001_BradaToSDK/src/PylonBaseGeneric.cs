@@ -16,7 +16,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBaseGeneric_TryGetPylonPointByName_UString(instance, _name);
             PylonPoint r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = PylonPoint.Factory.Get(out g, result); if (g) Djinee.PylonPoint_Release(result); }
+            else { var found = false; r = PylonPoint.Factory.Get(out found, result); if (found) Djinee.PylonPoint_Release(result); }
             // These KeepAlive calls keep this object and name reachable until the native call has
             // returned. Without them the finalizer could release a handle the call is still using.
             GC.KeepAlive(this);
@@ -30,7 +30,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBaseGeneric_TryGetPylonPointByID_Guid(instance, _name);
             PylonPoint r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = PylonPoint.Factory.Get(out g, result); if (g) Djinee.PylonPoint_Release(result); }
+            else { var found = false; r = PylonPoint.Factory.Get(out found, result); if (found) Djinee.PylonPoint_Release(result); }
             GC.KeepAlive(this);
             GC.KeepAlive(name);
             return r;
@@ -135,7 +135,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBaseGeneric_AsType_CompProperties(instance);
             CompProperties r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = CompProperties.Factory.Get(out g, result); if (g) Djinee.CompProperties_Release(result); }
+            else { var found = false; r = CompProperties.Factory.Get(out found, result); if (found) Djinee.CompProperties_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -150,7 +150,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBaseGeneric_AsType_DomainObject(instance);
             DomainObject r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = DomainObject.Factory.Get(out g, result); if (g) Djinee.DomainObject_Release(result); }
+            else { var found = false; r = DomainObject.Factory.Get(out found, result); if (found) Djinee.DomainObject_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -165,7 +165,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBaseGeneric_AsType_CompExport(instance);
             CompExport r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = CompExport.Factory.Get(out g, result); if (g) Djinee.CompExport_Release(result); }
+            else { var found = false; r = CompExport.Factory.Get(out found, result); if (found) Djinee.CompExport_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -180,7 +180,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBaseGeneric_AsType_SimplePylonBase(instance);
             SimplePylonBase r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = SimplePylonBase.Factory.Get(out g, result); if (g) Djinee.SimplePylonBase_Release(result); }
+            else { var found = false; r = SimplePylonBase.Factory.Get(out found, result); if (found) Djinee.SimplePylonBase_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -195,7 +195,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBaseGeneric_AsType_PylonBase(instance);
             PylonBase r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = PylonBase.Factory.Get(out g, result); if (g) Djinee.PylonBase_Release(result); }
+            else { var found = false; r = PylonBase.Factory.Get(out found, result); if (found) Djinee.PylonBase_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -210,7 +210,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBaseGeneric_AsType_PylonBaseGeneric(instance);
             PylonBaseGeneric r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = Factory.Get(out g, result); if (g) Djinee.PylonBaseGeneric_Release(result); }
+            else { var found = false; r = Factory.Get(out found, result); if (found) Djinee.PylonBaseGeneric_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -225,7 +225,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBaseGeneric_AsType_PylonVariantGeneric(instance);
             PylonVariantGeneric r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = PylonVariantGeneric.Factory.Get(out g, result); if (g) Djinee.PylonVariantGeneric_Release(result); }
+            else { var found = false; r = PylonVariantGeneric.Factory.Get(out found, result); if (found) Djinee.PylonVariantGeneric_Release(result); }
             GC.KeepAlive(this);
             return r;
         }

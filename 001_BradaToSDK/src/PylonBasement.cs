@@ -94,7 +94,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBasement_AsType_CompProperties(instance);
             CompProperties r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = CompProperties.Factory.Get(out g, result); if (g) Djinee.CompProperties_Release(result); }
+            else { var found = false; r = CompProperties.Factory.Get(out found, result); if (found) Djinee.CompProperties_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -109,7 +109,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBasement_AsType_DomainObject(instance);
             DomainObject r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = DomainObject.Factory.Get(out g, result); if (g) Djinee.DomainObject_Release(result); }
+            else { var found = false; r = DomainObject.Factory.Get(out found, result); if (found) Djinee.DomainObject_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -124,7 +124,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBasement_AsType_CompExport(instance);
             CompExport r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = CompExport.Factory.Get(out g, result); if (g) Djinee.CompExport_Release(result); }
+            else { var found = false; r = CompExport.Factory.Get(out found, result); if (found) Djinee.CompExport_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -139,7 +139,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBasement_AsType_SimplePylonBase(instance);
             SimplePylonBase r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = SimplePylonBase.Factory.Get(out g, result); if (g) Djinee.SimplePylonBase_Release(result); }
+            else { var found = false; r = SimplePylonBase.Factory.Get(out found, result); if (found) Djinee.SimplePylonBase_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -158,7 +158,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonBasement_AsType_SimplePylonBaseGeneric(instance);
             SimplePylonBaseGeneric r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = SimplePylonBaseGeneric.Factory.Get(out g, result); if (g) Djinee.SimplePylonBaseGeneric_Release(result); }
+            else { var found = false; r = SimplePylonBaseGeneric.Factory.Get(out found, result); if (found) Djinee.SimplePylonBaseGeneric_Release(result); }
             GC.KeepAlive(this);
             return r;
         }

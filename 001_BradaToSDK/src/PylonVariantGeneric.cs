@@ -16,7 +16,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonVariantGeneric_TryGetPylonPointByName_UString(instance, _name);
             PylonPoint r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = PylonPoint.Factory.Get(out g, result); if (g) Djinee.PylonPoint_Release(result); }
+            else { var found = false; r = PylonPoint.Factory.Get(out found, result); if (found) Djinee.PylonPoint_Release(result); }
             // This keeps this object and name reachable until the native call returns, so the
             // finalizer cannot release a handle that is still in use.
             GC.KeepAlive(this);
@@ -30,7 +30,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonVariantGeneric_TryGetPylonPointByID_Guid(instance, _name);
             PylonPoint r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = PylonPoint.Factory.Get(out g, result); if (g) Djinee.PylonPoint_Release(result); }
+            else { var found = false; r = PylonPoint.Factory.Get(out found, result); if (found) Djinee.PylonPoint_Release(result); }
             GC.KeepAlive(this);
             GC.KeepAlive(name);
             return r;
@@ -132,7 +132,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonVariantGeneric_AsType_CompProperties(instance);
             CompProperties r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = CompProperties.Factory.Get(out g, result); if (g) Djinee.CompProperties_Release(result); }
+            else { var found = false; r = CompProperties.Factory.Get(out found, result); if (found) Djinee.CompProperties_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -147,7 +147,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonVariantGeneric_AsType_DomainObject(instance);
             DomainObject r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = DomainObject.Factory.Get(out g, result); if (g) Djinee.DomainObject_Release(result); }
+            else { var found = false; r = DomainObject.Factory.Get(out found, result); if (found) Djinee.DomainObject_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -162,7 +162,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonVariantGeneric_AsType_CompExport(instance);
             CompExport r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = CompExport.Factory.Get(out g, result); if (g) Djinee.CompExport_Release(result); }
+            else { var found = false; r = CompExport.Factory.Get(out found, result); if (found) Djinee.CompExport_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -177,7 +177,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonVariantGeneric_AsType_SimplePylonBase(instance);
             SimplePylonBase r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = SimplePylonBase.Factory.Get(out g, result); if (g) Djinee.SimplePylonBase_Release(result); }
+            else { var found = false; r = SimplePylonBase.Factory.Get(out found, result); if (found) Djinee.SimplePylonBase_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -192,7 +192,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonVariantGeneric_AsType_PylonBase(instance);
             PylonBase r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = PylonBase.Factory.Get(out g, result); if (g) Djinee.PylonBase_Release(result); }
+            else { var found = false; r = PylonBase.Factory.Get(out found, result); if (found) Djinee.PylonBase_Release(result); }
             GC.KeepAlive(this);
             return r;
         }
@@ -207,7 +207,7 @@ namespace BradaTo.SDK
             var result = Djinee.PylonVariantGeneric_AsType_PylonBaseGeneric(instance);
             PylonBaseGeneric r;
             if (IntPtr.Zero == result) r = null;
-            else { var g = false; r = PylonBaseGeneric.Factory.Get(out g, result); if (g) Djinee.PylonBaseGeneric_Release(result); }
+            else { var found = false; r = PylonBaseGeneric.Factory.Get(out found, result); if (found) Djinee.PylonBaseGeneric_Release(result); }
             GC.KeepAlive(this);
             return r;
         }

@@ -21,10 +21,10 @@ public class PylonVariantKorFin
 		PylonPoint retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			// If the factory reports invokeCountUp, the reference returned by the call is released
+			// If the factory reports found, the reference returned by the call is released
 			// so that only one reference is held per wrapper.
-			retVal = PylonPoint.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonPoint_Release(returnValue); }
+			retVal = PylonPoint.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonPoint_Release(returnValue); }
 		}
 		// Keeps this wrapper and the name alive past the native call, so neither finalizer can
 		// release its handle mid-call.
@@ -42,8 +42,8 @@ public class PylonVariantKorFin
 		PylonPoint retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = PylonPoint.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonPoint_Release(returnValue); }
+			retVal = PylonPoint.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonPoint_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		GC.KeepAlive(name);
@@ -154,8 +154,8 @@ public class PylonVariantKorFin
 		{
 			// Reference handling matches the lookups: the extra reference is released when the
 			// factory counted up.
-			retVal = CompProperties.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.CompProperties_Release(returnValue); }
+			retVal = CompProperties.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.CompProperties_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -172,8 +172,8 @@ public class PylonVariantKorFin
 		DomainObject retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = DomainObject.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.DomainObject_Release(returnValue); }
+			retVal = DomainObject.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.DomainObject_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -190,8 +190,8 @@ public class PylonVariantKorFin
 		CompExport retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = CompExport.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.CompExport_Release(returnValue); }
+			retVal = CompExport.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.CompExport_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -208,8 +208,8 @@ public class PylonVariantKorFin
 		SimplePylonBase retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = SimplePylonBase.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.SimplePylonBase_Release(returnValue); }
+			retVal = SimplePylonBase.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.SimplePylonBase_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -232,8 +232,8 @@ public class PylonVariantKorFin
 		{
 			// The release must match the returned kind, so PylonBase_Release is used here, not
 			// this class's release.
-			retVal = PylonBase.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonBase_Release(returnValue); }
+			retVal = PylonBase.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonBase_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;

@@ -76,9 +76,9 @@ public RTS_Engine GetDefault()
 	RTS_Engine result = null;
 	if (IntPtr.Zero != nativeResult)
 	{
-		var nativeResult_valid = false;
-		result = RTS_Engine.Factory.Get(out nativeResult_valid, nativeResult);
-		if (nativeResult_valid) {Djinee.RTS_Engine_Release(nativeResult);}
+		var found = false;
+		result = RTS_Engine.Factory.Get(out found, nativeResult);
+		if (found) {Djinee.RTS_Engine_Release(nativeResult);}
 	}
 
 
@@ -98,11 +98,11 @@ public RTS_Engine TryImportFromTFZ(Stream tfzFile)
 	RTS_Engine result = null;
 	if (IntPtr.Zero != nativeResult)
 	{
-		var nativeResult_valid = false;
-		result = RTS_Engine.Factory.Get(out nativeResult_valid, nativeResult);
+		var found = false;
+		result = RTS_Engine.Factory.Get(out found, nativeResult);
 		// Releases the extra native reference when the factory already wrapped this handle,
 		// keeping one reference per wrapper.
-		if (nativeResult_valid) {Djinee.RTS_Engine_Release(nativeResult);}
+		if (found) {Djinee.RTS_Engine_Release(nativeResult);}
 	}
 
 

@@ -78,9 +78,9 @@ public RTS_Path_StationEvaluator Get(RTS_Path path)
 	RTS_Path_StationEvaluator result = null;
 	if (IntPtr.Zero != nativeResult)
 	{
-		var nativeResult_valid = false;
-		result = RTS_Path_StationEvaluator.Factory.Get(out nativeResult_valid, nativeResult);
-		if (nativeResult_valid) {Djinee.RTS_Path_StationEvaluator_Release(nativeResult);}
+		var found = false;
+		result = RTS_Path_StationEvaluator.Factory.Get(out found, nativeResult);
+		if (found) {Djinee.RTS_Path_StationEvaluator_Release(nativeResult);}
 	}
 
 	// Keeps the path alive through the native call so it is not finalized while only its handle is

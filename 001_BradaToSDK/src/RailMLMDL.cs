@@ -12,9 +12,9 @@ namespace BradaTo.SDK
 			RailNetwork ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = RailNetwork.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = RailNetwork.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.RailNetwork_Release(var_return_value_local);
 				}
@@ -56,9 +56,9 @@ namespace BradaTo.SDK
 			CompProperties ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = CompProperties.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = CompProperties.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.CompProperties_Release(var_return_value_local);
 				}
@@ -80,9 +80,9 @@ namespace BradaTo.SDK
 			DomainObject ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = DomainObject.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = DomainObject.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.DomainObject_Release(var_return_value_local);
 				}
@@ -112,11 +112,11 @@ namespace BradaTo.SDK
 				RailMLMDL ret_val;
 				if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 				{
-					var var_is_temporary_local = false;
+					var found = false;
 					// If the handle is marked temporary, its extra native reference is released
 					// and the shared wrapper is returned.
-					ret_val = RailMLMDL.Factory.Get(out var_is_temporary_local, var_return_value_local);
-					if (var_is_temporary_local)
+					ret_val = RailMLMDL.Factory.Get(out found, var_return_value_local);
+					if (found)
 					{
 						Djinee.RailMLMDL_Release(var_return_value_local);
 					}

@@ -71,9 +71,9 @@ namespace BradaTo.SDK
 			CompProperties ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = CompProperties.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = CompProperties.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.CompProperties_Release(var_return_value_local);
 				}
@@ -98,9 +98,9 @@ namespace BradaTo.SDK
 			DomainObject ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = DomainObject.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = DomainObject.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.DomainObject_Release(var_return_value_local);
 				}

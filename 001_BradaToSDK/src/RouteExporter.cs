@@ -54,9 +54,9 @@ namespace BradaTo.SDK
 				RouteExporter ret_val;
 				if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 				{
-					var var_is_temporary_local = false;
-					ret_val = RouteExporter.Factory.Get(out var_is_temporary_local, var_return_value_local);
-					if (var_is_temporary_local)
+					var found = false;
+					ret_val = RouteExporter.Factory.Get(out found, var_return_value_local);
+					if (found)
 					{
 						Djinee.RouteExporter_Release(var_return_value_local);
 					}

@@ -55,11 +55,11 @@ namespace BradaTo.SDK
 			// wrapper.
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
+				var found = false;
 				// When the factory reports the returned handle as temporary, that native reference
 				// is released at once and the returned wrapper is used instead.
-				ret_val = RouteImporter_Achse.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				ret_val = RouteImporter_Achse.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.RouteImporter_Achse_Release(var_return_value_local);
 				}
@@ -74,9 +74,9 @@ namespace BradaTo.SDK
 			RouteImporter_Achse ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = RouteImporter_Achse.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = RouteImporter_Achse.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.RouteImporter_Achse_Release(var_return_value_local);
 				}
@@ -103,9 +103,9 @@ namespace BradaTo.SDK
 			RouteImporter_Gradiente ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = RouteImporter_Gradiente.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = RouteImporter_Gradiente.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.RouteImporter_Gradiente_Release(var_return_value_local);
 				}
@@ -123,9 +123,9 @@ namespace BradaTo.SDK
 			RouteImporter_Gradiente ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = RouteImporter_Gradiente.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = RouteImporter_Gradiente.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.RouteImporter_Gradiente_Release(var_return_value_local);
 				}
@@ -181,9 +181,9 @@ namespace BradaTo.SDK
 			RouteItem ret_val;
 			if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 			{
-				var var_is_temporary_local = false;
-				ret_val = RouteItem.Factory.Get(out var_is_temporary_local, var_return_value_local);
-				if (var_is_temporary_local)
+				var found = false;
+				ret_val = RouteItem.Factory.Get(out found, var_return_value_local);
+				if (found)
 				{
 					Djinee.RouteItem_Release(var_return_value_local);
 				}
@@ -213,11 +213,11 @@ namespace BradaTo.SDK
 				RouteImporter ret_val;
 				if (System.IntPtr.Zero == var_return_value_local) ret_val = null; else
 				{
-					var var_is_temporary_local = false;
+					var found = false;
 					// Goes through the shared factory so that the temporary flag decides whether
 					// the extra native reference is released.
-					ret_val = RouteImporter.Factory.Get(out var_is_temporary_local, var_return_value_local);
-					if (var_is_temporary_local)
+					ret_val = RouteImporter.Factory.Get(out found, var_return_value_local);
+					if (found)
 					{
 						Djinee.RouteImporter_Release(var_return_value_local);
 					}

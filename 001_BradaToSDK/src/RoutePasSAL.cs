@@ -26,9 +26,9 @@ public class RoutePasSAL
 		// A zero handle means loading failed, and the method returns null.
 		if (IntPtr.Zero != nativeResult)
 		{
-			var nativeResult_valid = false;
-			result = RoutePas.Factory.Get(out nativeResult_valid, nativeResult);
-			if (nativeResult_valid) {Djinee.RoutePas_Release(nativeResult);}
+			var found = false;
+			result = RoutePas.Factory.Get(out found, nativeResult);
+			if (found) {Djinee.RoutePas_Release(nativeResult);}
 		}
 		// Keeps the stream alive until the native read has finished with its handle.
 		if (stream != null) {GC.KeepAlive(stream);}			

@@ -85,11 +85,11 @@ if (gradiente != null) {GC.KeepAlive(gradiente);}
 		RTS_Path result = null;
 		if (IntPtr.Zero != nativeResult)
 		{
-			var nativeResult_valid = false;
-			result = RTS_Path.Factory.Get(out nativeResult_valid, nativeResult);
+			var found = false;
+			result = RTS_Path.Factory.Get(out found, nativeResult);
 			// Releases the extra reference when the path's factory already held a wrapper for this
 			// handle.
-			if (nativeResult_valid) {Djinee.RTS_Path_Release(nativeResult);}
+			if (found) {Djinee.RTS_Path_Release(nativeResult);}
 		}
 
         GC.KeepAlive(this);
@@ -130,9 +130,9 @@ public RouteTimeSimulator Get()
 	RouteTimeSimulator result = null;
 	if (IntPtr.Zero != nativeResult)
 	{
-		var nativeResult_valid = false;
-		result = RouteTimeSimulator.Factory.Get(out nativeResult_valid, nativeResult);
-		if (nativeResult_valid) {Djinee.RouteTimeSimulator_Release(nativeResult);}
+		var found = false;
+		result = RouteTimeSimulator.Factory.Get(out found, nativeResult);
+		if (found) {Djinee.RouteTimeSimulator_Release(nativeResult);}
 	}
 
 	return result;

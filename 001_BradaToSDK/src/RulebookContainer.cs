@@ -42,11 +42,11 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				var tmp = false;
-				// If the factory hands back a wrapper it already holds, tmp is true and the
+				var found = false;
+				// If the factory hands back a wrapper it already holds, found is true and the
 				// surplus native reference is released.
-				retVal = RulebookWrapper.Factory.Get(out tmp, outputRetVal);
-				if (tmp) Djinee.RulebookWrapper_Release(outputRetVal);
+				retVal = RulebookWrapper.Factory.Get(out found, outputRetVal);
+				if (found) Djinee.RulebookWrapper_Release(outputRetVal);
 			}
 			System.GC.KeepAlive(this);
 			return retVal;

@@ -60,11 +60,11 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = CompProperties.Factory.Get(out result, __ret);
+        bool found;
+        __retObj = CompProperties.Factory.Get(out found, __ret);
         // If the factory returns true, the cast's handle is released here so that the native
         // reference count stays balanced. If it returns false, the handle stays with the wrapper.
-        if (result)
+        if (found)
         {
           Djinee.CompProperties_Release(__ret);
         }
@@ -89,9 +89,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = DomainObject.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = DomainObject.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.DomainObject_Release(__ret);
         }
@@ -116,9 +116,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = CompUpdatable.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = CompUpdatable.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.CompUpdatable_Release(__ret);
         }
@@ -146,11 +146,11 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = Factory.Get(out result, __ret);
+        bool found;
+        __retObj = Factory.Get(out found, __ret);
         // Releases the surplus handle only when the factory says so. Releasing it in every case
         // would take away the handle that a new wrapper owns.
-        if (result)
+        if (found)
         {
           Djinee.ShapeAspect_Release(__ret);
         }
@@ -175,9 +175,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = IsoGeneratorObject.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = IsoGeneratorObject.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.IsoGeneratorObject_Release(__ret);
         }
@@ -202,9 +202,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = MeshGeometry3DAspect.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = MeshGeometry3DAspect.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.MeshGeometry3DAspect_Release(__ret);
         }
@@ -229,9 +229,9 @@ namespace BradaTo.SDK
       }
       else
       {
-        bool result;
-        __retObj = OmniObject.Factory.Get(out result, __ret);
-        if (result)
+        bool found;
+        __retObj = OmniObject.Factory.Get(out found, __ret);
+        if (found)
         {
           Djinee.OmniObject_Release(__ret);
         }

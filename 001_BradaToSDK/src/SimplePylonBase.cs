@@ -145,9 +145,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND67 = false;
-                var _tmp_mget_ret16 = BradaTo.SDK.CompProperties.Factory.Get(out __IND67, result);
-                if (__IND67)
+                bool found = false;
+                var _tmp_mget_ret16 = BradaTo.SDK.CompProperties.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompProperties_Release(result);
                 }
@@ -174,9 +174,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND69 = false;
-                var _tmp_mget_ret17 = BradaTo.SDK.DomainObject.Factory.Get(out __IND69, result);
-                if (__IND69)
+                bool found = false;
+                var _tmp_mget_ret17 = BradaTo.SDK.DomainObject.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.DomainObject_Release(result);
                 }
@@ -206,9 +206,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND71 = false;
-                var _tmp_mget_ret18 = BradaTo.SDK.CompExport.Factory.Get(out __IND71, result);
-                if (__IND71)
+                bool found = false;
+                var _tmp_mget_ret18 = BradaTo.SDK.CompExport.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.CompExport_Release(result);
                 }
@@ -239,10 +239,10 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND73 = false;
+                bool found = false;
                 // The unqualified Factory here refers to SimplePylonBase.Factory.
-                var _tmp_mget_ret19 = Factory.Get(out __IND73, result);
-                if (__IND73)
+                var _tmp_mget_ret19 = Factory.Get(out found, result);
+                if (found)
                 {
                     // Releases the extra reference when the factory returned an existing wrapper.
                     Djinee.SimplePylonBase_Release(result);
@@ -273,9 +273,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND75 = false;
-                var _tmp_mget_ret20 = BradaTo.SDK.PylonBase.Factory.Get(out __IND75, result);
-                if (__IND75)
+                bool found = false;
+                var _tmp_mget_ret20 = BradaTo.SDK.PylonBase.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.PylonBase_Release(result);
                 }
@@ -305,9 +305,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND77 = false;
-                var _tmp_mget_ret21 = BradaTo.SDK.PylonVariantKorFin.Factory.Get(out __IND77, result);
-                if (__IND77)
+                bool found = false;
+                var _tmp_mget_ret21 = BradaTo.SDK.PylonVariantKorFin.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.PylonVariantKorFin_Release(result);
                 }
@@ -337,9 +337,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND79 = false;
-                var _tmp_mget_ret22 = BradaTo.SDK.PylonBaseGeneric.Factory.Get(out __IND79, result);
-                if (__IND79)
+                bool found = false;
+                var _tmp_mget_ret22 = BradaTo.SDK.PylonBaseGeneric.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.PylonBaseGeneric_Release(result);
                 }
@@ -369,9 +369,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND81 = false;
-                var _tmp_mget_ret23 = BradaTo.SDK.PylonVariantGeneric.Factory.Get(out __IND81, result);
-                if (__IND81)
+                bool found = false;
+                var _tmp_mget_ret23 = BradaTo.SDK.PylonVariantGeneric.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.PylonVariantGeneric_Release(result);
                 }
@@ -401,9 +401,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND83 = false;
-                var _tmp_mget_ret24 = BradaTo.SDK.SimplePylonBaseGeneric.Factory.Get(out __IND83, result);
-                if (__IND83)
+                bool found = false;
+                var _tmp_mget_ret24 = BradaTo.SDK.SimplePylonBaseGeneric.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.SimplePylonBaseGeneric_Release(result);
                 }
@@ -433,9 +433,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND85 = false;
-                var _tmp_mget_ret25 = BradaTo.SDK.PylonBasement.Factory.Get(out __IND85, result);
-                if (__IND85)
+                bool found = false;
+                var _tmp_mget_ret25 = BradaTo.SDK.PylonBasement.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.PylonBasement_Release(result);
                 }
@@ -465,9 +465,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND87 = false;
-                var _tmp_mget_ret26 = BradaTo.SDK.PylonFoot.Factory.Get(out __IND87, result);
-                if (__IND87)
+                bool found = false;
+                var _tmp_mget_ret26 = BradaTo.SDK.PylonFoot.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.PylonFoot_Release(result);
                 }
@@ -497,9 +497,9 @@ namespace BradaTo.SDK
             }
             else
             {
-                bool __IND89 = false;
-                var _tmp_mget_ret27 = BradaTo.SDK.PylonPoleSection.Factory.Get(out __IND89, result);
-                if (__IND89)
+                bool found = false;
+                var _tmp_mget_ret27 = BradaTo.SDK.PylonPoleSection.Factory.Get(out found, result);
+                if (found)
                 {
                     Djinee.PylonPoleSection_Release(result);
                 }

@@ -106,8 +106,8 @@ public class SimplePylonBaseGeneric
 		{
 			// When the factory reuses a wrapper and counts up, the returned reference is released
 			// here to keep one hold per wrapper.
-			retVal = CompProperties.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.CompProperties_Release(returnValue); }
+			retVal = CompProperties.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.CompProperties_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -124,8 +124,8 @@ public class SimplePylonBaseGeneric
 		DomainObject retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = DomainObject.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.DomainObject_Release(returnValue); }
+			retVal = DomainObject.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.DomainObject_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -142,8 +142,8 @@ public class SimplePylonBaseGeneric
 		CompExport retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = CompExport.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.CompExport_Release(returnValue); }
+			retVal = CompExport.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.CompExport_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -160,8 +160,8 @@ public class SimplePylonBaseGeneric
 		SimplePylonBase retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = SimplePylonBase.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.SimplePylonBase_Release(returnValue); }
+			retVal = SimplePylonBase.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.SimplePylonBase_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -182,9 +182,9 @@ public class SimplePylonBaseGeneric
 		SimplePylonBaseGeneric retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = Factory.Get(out bool invokeCountUp , returnValue);
+			retVal = Factory.Get(out bool found , returnValue);
 			// The release call matches the returned type, SimplePylonBaseGeneric.
-			if (invokeCountUp) { Djinee.SimplePylonBaseGeneric_Release(returnValue); }
+			if (found) { Djinee.SimplePylonBaseGeneric_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -203,8 +203,8 @@ public class SimplePylonBaseGeneric
 		{
 			// Each cast releases with the function that matches its target type. Mixing them up
 			// would release the wrong kind of object.
-			retVal = PylonBasement.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonBasement_Release(returnValue); }
+			retVal = PylonBasement.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonBasement_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -221,8 +221,8 @@ public class SimplePylonBaseGeneric
 		PylonFoot retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = PylonFoot.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonFoot_Release(returnValue); }
+			retVal = PylonFoot.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonFoot_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;
@@ -239,8 +239,8 @@ public class SimplePylonBaseGeneric
 		PylonPoleSection retVal = null;
 		if (System.IntPtr.Zero != returnValue)
 		{
-			retVal = PylonPoleSection.Factory.Get(out bool invokeCountUp , returnValue);
-			if (invokeCountUp) { Djinee.PylonPoleSection_Release(returnValue); }
+			retVal = PylonPoleSection.Factory.Get(out bool found , returnValue);
+			if (found) { Djinee.PylonPoleSection_Release(returnValue); }
 		}
 		GC.KeepAlive(this);
 		return retVal;

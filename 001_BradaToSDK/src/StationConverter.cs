@@ -46,12 +46,12 @@ public StationConverter Get(RouteElement2D source, RouteElement2D target, Statio
 	// A zero result means no converter could be built, and the method then returns null.
 	if (IntPtr.Zero != nativeResult)
 	{
-		var nativeResult_valid = false;
+		var found = false;
 		// The factory reports through the valid flag whether it already holds a wrapper for this
 		// handle; when it does, the extra reference from this call is released here so the count
 		// stays balanced.
-		result = StationConverter.Factory.Get(out nativeResult_valid, nativeResult);
-		if (nativeResult_valid) {Djinee.StationConverter_Release(nativeResult);}
+		result = StationConverter.Factory.Get(out found, nativeResult);
+		if (found) {Djinee.StationConverter_Release(nativeResult);}
 	}
 
 
@@ -86,9 +86,9 @@ public StationConverter Get(ExternalStationContainer optSourceExternalStations, 
 	StationConverter result = null;
 	if (IntPtr.Zero != nativeResult)
 	{
-		var nativeResult_valid = false;
-		result = StationConverter.Factory.Get(out nativeResult_valid, nativeResult);
-		if (nativeResult_valid) {Djinee.StationConverter_Release(nativeResult);}
+		var found = false;
+		result = StationConverter.Factory.Get(out found, nativeResult);
+		if (found) {Djinee.StationConverter_Release(nativeResult);}
 	}
 
 

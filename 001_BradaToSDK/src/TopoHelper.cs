@@ -11,7 +11,7 @@ public class TopoHelper
     // native call still uses it.
     nint a = polyline.instance; Djinee.TopoHelper_AddPolyline_Polyline3D(instance, a); GC.KeepAlive(this); GC.KeepAlive(polyline); }
   public void CreateTrianglePatches() { Djinee.TopoHelper_CreateTrianglePatches(instance); GC.KeepAlive(this); }
-  public PetNode TryGetGeometry() { nint r = Djinee.TopoHelper_TryGetGeometry(instance); bool b = false; PetNode ret = IntPtr.Zero == r ? null : PetNode.Factory.Get(out b, r); if (b) Djinee.PetNode_Release(r); GC.KeepAlive(this); return ret; }
+  public PetNode TryGetGeometry() { nint r = Djinee.TopoHelper_TryGetGeometry(instance); bool found = false; PetNode ret = IntPtr.Zero == r ? null : PetNode.Factory.Get(out found, r); if (found) Djinee.PetNode_Release(r); GC.KeepAlive(this); return ret; }
   /// <summary>
   /// Double-checked creation: the unlocked read is the fast path, and the second null test under
   /// the write lock ensures only one factory is ever stored.
@@ -28,7 +28,7 @@ public class TopoHelper
   ~TopoHelper() { if (IntPtr.Zero != instance) { Djinee.TopoHelper_Release(instance); instance = IntPtr.Zero; } }
   public class TopoHelperFactory : DjineeFactory<TopoHelper>
   {
-    public TopoHelper Get() { nint r = Djinee.TopoHelper_Factory_Get(); bool b = false; TopoHelper ret = IntPtr.Zero == r ? null : TopoHelper.Factory.Get(out b, r); if (b) Djinee.TopoHelper_Release(r); return ret; }
+    public TopoHelper Get() { nint r = Djinee.TopoHelper_Factory_Get(); bool found = false; TopoHelper ret = IntPtr.Zero == r ? null : TopoHelper.Factory.Get(out found, r); if (found) Djinee.TopoHelper_Release(r); return ret; }
     internal override TopoHelper CreateManaged(nint native) { ILog.Assert(IntPtr.Zero != native); return new TopoHelper(native); }
   }
 }

@@ -107,14 +107,14 @@ namespace BradaTo.SDK
             CompProperties nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = CompProperties.Factory.Get( out isConcrete, lret );
-                // When the factory reports isConcrete, the reference returned by this call is
+                Boolean found;
+                nret = CompProperties.Factory.Get( out found, lret );
+                // When the factory reports found, the reference returned by this call is
                 // released here, because the wrapper handed back does not take it over. Otherwise
                 // the wrapper keeps the reference and releases it when finalized.
-                if ( isConcrete )
+                if ( found )
                 {
-                    // If this release were skipped on the isConcrete path, one native reference
+                    // If this release were skipped on the found path, one native reference
                     // would leak on every call.
                     Djinee.CompProperties_Release( lret );
                 }                
@@ -137,15 +137,15 @@ namespace BradaTo.SDK
         public DomainObject AsType_DomainObject()
         {
             // Same ownership pattern as the CompProperties cast: a zero handle gives null, and on
-            // isConcrete the extra reference is released.
+            // found the extra reference is released.
             IntPtr lret = Djinee.TrackIntegral_AsType_DomainObject( this.instance );
             
             DomainObject nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = DomainObject.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = DomainObject.Factory.Get( out found, lret );
+                if ( found )
                 {
                     Djinee.DomainObject_Release( lret );
                 }                
@@ -168,15 +168,15 @@ namespace BradaTo.SDK
         public PointSourceAspect AsType_PointSourceAspect()
         {
             // Same ownership pattern as the other casts: a zero handle gives null, and on
-            // isConcrete the extra reference is released.
+            // found the extra reference is released.
             IntPtr lret = Djinee.TrackIntegral_AsType_PointSourceAspect( this.instance );
             
             PointSourceAspect nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = PointSourceAspect.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = PointSourceAspect.Factory.Get( out found, lret );
+                if ( found )
                 {
                     Djinee.PointSourceAspect_Release( lret );
                 }                
@@ -199,15 +199,15 @@ namespace BradaTo.SDK
         public CompUpdatable AsType_CompUpdatable()
         {
             // Same ownership pattern as the other casts: a zero handle gives null, and on
-            // isConcrete the extra reference is released.
+            // found the extra reference is released.
             IntPtr lret = Djinee.TrackIntegral_AsType_CompUpdatable( this.instance );
             
             CompUpdatable nret = null;
             if ( lret != IntPtr.Zero )
             {
-                Boolean isConcrete;
-                nret = CompUpdatable.Factory.Get( out isConcrete, lret );
-                if ( isConcrete )
+                Boolean found;
+                nret = CompUpdatable.Factory.Get( out found, lret );
+                if ( found )
                 {
                     Djinee.CompUpdatable_Release( lret );
                 }                
@@ -234,11 +234,11 @@ namespace BradaTo.SDK
                 TrackIntegral nret = null;
                 if ( lret != IntPtr.Zero )
                 {
-                    Boolean isConcrete;
-                    nret = TrackIntegral.Factory.Get( out isConcrete, lret );
-                    if ( isConcrete )
+                    Boolean found;
+                    nret = TrackIntegral.Factory.Get( out found, lret );
+                    if ( found )
                     {
-                        // On isConcrete, the reference from the factory lookup is released, so the
+                        // On found, the reference from the factory lookup is released, so the
                         // native count stays balanced.
                         Djinee.TrackIntegral_Release( lret );
                     }                
@@ -259,11 +259,11 @@ namespace BradaTo.SDK
                 TrackIntegral nret = null;
                 if ( lret != IntPtr.Zero )
                 {
-                    Boolean isConcrete;
-                    nret = TrackIntegral.Factory.Get( out isConcrete, lret );
-                    if ( isConcrete )
+                    Boolean found;
+                    nret = TrackIntegral.Factory.Get( out found, lret );
+                    if ( found )
                     {
-                        // Same rule as in Get: on isConcrete the reference returned by the call is
+                        // Same rule as in Get: on found the reference returned by the call is
                         // released here.
                         Djinee.TrackIntegral_Release( lret );
                     }                

@@ -50,11 +50,11 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				var tmp = false;
-				// The factory may already hold a wrapper for this handle; tmp is then true and the
+				var found = false;
+				// The factory may already hold a wrapper for this handle; found is then true and the
 				// extra native reference just returned is released so the count stays balanced.
-				retVal = TranslationSetting.Factory.Get(out tmp, outputRetVal);
-				if (tmp) Djinee.TranslationSetting_Release(outputRetVal);
+				retVal = TranslationSetting.Factory.Get(out found, outputRetVal);
+				if (found) Djinee.TranslationSetting_Release(outputRetVal);
 			}
 			System.GC.KeepAlive(this);
 			return retVal;
@@ -80,9 +80,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				var tmp = false;
-				retVal = TranslationEntry.Factory.Get(out tmp, outputRetVal);
-				if (tmp) Djinee.TranslationEntry_Release(outputRetVal);
+				var found = false;
+				retVal = TranslationEntry.Factory.Get(out found, outputRetVal);
+				if (found) Djinee.TranslationEntry_Release(outputRetVal);
 			}
 			System.GC.KeepAlive(this);
 			return retVal;
@@ -109,9 +109,9 @@ namespace BradaTo.SDK
 			}
 			else
 			{
-				var tmp = false;
-				retVal = TranslationEntry.Factory.Get(out tmp, outputRetVal);
-				if (tmp) Djinee.TranslationEntry_Release(outputRetVal);
+				var found = false;
+				retVal = TranslationEntry.Factory.Get(out found, outputRetVal);
+				if (found) Djinee.TranslationEntry_Release(outputRetVal);
 			}
 			System.GC.KeepAlive(this);
 			System.GC.KeepAlive(nativeText);

@@ -67,12 +67,12 @@ namespace BradaTo.SDK
       Data_ReportData retVal = null;
       if (IntPtr.Zero != refVal)
       {
-        bool needsReleaseWhenDisposed = false;
+        bool found = false;
         // The factory may already hold a managed wrapper for this native handle. In that case
-        // needsReleaseWhenDisposed is set, and the extra reference returned by the getter is
+        // found is set, and the extra reference returned by the getter is
         // released at once. This keeps one native reference per wrapper.
-        retVal = Data_ReportData.Factory.Get(out needsReleaseWhenDisposed, refVal);
-        if (needsReleaseWhenDisposed)
+        retVal = Data_ReportData.Factory.Get(out found, refVal);
+        if (found)
         {
           // This release must only run when the factory reports it. Releasing the handle in every
           // case would drop the reference that the returned wrapper now owns.
@@ -144,9 +144,9 @@ namespace BradaTo.SDK
         Data_ConstructionMessage retVal = null;
         if (IntPtr.Zero != refVal)
         {
-          bool needsReleaseWhenDisposed = false;
-          retVal = Data_ConstructionMessage.Factory.Get(out needsReleaseWhenDisposed, refVal);
-          if (needsReleaseWhenDisposed)
+          bool found = false;
+          retVal = Data_ConstructionMessage.Factory.Get(out found, refVal);
+          if (found)
           {
             Djinee.Data_ConstructionMessage_Release(refVal);
           }
@@ -276,9 +276,9 @@ namespace BradaTo.SDK
         Data_Range retVal = null;
         if (IntPtr.Zero != refVal)
         {
-          bool needsReleaseWhenDisposed = false;
-          retVal = Data_Range.Factory.Get(out needsReleaseWhenDisposed, refVal);
-          if (needsReleaseWhenDisposed)
+          bool found = false;
+          retVal = Data_Range.Factory.Get(out found, refVal);
+          if (found)
           {
             Djinee.Data_Range_Release(refVal);
           }
@@ -381,9 +381,9 @@ namespace BradaTo.SDK
       Data_Base retVal = null;
       if (IntPtr.Zero != refVal)
       {
-        bool needsReleaseWhenDisposed = false;
-        retVal = Data_Base.Factory.Get(out needsReleaseWhenDisposed, refVal);
-        if (needsReleaseWhenDisposed)
+        bool found = false;
+        retVal = Data_Base.Factory.Get(out found, refVal);
+        if (found)
         {
           Djinee.Data_Base_Release(refVal);
         }
@@ -398,9 +398,9 @@ namespace BradaTo.SDK
       Data_Reference retVal = null;
       if (IntPtr.Zero != refVal)
       {
-        bool needsReleaseWhenDisposed = false;
-        retVal = Data_Reference.Factory.Get(out needsReleaseWhenDisposed, refVal);
-        if (needsReleaseWhenDisposed)
+        bool found = false;
+        retVal = Data_Reference.Factory.Get(out found, refVal);
+        if (found)
         {
           Djinee.Data_Reference_Release(refVal);
         }
@@ -415,9 +415,9 @@ namespace BradaTo.SDK
       Data_Range retVal = null;
       if (IntPtr.Zero != refVal)
       {
-        bool needsReleaseWhenDisposed = false;
-        retVal = Data_Range.Factory.Get(out needsReleaseWhenDisposed, refVal);
-        if (needsReleaseWhenDisposed)
+        bool found = false;
+        retVal = Data_Range.Factory.Get(out found, refVal);
+        if (found)
         {
           Djinee.Data_Range_Release(refVal);
         }
@@ -440,9 +440,9 @@ namespace BradaTo.SDK
         Data_Alignment_Section retVal = null;
         if (IntPtr.Zero != refVal)
         {
-          bool needsReleaseWhenDisposed = false;
-          retVal = Data_Alignment_Section.Factory.Get(out needsReleaseWhenDisposed, refVal);
-          if (needsReleaseWhenDisposed)
+          bool found = false;
+          retVal = Data_Alignment_Section.Factory.Get(out found, refVal);
+          if (found)
           {
             Djinee.Data_Alignment_Section_Release(refVal);
           }
@@ -542,9 +542,9 @@ namespace BradaTo.SDK
         ExportShape retVal = null;
         if (IntPtr.Zero != refVal)
         {
-          bool needsReleaseWhenDisposed = false;
-          retVal = ExportShape.Factory.Get(out needsReleaseWhenDisposed, refVal);
-          if (needsReleaseWhenDisposed)
+          bool found = false;
+          retVal = ExportShape.Factory.Get(out found, refVal);
+          if (found)
           {
             Djinee.ExportShape_Release(refVal);
           }
@@ -623,9 +623,9 @@ namespace BradaTo.SDK
         ExportXYHT retVal = null;
         if (IntPtr.Zero != refVal)
         {
-          bool needsReleaseWhenDisposed = false;
-          retVal = ExportXYHT.Factory.Get(out needsReleaseWhenDisposed, refVal);
-          if (needsReleaseWhenDisposed)
+          bool found = false;
+          retVal = ExportXYHT.Factory.Get(out found, refVal);
+          if (found)
           {
             Djinee.ExportXYHT_Release(refVal);
           }
@@ -716,9 +716,9 @@ namespace BradaTo.SDK
         ExportBewuchsXML retVal = null;
         if (IntPtr.Zero != refVal)
         {
-          bool needsReleaseWhenDisposed = false;
-          retVal = ExportBewuchsXML.Factory.Get(out needsReleaseWhenDisposed, refVal);
-          if (needsReleaseWhenDisposed)
+          bool found = false;
+          retVal = ExportBewuchsXML.Factory.Get(out found, refVal);
+          if (found)
           {
             Djinee.ExportBewuchsXML_Release(refVal);
           }
@@ -807,9 +807,9 @@ namespace BradaTo.SDK
         ExportOBJ retVal = null;
         if (IntPtr.Zero != refVal)
         {
-          bool needsReleaseWhenDisposed = false;
-          retVal = ExportOBJ.Factory.Get(out needsReleaseWhenDisposed, refVal);
-          if (needsReleaseWhenDisposed)
+          bool found = false;
+          retVal = ExportOBJ.Factory.Get(out found, refVal);
+          if (found)
           {
             Djinee.ExportOBJ_Release(refVal);
           }

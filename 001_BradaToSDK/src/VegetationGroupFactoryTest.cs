@@ -15,11 +15,11 @@ namespace BradaTo.SDK
                 if (System.IntPtr.Zero == nativeRet) {
                     managedRet = null;
                 } else {
-                    bool b;
-                    // When b is true, the reference returned by the native call is surplus to the
+                    bool found;
+                    // When found is true, the reference returned by the native call is surplus to the
                     // cached wrapper and is released.
-                    managedRet = VegetationGroup.Factory.Get(out b, nativeRet);
-                    if (b) Djinee.VegetationGroup_Release(nativeRet);
+                    managedRet = VegetationGroup.Factory.Get(out found, nativeRet);
+                    if (found) Djinee.VegetationGroup_Release(nativeRet);
                 }
 
                 System.GC.KeepAlive(name);

@@ -13,7 +13,7 @@ namespace BradaTo.SDK
         public Guid GetGuid() { System.IntPtr nativeRet = Djinee.VegetationGroup_GetGuid(instance); Guid managedRet = System.IntPtr.Zero != nativeRet ? new Guid ( nativeRet ) : null; GC.KeepAlive(this); return managedRet; }
         public bool IsType_CompProperties() { bool nativeRet = Djinee.VegetationGroup_IsType_CompProperties(instance); GC.KeepAlive(this); return nativeRet; }
         /// <summary>
-        /// Returns null when this group does not have the component. If b is true, the extra native
+        /// Returns null when this group does not have the component. If found is true, the extra native
         /// reference is released.
         /// </summary>
         public CompProperties AsType_CompProperties()
@@ -23,9 +23,9 @@ namespace BradaTo.SDK
             if (System.IntPtr.Zero == nativeRet) {
                 managedRet = null;
             } else {
-                bool b;
-                managedRet = CompProperties.Factory.Get(out b, nativeRet);
-                if (b) Djinee.CompProperties_Release(nativeRet);
+                bool found;
+                managedRet = CompProperties.Factory.Get(out found, nativeRet);
+                if (found) Djinee.CompProperties_Release(nativeRet);
             }
 
             GC.KeepAlive(this);
@@ -43,9 +43,9 @@ namespace BradaTo.SDK
             if (System.IntPtr.Zero == nativeRet) {
                 managedRet = null;
             } else {
-                bool b;
-                managedRet = DomainObject.Factory.Get(out b, nativeRet);
-                if (b) Djinee.DomainObject_Release(nativeRet);
+                bool found;
+                managedRet = DomainObject.Factory.Get(out found, nativeRet);
+                if (found) Djinee.DomainObject_Release(nativeRet);
             }
 
             GC.KeepAlive(this);

@@ -8,7 +8,7 @@ namespace BradaTo.SDK
         /// Returns null when the native module is not available. Because this method is static,
         /// there is no instance to keep alive.
         /// </summary>
-        public static VegetationModule TryGet() { System.IntPtr nativeRet = Djinee.VegetationModule_TryGet(); VegetationModule managedRet; if (System.IntPtr.Zero == nativeRet) { managedRet = null; } else { bool b; managedRet = VegetationModule.Factory.Get(out b, nativeRet); if (b) Djinee.VegetationModule_Release(nativeRet); } return managedRet; }
+        public static VegetationModule TryGet() { System.IntPtr nativeRet = Djinee.VegetationModule_TryGet(); VegetationModule managedRet; if (System.IntPtr.Zero == nativeRet) { managedRet = null; } else { bool found; managedRet = VegetationModule.Factory.Get(out found, nativeRet); if (found) Djinee.VegetationModule_Release(nativeRet); } return managedRet; }
         /// <summary>
         /// A fresh native array is created before the call, and the native side fills it through
         /// the ref pointer. Callers always receive a non-null array, even when nothing is imported.
@@ -61,9 +61,9 @@ namespace BradaTo.SDK
             if (System.IntPtr.Zero == nativeRet) {
                 managedRet = null;
             } else {
-                bool b;
-                managedRet = Hedge.Factory.Get(out b, nativeRet);
-                if (b) Djinee.Hedge_Release(nativeRet);
+                bool found;
+                managedRet = Hedge.Factory.Get(out found, nativeRet);
+                if (found) Djinee.Hedge_Release(nativeRet);
             }
 
             GC.KeepAlive(this);
@@ -82,9 +82,9 @@ namespace BradaTo.SDK
             if (System.IntPtr.Zero == nativeRet) {
                 managedRet = null;
             } else {
-                bool b;
-                managedRet = Forest.Factory.Get(out b, nativeRet);
-                if (b) Djinee.Forest_Release(nativeRet);
+                bool found;
+                managedRet = Forest.Factory.Get(out found, nativeRet);
+                if (found) Djinee.Forest_Release(nativeRet);
             }
 
             GC.KeepAlive(this);
@@ -103,9 +103,9 @@ namespace BradaTo.SDK
             if (System.IntPtr.Zero == nativeRet) {
                 managedRet = null;
             } else {
-                bool b;
-                managedRet = VegetationTree.Factory.Get(out b, nativeRet);
-                if (b) Djinee.VegetationTree_Release(nativeRet);
+                bool found;
+                managedRet = VegetationTree.Factory.Get(out found, nativeRet);
+                if (found) Djinee.VegetationTree_Release(nativeRet);
             }
 
             GC.KeepAlive(this);

@@ -34,12 +34,12 @@ namespace BradaTo.SDK
                 ret = null;
             else
             {
-                bool freeITFDel;
-                ret = WPFRenderBuffer.Factory.Get(out freeITFDel, ret_native);
+                bool found;
+                ret = WPFRenderBuffer.Factory.Get(out found, ret_native);
                 // When the factory reports that the native reference is not needed, for example
                 // because it already holds a wrapper for this pointer, the extra reference is
                 // released so it is not leaked.
-                if (freeITFDel)
+                if (found)
                 {
                     Djinee.WPFRenderBuffer_Release(ret_native);
                 }
@@ -64,9 +64,9 @@ namespace BradaTo.SDK
                     ret = null;
                 else
                 {
-                    bool freeITFDel;
-                    ret = WPFDisplay.Factory.Get(out freeITFDel, ret_native);
-                    if (freeITFDel)
+                    bool found;
+                    ret = WPFDisplay.Factory.Get(out found, ret_native);
+                    if (found)
                     {
                         Djinee.WPFDisplay_Release(ret_native);
                     }

@@ -462,11 +462,11 @@ public class CloudExposure
 				ret = null;
 			else
 			{
-				bool wasCreatedmodelFactory = false;
-			ret = BradaTo.SDK.CloudExposure.Factory.Get(out wasCreatedmodelFactory, result);
+				bool found = false;
+			ret = BradaTo.SDK.CloudExposure.Factory.Get(out found, result);
 			// The conversion returned its own reference; it is released when a new wrapper takes
 			// ownership.
-			if (wasCreatedmodelFactory) Djinee.CloudExposure_Release(result);
+			if (found) Djinee.CloudExposure_Release(result);
 			}
 
 			System.GC.KeepAlive(id);
@@ -487,11 +487,11 @@ public class CloudExposure
 				ret = null;
 			else
 			{
-				bool wasCreatedvisualCloudFactory = false;
-			ret = BradaTo.SDK.CloudExposure.Factory.Get(out wasCreatedvisualCloudFactory, result);
+				bool found = false;
+			ret = BradaTo.SDK.CloudExposure.Factory.Get(out found, result);
 			// Drops the lookup's reference when the new wrapper holds its own, so repeated lookups
 			// do not leak.
-			if (wasCreatedvisualCloudFactory) Djinee.CloudExposure_Release(result);
+			if (found) Djinee.CloudExposure_Release(result);
 			}
 
 			System.GC.KeepAlive(id);
@@ -510,10 +510,10 @@ public class CloudExposure
 				ret = null;
 			else
 			{
-				bool wasCreatedvisualCloudFactory = false;
-			ret = BradaTo.SDK.CloudExposure.Factory.Get(out wasCreatedvisualCloudFactory, result);
+				bool found = false;
+			ret = BradaTo.SDK.CloudExposure.Factory.Get(out found, result);
 			// Balances the reference from the native copy when a new wrapper was made.
-			if (wasCreatedvisualCloudFactory) Djinee.CloudExposure_Release(result);
+			if (found) Djinee.CloudExposure_Release(result);
 			}
 
 			System.GC.KeepAlive(id);

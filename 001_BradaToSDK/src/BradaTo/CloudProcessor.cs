@@ -134,13 +134,13 @@ public class CloudProcessor
 				ret = null;
 			else
 			{
-				bool wasCreatedprocessorFactory = false;
+				bool found = false;
 			// An existing managed wrapper for the same pointer is reused, so callers may receive
 			// the same object from repeated calls.
-			ret = BradaTo.SDK.CloudProcessor.Factory.Get(out wasCreatedprocessorFactory, result);
+			ret = BradaTo.SDK.CloudProcessor.Factory.Get(out found, result);
 			// When a new wrapper is made, it holds its own native reference, so the extra
 			// reference from the native getter is released.
-			if (wasCreatedprocessorFactory) Djinee.CloudProcessor_Release(result);
+			if (found) Djinee.CloudProcessor_Release(result);
 			}
 
 			return ret;

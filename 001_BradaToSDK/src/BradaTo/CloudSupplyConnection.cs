@@ -317,13 +317,13 @@ public class CloudSupplyConnection
 				ret = null;
 			else
 			{
-				bool wasCreatedsupplyConnectionFactory = false;
+				bool found = false;
 			// Connections for the same native pointer reuse one managed wrapper when it still
 			// exists.
-			ret = BradaTo.SDK.CloudSupplyConnection.Factory.Get(out wasCreatedsupplyConnectionFactory, result);
+			ret = BradaTo.SDK.CloudSupplyConnection.Factory.Get(out found, result);
 			// A newly made wrapper holds its own reference, so the one returned by the native
 			// lookup is released.
-			if (wasCreatedsupplyConnectionFactory) Djinee.CloudSupplyConnection_Release(result);
+			if (found) Djinee.CloudSupplyConnection_Release(result);
 			}
 
 			// Keeps the id's native data alive until the lookup has finished reading it.
@@ -349,9 +349,9 @@ public class CloudSupplyConnection
 				ret = null;
 			else
 			{
-				bool wasCreatedsupplyConnectionFactory = false;
-			ret = BradaTo.SDK.CloudSupplyConnection.Factory.Get(out wasCreatedsupplyConnectionFactory, result);
-			if (wasCreatedsupplyConnectionFactory) Djinee.CloudSupplyConnection_Release(result);
+				bool found = false;
+			ret = BradaTo.SDK.CloudSupplyConnection.Factory.Get(out found, result);
+			if (found) Djinee.CloudSupplyConnection_Release(result);
 			}
 
 			System.GC.KeepAlive(id);
