@@ -10,8 +10,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public Location GetPath()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_Document_GetPath(instance);
-			global::BradaTo.SDK.Location returnValue = global::System.IntPtr.Zero != OuificationResult ? new Location(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.Data_Document_GetPath(instance);
+			global::BradaTo.SDK.Location returnValue = global::System.IntPtr.Zero != nativeResult ? new Location(nativeResult) : null;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -21,8 +21,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public CalendarTime TryGetCreateDateTime()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_Document_TryGetCreateDateTime(instance);
-			global::BradaTo.SDK.CalendarTime returnValue = global::System.IntPtr.Zero != OuificationResult ? new CalendarTime(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.Data_Document_TryGetCreateDateTime(instance);
+			global::BradaTo.SDK.CalendarTime returnValue = global::System.IntPtr.Zero != nativeResult ? new CalendarTime(nativeResult) : null;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -68,17 +68,17 @@ namespace BradaTo.SDK
 			/// </summary>
 			public Data_Document Get(BradaTo.SDK.Location location, BradaTo.SDK.CalendarTime createDateTime)
 			{
-				global::System.IntPtr OuificationLocation = location.instance;
-				global::System.IntPtr OuificationCreateDateTime = createDateTime.instance;
-				global::System.IntPtr OuificationResult = Djinee.Data_Document_Factory_Get_Location_CalendarTime(OuificationLocation, OuificationCreateDateTime);
+				global::System.IntPtr nativeLocation = location.instance;
+				global::System.IntPtr nativeCreateDateTime = createDateTime.instance;
+				global::System.IntPtr nativeResult = Djinee.Data_Document_Factory_Get_Location_CalendarTime(nativeLocation, nativeCreateDateTime);
 				global::BradaTo.SDK.Data_Document returnValue = null;
-				if (global::System.IntPtr.Zero != OuificationResult)
+				if (global::System.IntPtr.Zero != nativeResult)
 				{
 					bool found;
-					returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out found, OuificationResult);
+					returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out found, nativeResult);
 					if(found)
 					{
-						Djinee.Data_Document_Release(OuificationResult);
+						Djinee.Data_Document_Release(nativeResult);
 					}
 				}
 				global::System.GC.KeepAlive(location);
@@ -90,16 +90,16 @@ namespace BradaTo.SDK
 			/// </summary>
 			public Data_Document Get(BradaTo.SDK.Location location)
 			{
-				global::System.IntPtr OuificationLocation = location.instance;
-				global::System.IntPtr OuificationResult = Djinee.Data_Document_Factory_Get_Location(OuificationLocation);
+				global::System.IntPtr nativeLocation = location.instance;
+				global::System.IntPtr nativeResult = Djinee.Data_Document_Factory_Get_Location(nativeLocation);
 				global::BradaTo.SDK.Data_Document returnValue = null;
-				if (global::System.IntPtr.Zero != OuificationResult)
+				if (global::System.IntPtr.Zero != nativeResult)
 				{
 					bool found;
-					returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out found, OuificationResult);
+					returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out found, nativeResult);
 					if(found)
 					{
-						Djinee.Data_Document_Release(OuificationResult);
+						Djinee.Data_Document_Release(nativeResult);
 					}
 				}
 				global::System.GC.KeepAlive(location);
@@ -124,14 +124,14 @@ namespace BradaTo.SDK
 		/// </summary>
 		public bool TryAddDocument(BradaTo.SDK.Data_Document document)
 		{
-			global::System.IntPtr OuificationDocument = null != document ? document.instance : global::System.IntPtr.Zero;
-			bool OuificationResult = Djinee.Data_Base_TryAddDocument_Data_Document(instance, OuificationDocument);
+			global::System.IntPtr nativeDocument = null != document ? document.instance : global::System.IntPtr.Zero;
+			bool nativeResult = Djinee.Data_Base_TryAddDocument_Data_Document(instance, nativeDocument);
 			global::System.GC.KeepAlive(this);
 			if(null != document)
 			{
 				global::System.GC.KeepAlive(document);
 			}
-			return OuificationResult;
+			return nativeResult;
 		}
 		/// <summary>
 		/// The document count as reported by native code. Use it as the upper bound for
@@ -139,9 +139,9 @@ namespace BradaTo.SDK
 		/// </summary>
 		public int GetNumDocuments()
 		{
-			int OuificationResult = Djinee.Data_Base_GetNumDocuments(instance);
+			int nativeResult = Djinee.Data_Base_GetNumDocuments(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		/// <summary>
 		/// The index is not range-checked here. Native code receives it unchanged, and a zero
@@ -149,15 +149,15 @@ namespace BradaTo.SDK
 		/// </summary>
 		public BradaTo.SDK.Data_Document GetDocumentAt(int index)
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_Base_GetDocumentAt_IndexT(instance, index);
+			global::System.IntPtr nativeResult = Djinee.Data_Base_GetDocumentAt_IndexT(instance, index);
 			global::BradaTo.SDK.Data_Document returnValue = null;
-			if (global::System.IntPtr.Zero != OuificationResult)
+			if (global::System.IntPtr.Zero != nativeResult)
 			{
 				bool found;
-				returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out found, OuificationResult);
+				returnValue = global::BradaTo.SDK.Data_Document.Factory.Get(out found, nativeResult);
 				if(found)
 				{
-					Djinee.Data_Document_Release(OuificationResult);
+					Djinee.Data_Document_Release(nativeResult);
 				}
 			}
 			global::System.GC.KeepAlive(this);
@@ -168,36 +168,36 @@ namespace BradaTo.SDK
 		/// </summary>
 		public Guid GetID()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_Base_GetID(instance);
-			global::BradaTo.SDK.Guid returnValue = global::System.IntPtr.Zero != OuificationResult ? new Guid(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.Data_Base_GetID(instance);
+			global::BradaTo.SDK.Guid returnValue = global::System.IntPtr.Zero != nativeResult ? new Guid(nativeResult) : null;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
 		public BradaTo.SDK.UString GetName()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_Base_GetName(instance);
-			global::BradaTo.SDK.UString returnValue = global::System.IntPtr.Zero != OuificationResult ? new UString(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.Data_Base_GetName(instance);
+			global::BradaTo.SDK.UString returnValue = global::System.IntPtr.Zero != nativeResult ? new UString(nativeResult) : null;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
 		public BradaTo.SDK.UString GetInfo()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_Base_GetInfo(instance);
-			global::BradaTo.SDK.UString returnValue = global::System.IntPtr.Zero != OuificationResult ? new UString(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.Data_Base_GetInfo(instance);
+			global::BradaTo.SDK.UString returnValue = global::System.IntPtr.Zero != nativeResult ? new UString(nativeResult) : null;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
 		public BradaTo.SDK.UString GetPath()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_Base_GetPath(instance);
-			global::BradaTo.SDK.UString returnValue = global::System.IntPtr.Zero != OuificationResult ? new UString(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.Data_Base_GetPath(instance);
+			global::BradaTo.SDK.UString returnValue = global::System.IntPtr.Zero != nativeResult ? new UString(nativeResult) : null;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
 		public CalendarTime TryGetCreateDateTime()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_Base_TryGetCreateDateTime(instance);
-			global::BradaTo.SDK.CalendarTime returnValue = global::System.IntPtr.Zero != OuificationResult ? new CalendarTime(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.Data_Base_TryGetCreateDateTime(instance);
+			global::BradaTo.SDK.CalendarTime returnValue = global::System.IntPtr.Zero != nativeResult ? new CalendarTime(nativeResult) : null;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -242,18 +242,18 @@ namespace BradaTo.SDK
 			/// </summary>
 			public BradaTo.SDK.Data_Base Get(BradaTo.SDK.Guid id, BradaTo.SDK.UString name, BradaTo.SDK.UString info)
 			{
-				global::System.IntPtr OuificationId = id.instance;
-				global::System.IntPtr OuificationName = name.instance;
-				global::System.IntPtr OuificationInfo = info.instance;
-				global::System.IntPtr OuificationResult = Djinee.Data_Base_Factory_Get_Guid_UString_UString(OuificationId, OuificationName, OuificationInfo);
+				global::System.IntPtr nativeId = id.instance;
+				global::System.IntPtr nativeName = name.instance;
+				global::System.IntPtr nativeInfo = info.instance;
+				global::System.IntPtr nativeResult = Djinee.Data_Base_Factory_Get_Guid_UString_UString(nativeId, nativeName, nativeInfo);
 				global::BradaTo.SDK.Data_Base returnValue = null;
-				if (global::System.IntPtr.Zero != OuificationResult)
+				if (global::System.IntPtr.Zero != nativeResult)
 				{
 					bool found;
-					returnValue = global::BradaTo.SDK.Data_Base.Factory.Get(out found, OuificationResult);
+					returnValue = global::BradaTo.SDK.Data_Base.Factory.Get(out found, nativeResult);
 					if(found)
 					{
-						Djinee.Data_Base_Release(OuificationResult);
+						Djinee.Data_Base_Release(nativeResult);
 					}
 				}
 				global::System.GC.KeepAlive(id);
@@ -267,19 +267,19 @@ namespace BradaTo.SDK
 			/// </summary>
 			public BradaTo.SDK.Data_Base Get(BradaTo.SDK.Guid id, BradaTo.SDK.UString name, BradaTo.SDK.UString info, BradaTo.SDK.UString path)
 			{
-				global::System.IntPtr OuificationId = id.instance;
-				global::System.IntPtr OuificationName = name.instance;
-				global::System.IntPtr OuificationInfo = info.instance;
-				global::System.IntPtr OuificationPath = path.instance;
-				global::System.IntPtr OuificationResult = Djinee.Data_Base_Factory_Get_Guid_UString_UString_UString(OuificationId, OuificationName, OuificationInfo, OuificationPath);
+				global::System.IntPtr nativeId = id.instance;
+				global::System.IntPtr nativeName = name.instance;
+				global::System.IntPtr nativeInfo = info.instance;
+				global::System.IntPtr nativePath = path.instance;
+				global::System.IntPtr nativeResult = Djinee.Data_Base_Factory_Get_Guid_UString_UString_UString(nativeId, nativeName, nativeInfo, nativePath);
 				global::BradaTo.SDK.Data_Base returnValue = null;
-				if (global::System.IntPtr.Zero != OuificationResult)
+				if (global::System.IntPtr.Zero != nativeResult)
 				{
 					bool found;
-					returnValue = global::BradaTo.SDK.Data_Base.Factory.Get(out found, OuificationResult);
+					returnValue = global::BradaTo.SDK.Data_Base.Factory.Get(out found, nativeResult);
 					if(found)
 					{
-						Djinee.Data_Base_Release(OuificationResult);
+						Djinee.Data_Base_Release(nativeResult);
 					}
 				}
 				global::System.GC.KeepAlive(id);
@@ -303,8 +303,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public DrawingLayer GetDrawingLayer3D()
 		{
-			int OuificationResult = Djinee.Data_Base_Object_GetDrawingLayer3D(instance);
-			BradaTo.SDK.DrawingLayer returnValue = (BradaTo.SDK.DrawingLayer)OuificationResult;
+			int nativeResult = Djinee.Data_Base_Object_GetDrawingLayer3D(instance);
+			BradaTo.SDK.DrawingLayer returnValue = (BradaTo.SDK.DrawingLayer)nativeResult;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -347,16 +347,16 @@ namespace BradaTo.SDK
 			public BradaTo.SDK.Data_Base_Object Get(BradaTo.SDK.DrawingLayer drawingLayer3D)
 			{
 				// The enum is sent to native code as its underlying int value.
-				int OuificationDrawingLayer3D = (int)drawingLayer3D;
-				global::System.IntPtr OuificationResult = Djinee.Data_Base_Object_Factory_Get_DrawingLayer(OuificationDrawingLayer3D);
+				int nativeDrawingLayer3D = (int)drawingLayer3D;
+				global::System.IntPtr nativeResult = Djinee.Data_Base_Object_Factory_Get_DrawingLayer(nativeDrawingLayer3D);
 				global::BradaTo.SDK.Data_Base_Object returnValue = null;
-				if (global::System.IntPtr.Zero != OuificationResult)
+				if (global::System.IntPtr.Zero != nativeResult)
 				{
 					bool found;
-					returnValue = global::BradaTo.SDK.Data_Base_Object.Factory.Get(out found, OuificationResult);
+					returnValue = global::BradaTo.SDK.Data_Base_Object.Factory.Get(out found, nativeResult);
 					if(found)
 					{
-						Djinee.Data_Base_Object_Release(OuificationResult);
+						Djinee.Data_Base_Object_Release(nativeResult);
 					}
 				}
 				return returnValue;
@@ -380,9 +380,9 @@ namespace BradaTo.SDK
 		/// </summary>
 		public bool IsType_Data_HeightDefinition()
 		{
-			bool OuificationResult = Djinee.Data_HeightDefinition_IsType_Data_HeightDefinition(instance);
+			bool nativeResult = Djinee.Data_HeightDefinition_IsType_Data_HeightDefinition(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		/// <summary>
 		/// Each AsType returns null when native code yields a zero handle, which happens for a
@@ -390,17 +390,17 @@ namespace BradaTo.SDK
 		/// </summary>
 		public Data_HeightDefinition AsType_Data_HeightDefinition()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_HeightDefinition_AsType_Data_HeightDefinition(instance);
+			global::System.IntPtr nativeResult = Djinee.Data_HeightDefinition_AsType_Data_HeightDefinition(instance);
 			global::BradaTo.SDK.Data_HeightDefinition returnValue = null;
-			if (global::System.IntPtr.Zero != OuificationResult)
+			if (global::System.IntPtr.Zero != nativeResult)
 			{
 				bool found;
-				returnValue = global::BradaTo.SDK.Data_HeightDefinition.Factory.Get(out found, OuificationResult);
+				returnValue = global::BradaTo.SDK.Data_HeightDefinition.Factory.Get(out found, nativeResult);
 				// As with the other lookups, the handle is released only when a new wrapper was
 				// created.
 				if(found)
 				{
-					Djinee.Data_HeightDefinition_Release(OuificationResult);
+					Djinee.Data_HeightDefinition_Release(nativeResult);
 				}
 			}
 			global::System.GC.KeepAlive(this);
@@ -408,21 +408,21 @@ namespace BradaTo.SDK
 		}
 		public bool IsType_Data_PO_HeightDefinition()
 		{
-			bool OuificationResult = Djinee.Data_HeightDefinition_IsType_Data_PO_HeightDefinition(instance);
+			bool nativeResult = Djinee.Data_HeightDefinition_IsType_Data_PO_HeightDefinition(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		public Data_PO_HeightDefinition AsType_Data_PO_HeightDefinition()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_HeightDefinition_AsType_Data_PO_HeightDefinition(instance);
+			global::System.IntPtr nativeResult = Djinee.Data_HeightDefinition_AsType_Data_PO_HeightDefinition(instance);
 			global::BradaTo.SDK.Data_PO_HeightDefinition returnValue = null;
-			if (global::System.IntPtr.Zero != OuificationResult)
+			if (global::System.IntPtr.Zero != nativeResult)
 			{
 				bool found;
-				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition.Factory.Get(out found, OuificationResult);
+				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition.Factory.Get(out found, nativeResult);
 				if(found)
 				{
-					Djinee.Data_PO_HeightDefinition_Release(OuificationResult);
+					Djinee.Data_PO_HeightDefinition_Release(nativeResult);
 				}
 			}
 			global::System.GC.KeepAlive(this);
@@ -430,21 +430,21 @@ namespace BradaTo.SDK
 		}
 		public bool IsType_Data_PO_HeightDefinition_RelativePO()
 		{
-			bool OuificationResult = Djinee.Data_HeightDefinition_IsType_Data_PO_HeightDefinition_RelativePO(instance);
+			bool nativeResult = Djinee.Data_HeightDefinition_IsType_Data_PO_HeightDefinition_RelativePO(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		public Data_PO_HeightDefinition_RelativePO AsType_Data_PO_HeightDefinition_RelativePO()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_HeightDefinition_AsType_Data_PO_HeightDefinition_RelativePO(instance);
+			global::System.IntPtr nativeResult = Djinee.Data_HeightDefinition_AsType_Data_PO_HeightDefinition_RelativePO(instance);
 			global::BradaTo.SDK.Data_PO_HeightDefinition_RelativePO returnValue = null;
-			if (global::System.IntPtr.Zero != OuificationResult)
+			if (global::System.IntPtr.Zero != nativeResult)
 			{
 				bool found;
-				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_RelativePO.Factory.Get(out found, OuificationResult);
+				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_RelativePO.Factory.Get(out found, nativeResult);
 				if(found)
 				{
-					Djinee.Data_PO_HeightDefinition_RelativePO_Release(OuificationResult);
+					Djinee.Data_PO_HeightDefinition_RelativePO_Release(nativeResult);
 				}
 			}
 			global::System.GC.KeepAlive(this);
@@ -452,21 +452,21 @@ namespace BradaTo.SDK
 		}
 		public bool IsType_Data_PO_HeightDefinition_ObjectProjectionDown()
 		{
-			bool OuificationResult = Djinee.Data_HeightDefinition_IsType_Data_PO_HeightDefinition_ObjectProjectionDown(instance);
+			bool nativeResult = Djinee.Data_HeightDefinition_IsType_Data_PO_HeightDefinition_ObjectProjectionDown(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		public Data_PO_HeightDefinition_ObjectProjectionDown AsType_Data_PO_HeightDefinition_ObjectProjectionDown()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_HeightDefinition_AsType_Data_PO_HeightDefinition_ObjectProjectionDown(instance);
+			global::System.IntPtr nativeResult = Djinee.Data_HeightDefinition_AsType_Data_PO_HeightDefinition_ObjectProjectionDown(instance);
 			global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionDown returnValue = null;
-			if (global::System.IntPtr.Zero != OuificationResult)
+			if (global::System.IntPtr.Zero != nativeResult)
 			{
 				bool found;
-				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionDown.Factory.Get(out found, OuificationResult);
+				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionDown.Factory.Get(out found, nativeResult);
 				if(found)
 				{
-					Djinee.Data_PO_HeightDefinition_ObjectProjectionDown_Release(OuificationResult);
+					Djinee.Data_PO_HeightDefinition_ObjectProjectionDown_Release(nativeResult);
 				}
 			}
 			global::System.GC.KeepAlive(this);
@@ -474,21 +474,21 @@ namespace BradaTo.SDK
 		}
 		public bool IsType_Data_PO_HeightDefinition_ObjectProjectionUp()
 		{
-			bool OuificationResult = Djinee.Data_HeightDefinition_IsType_Data_PO_HeightDefinition_ObjectProjectionUp(instance);
+			bool nativeResult = Djinee.Data_HeightDefinition_IsType_Data_PO_HeightDefinition_ObjectProjectionUp(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		public Data_PO_HeightDefinition_ObjectProjectionUp AsType_Data_PO_HeightDefinition_ObjectProjectionUp()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_HeightDefinition_AsType_Data_PO_HeightDefinition_ObjectProjectionUp(instance);
+			global::System.IntPtr nativeResult = Djinee.Data_HeightDefinition_AsType_Data_PO_HeightDefinition_ObjectProjectionUp(instance);
 			global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionUp returnValue = null;
-			if (global::System.IntPtr.Zero != OuificationResult)
+			if (global::System.IntPtr.Zero != nativeResult)
 			{
 				bool found;
-				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionUp.Factory.Get(out found, OuificationResult);
+				returnValue = global::BradaTo.SDK.Data_PO_HeightDefinition_ObjectProjectionUp.Factory.Get(out found, nativeResult);
 				if(found)
 				{
-					Djinee.Data_PO_HeightDefinition_ObjectProjectionUp_Release(OuificationResult);
+					Djinee.Data_PO_HeightDefinition_ObjectProjectionUp_Release(nativeResult);
 				}
 			}
 			global::System.GC.KeepAlive(this);
@@ -496,21 +496,21 @@ namespace BradaTo.SDK
 		}
 		public bool IsType_Data_LO_HeightDefinition()
 		{
-			bool OuificationResult = Djinee.Data_HeightDefinition_IsType_Data_LO_HeightDefinition(instance);
+			bool nativeResult = Djinee.Data_HeightDefinition_IsType_Data_LO_HeightDefinition(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		public Data_LO_HeightDefinition AsType_Data_LO_HeightDefinition()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_HeightDefinition_AsType_Data_LO_HeightDefinition(instance);
+			global::System.IntPtr nativeResult = Djinee.Data_HeightDefinition_AsType_Data_LO_HeightDefinition(instance);
 			global::BradaTo.SDK.Data_LO_HeightDefinition returnValue = null;
-			if (global::System.IntPtr.Zero != OuificationResult)
+			if (global::System.IntPtr.Zero != nativeResult)
 			{
 				bool found;
-				returnValue = global::BradaTo.SDK.Data_LO_HeightDefinition.Factory.Get(out found, OuificationResult);
+				returnValue = global::BradaTo.SDK.Data_LO_HeightDefinition.Factory.Get(out found, nativeResult);
 				if(found)
 				{
-					Djinee.Data_LO_HeightDefinition_Release(OuificationResult);
+					Djinee.Data_LO_HeightDefinition_Release(nativeResult);
 				}
 			}
 			global::System.GC.KeepAlive(this);
@@ -518,21 +518,21 @@ namespace BradaTo.SDK
 		}
 		public bool IsType_Data_LO_HeightDefinition_ObjectProjection()
 		{
-			bool OuificationResult = Djinee.Data_HeightDefinition_IsType_Data_LO_HeightDefinition_ObjectProjection(instance);
+			bool nativeResult = Djinee.Data_HeightDefinition_IsType_Data_LO_HeightDefinition_ObjectProjection(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		public Data_LO_HeightDefinition_ObjectProjection AsType_Data_LO_HeightDefinition_ObjectProjection()
 		{
-			global::System.IntPtr OuificationResult = Djinee.Data_HeightDefinition_AsType_Data_LO_HeightDefinition_ObjectProjection(instance);
+			global::System.IntPtr nativeResult = Djinee.Data_HeightDefinition_AsType_Data_LO_HeightDefinition_ObjectProjection(instance);
 			global::BradaTo.SDK.Data_LO_HeightDefinition_ObjectProjection returnValue = null;
-			if (global::System.IntPtr.Zero != OuificationResult)
+			if (global::System.IntPtr.Zero != nativeResult)
 			{
 				bool found;
-				returnValue = global::BradaTo.SDK.Data_LO_HeightDefinition_ObjectProjection.Factory.Get(out found, OuificationResult);
+				returnValue = global::BradaTo.SDK.Data_LO_HeightDefinition_ObjectProjection.Factory.Get(out found, nativeResult);
 				if(found)
 				{
-					Djinee.Data_LO_HeightDefinition_ObjectProjection_Release(OuificationResult);
+					Djinee.Data_LO_HeightDefinition_ObjectProjection_Release(nativeResult);
 				}
 			}
 			global::System.GC.KeepAlive(this);
@@ -544,8 +544,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public HeightDefinitionType GetHeightType()
 		{
-			int OuificationHeightType = Djinee.Data_HeightDefinition_GetHeightType(instance);
-			BradaTo.SDK.HeightDefinitionType returnValue = (BradaTo.SDK.HeightDefinitionType)OuificationHeightType;
+			int nativeHeightType = Djinee.Data_HeightDefinition_GetHeightType(instance);
+			BradaTo.SDK.HeightDefinitionType returnValue = (BradaTo.SDK.HeightDefinitionType)nativeHeightType;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -554,9 +554,9 @@ namespace BradaTo.SDK
 		/// </summary>
 		public double GetAdditionalHeight()
 		{
-			double OuificationResult = Djinee.Data_HeightDefinition_GetAdditionalHeight(instance);
+			double nativeResult = Djinee.Data_HeightDefinition_GetAdditionalHeight(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		public static Data_HeightDefinitionFactory Factory
 		{

@@ -14,8 +14,8 @@ namespace BradaTo.SDK
 		{
 			// The corner getters all follow the same pattern: read the handle, wrap it, then keep
 			// this object alive.
-			global::System.IntPtr OuificationResult = Djinee.MapGistTile_GetTopLeft(instance);
-			global::BradaTo.SDK.PointD2 returnValue = global::System.IntPtr.Zero != OuificationResult ? new PointD2(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.MapGistTile_GetTopLeft(instance);
+			global::BradaTo.SDK.PointD2 returnValue = global::System.IntPtr.Zero != nativeResult ? new PointD2(nativeResult) : null;
 			// Keeps this wrapper reachable until the native call has returned. Without it, the
 			// finalizer could release "instance" while the call is still running.
 			global::System.GC.KeepAlive(this);
@@ -23,15 +23,15 @@ namespace BradaTo.SDK
 		}
 		public PointD2 GetBottomLeft()
 		{
-			global::System.IntPtr OuificationResult = Djinee.MapGistTile_GetBottomLeft(instance);
-			global::BradaTo.SDK.PointD2 returnValue = global::System.IntPtr.Zero != OuificationResult ? new PointD2(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.MapGistTile_GetBottomLeft(instance);
+			global::BradaTo.SDK.PointD2 returnValue = global::System.IntPtr.Zero != nativeResult ? new PointD2(nativeResult) : null;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
 		public PointD2 GetTopRight()
 		{
-			global::System.IntPtr OuificationResult = Djinee.MapGistTile_GetTopRight(instance);
-			global::BradaTo.SDK.PointD2 returnValue = global::System.IntPtr.Zero != OuificationResult ? new PointD2(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.MapGistTile_GetTopRight(instance);
+			global::BradaTo.SDK.PointD2 returnValue = global::System.IntPtr.Zero != nativeResult ? new PointD2(nativeResult) : null;
 			global::System.GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -41,15 +41,15 @@ namespace BradaTo.SDK
 		/// </summary>
 		public uint GetWidth()
 		{
-			uint OuificationResult = Djinee.MapGistTile_GetWidth(instance);
+			uint nativeResult = Djinee.MapGistTile_GetWidth(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		public uint GetHeight()
 		{
-			uint OuificationResult = Djinee.MapGistTile_GetHeight(instance);
+			uint nativeResult = Djinee.MapGistTile_GetHeight(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		/// <summary>
 		/// Returns null when the tile has no image, i.e. when the native handle is zero.
@@ -146,10 +146,10 @@ namespace BradaTo.SDK
 		/// </summary>
 		public void WriteTriangle(BradaTo.SDK.PointD3 a, BradaTo.SDK.PointD3 b, BradaTo.SDK.PointD3 c)
 		{
-			global::System.IntPtr OuificationA = a.instance;
-			global::System.IntPtr OuificationB = b.instance;
-			global::System.IntPtr OuificationC = c.instance;
-			Djinee.ExportDRE_WriteTriangle_PointD3_PointD3_PointD3(instance, OuificationA, OuificationB, OuificationC);
+			global::System.IntPtr nativeA = a.instance;
+			global::System.IntPtr nativeB = b.instance;
+			global::System.IntPtr nativeC = c.instance;
+			Djinee.ExportDRE_WriteTriangle_PointD3_PointD3_PointD3(instance, nativeA, nativeB, nativeC);
 			// Keeps this writer and each point reachable until the native write finishes, so no
 			// finalizer releases a handle in use.
 			global::System.GC.KeepAlive(this);
@@ -199,18 +199,18 @@ namespace BradaTo.SDK
 			/// </summary>
 			public ExportDRE TryGetOpenedWriter(BradaTo.SDK.Location dreFile, BradaTo.SDK.UString projectName, BradaTo.SDK.UString layerName)
 			{
-				global::System.IntPtr OuificationDreFile = dreFile.instance;
-				global::System.IntPtr OuificationProjectName = projectName.instance;
-				global::System.IntPtr OuificationLayerName = layerName.instance;
-				global::System.IntPtr OuificationResult = Djinee.ExportDRE_Factory_TryGetOpenedWriter_Location_UString_UString(OuificationDreFile, OuificationProjectName, OuificationLayerName);
+				global::System.IntPtr nativeDreFile = dreFile.instance;
+				global::System.IntPtr nativeProjectName = projectName.instance;
+				global::System.IntPtr nativeLayerName = layerName.instance;
+				global::System.IntPtr nativeResult = Djinee.ExportDRE_Factory_TryGetOpenedWriter_Location_UString_UString(nativeDreFile, nativeProjectName, nativeLayerName);
 				global::BradaTo.SDK.ExportDRE returnValue = null;
-				if (global::System.IntPtr.Zero != OuificationResult)
+				if (global::System.IntPtr.Zero != nativeResult)
 				{
 					bool found;
-					returnValue = global::BradaTo.SDK.ExportDRE.Factory.Get(out found, OuificationResult);
+					returnValue = global::BradaTo.SDK.ExportDRE.Factory.Get(out found, nativeResult);
 					if(found)
 					{
-						Djinee.ExportDRE_Release(OuificationResult);
+						Djinee.ExportDRE_Release(nativeResult);
 					}
 				}
 				// The arguments are kept alive past the native call because only their raw handles
@@ -234,8 +234,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public void WritePoint(BradaTo.SDK.PointD3 p)
 		{
-			global::System.IntPtr OuificationP = p.instance;
-			Djinee.ExportXYZ_WritePoint_PointD3(instance, OuificationP);
+			global::System.IntPtr nativeP = p.instance;
+			Djinee.ExportXYZ_WritePoint_PointD3(instance, nativeP);
 			global::System.GC.KeepAlive(this);
 			global::System.GC.KeepAlive(p);
 		}
@@ -244,8 +244,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public void WritePoints(BradaTo.SDK.PointD3Array points)
 		{
-			global::System.IntPtr OuificationPoints = points.instance;
-			Djinee.ExportXYZ_WritePoints_PointD3Array(instance, OuificationPoints);
+			global::System.IntPtr nativePoints = points.instance;
+			Djinee.ExportXYZ_WritePoints_PointD3Array(instance, nativePoints);
 			global::System.GC.KeepAlive(this);
 			global::System.GC.KeepAlive(points);
 		}
@@ -255,8 +255,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public void WriteMesh(BradaTo.SDK.Mesh mesh)
 		{
-			global::System.IntPtr OuificationMesh = null != mesh ? mesh.instance : global::System.IntPtr.Zero;
-			Djinee.ExportXYZ_WriteMesh_Mesh(instance, OuificationMesh);
+			global::System.IntPtr nativeMesh = null != mesh ? mesh.instance : global::System.IntPtr.Zero;
+			Djinee.ExportXYZ_WriteMesh_Mesh(instance, nativeMesh);
 			global::System.GC.KeepAlive(this);
 			// KeepAlive is skipped for null because there is no object to keep alive.
 			if(null != mesh)
@@ -315,16 +315,16 @@ namespace BradaTo.SDK
 			/// </summary>
 			public ExportXYZ TryGet(BradaTo.SDK.Location xyzFile)
 			{
-				global::System.IntPtr OuificationXyzFile = xyzFile.instance;
-				global::System.IntPtr OuificationResult = Djinee.ExportXYZ_Factory_TryGet_Location(OuificationXyzFile);
+				global::System.IntPtr nativeXyzFile = xyzFile.instance;
+				global::System.IntPtr nativeResult = Djinee.ExportXYZ_Factory_TryGet_Location(nativeXyzFile);
 				global::BradaTo.SDK.ExportXYZ returnValue = null;
-				if (global::System.IntPtr.Zero != OuificationResult)
+				if (global::System.IntPtr.Zero != nativeResult)
 				{
 					bool found;
-					returnValue = global::BradaTo.SDK.ExportXYZ.Factory.Get(out found, OuificationResult);
+					returnValue = global::BradaTo.SDK.ExportXYZ.Factory.Get(out found, nativeResult);
 					if(found)
 					{
-						Djinee.ExportXYZ_Release(OuificationResult);
+						Djinee.ExportXYZ_Release(nativeResult);
 					}
 				}
 				global::System.GC.KeepAlive(xyzFile);
@@ -349,13 +349,13 @@ namespace BradaTo.SDK
 		public bool TryGetNextPoint(out BradaTo.SDK.PointD3 aimData)
 		{
 			aimData = global::BradaTo.SDK.PointD3.Factory.Get();
-			global::System.IntPtr OuificationAimData = aimData.instance;
+			global::System.IntPtr nativeAimData = aimData.instance;
 			// The handle is passed by ref, so native code may write to the local copy. The result
 			// is the native success flag.
-			bool OuificationResult = Djinee.ImportASCIIC4D_TryGetNextPoint_PointD3(instance, ref OuificationAimData);
+			bool nativeResult = Djinee.ImportASCIIC4D_TryGetNextPoint_PointD3(instance, ref nativeAimData);
 			global::System.GC.KeepAlive(this);
 			global::System.GC.KeepAlive(aimData);
-			return OuificationResult;
+			return nativeResult;
 		}
 		/// <summary>
 		/// Always allocates a new PointD3Array for "aimData" before the native call, so the out
@@ -364,8 +364,8 @@ namespace BradaTo.SDK
 		public void GetAllPoints(out BradaTo.SDK.PointD3Array aimData)
 		{
 			aimData = global::BradaTo.SDK.PointD3Array.Factory.Get();
-			global::System.IntPtr OuificationAimData = aimData.instance;
-			Djinee.ImportASCIIC4D_GetAllPoints_PointD3Array(instance, ref OuificationAimData);
+			global::System.IntPtr nativeAimData = aimData.instance;
+			Djinee.ImportASCIIC4D_GetAllPoints_PointD3Array(instance, ref nativeAimData);
 			global::System.GC.KeepAlive(this);
 			global::System.GC.KeepAlive(aimData);
 		}
@@ -411,16 +411,16 @@ namespace BradaTo.SDK
 			/// </summary>
 			public ImportASCIIC4D TryGetOpenedReader(BradaTo.SDK.Location file)
 			{
-				global::System.IntPtr OuificationFile = file.instance;
-				global::System.IntPtr OuificationResult = Djinee.ImportASCIIC4D_Factory_TryGetOpenedReader_Location(OuificationFile);
+				global::System.IntPtr nativeFile = file.instance;
+				global::System.IntPtr nativeResult = Djinee.ImportASCIIC4D_Factory_TryGetOpenedReader_Location(nativeFile);
 				global::BradaTo.SDK.ImportASCIIC4D returnValue = null;
-				if (global::System.IntPtr.Zero != OuificationResult)
+				if (global::System.IntPtr.Zero != nativeResult)
 				{
 					bool found;
-					returnValue = global::BradaTo.SDK.ImportASCIIC4D.Factory.Get(out found, OuificationResult);
+					returnValue = global::BradaTo.SDK.ImportASCIIC4D.Factory.Get(out found, nativeResult);
 					if(found)
 					{
-						Djinee.ImportASCIIC4D_Release(OuificationResult);
+						Djinee.ImportASCIIC4D_Release(nativeResult);
 					}
 				}
 				global::System.GC.KeepAlive(file);
@@ -445,18 +445,18 @@ namespace BradaTo.SDK
 			{
 				// The map creates a native handler for the delegate. The local reference is
 				// released right after appending because the native list now holds it.
-				global::System.IntPtr OuificationValue = ImportPoints_HandlePointsCallbackMap.Create(value);
-				Djinee.ImportPoints_OnHandlePoints_Append_DjineeImportPoints_HandlePointsCallbackHandler(instance, OuificationValue);
-				Djinee.ImportPoints_HandlePointsCallbackHandler_Release(OuificationValue);
+				global::System.IntPtr nativeValue = ImportPoints_HandlePointsCallbackMap.Create(value);
+				Djinee.ImportPoints_OnHandlePoints_Append_DjineeImportPoints_HandlePointsCallbackHandler(instance, nativeValue);
+				Djinee.ImportPoints_HandlePointsCallbackHandler_Release(nativeValue);
 			}
 			remove
 			{
 				// Only delegates the map already knows are removed. An unknown delegate is
 				// silently ignored.
-				global::System.IntPtr OuificationValue = ImportPoints_HandlePointsCallbackMap.TryGetHandler(value);
-				if (global::System.IntPtr.Zero != OuificationValue)
+				global::System.IntPtr nativeValue = ImportPoints_HandlePointsCallbackMap.TryGetHandler(value);
+				if (global::System.IntPtr.Zero != nativeValue)
 				{
-					Djinee.ImportPoints_OnHandlePoints_Remove_DjineeImportPoints_HandlePointsCallbackHandler(instance, OuificationValue);
+					Djinee.ImportPoints_OnHandlePoints_Remove_DjineeImportPoints_HandlePointsCallbackHandler(instance, nativeValue);
 				}
 			}
 		}
@@ -466,8 +466,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public void AddFile(BradaTo.SDK.Location file)
 		{
-			global::System.IntPtr OuificationFile = file.instance;
-			Djinee.ImportPoints_AddFile_Location(instance, OuificationFile);
+			global::System.IntPtr nativeFile = file.instance;
+			Djinee.ImportPoints_AddFile_Location(instance, nativeFile);
 			global::System.GC.KeepAlive(this);
 			global::System.GC.KeepAlive(file);
 		}
@@ -475,17 +475,17 @@ namespace BradaTo.SDK
 		{
 			// Returns the native success flag. Results reach subscribers through OnHandlePoints,
 			// not through the return value.
-			bool OuificationResult = Djinee.ImportPoints_TryParse(instance);
+			bool nativeResult = Djinee.ImportPoints_TryParse(instance);
 			global::System.GC.KeepAlive(this);
-			return OuificationResult;
+			return nativeResult;
 		}
 		/// <summary>
 		/// Static, so there is no KeepAlive for "this". A zero handle becomes null.
 		/// </summary>
 		public static BradaTo.SDK.UString GetFileExtensions()
 		{
-			global::System.IntPtr OuificationResult = Djinee.ImportPoints_GetFileExtensions();
-			global::BradaTo.SDK.UString returnValue = global::System.IntPtr.Zero != OuificationResult ? new UString(OuificationResult) : null;
+			global::System.IntPtr nativeResult = Djinee.ImportPoints_GetFileExtensions();
+			global::BradaTo.SDK.UString returnValue = global::System.IntPtr.Zero != nativeResult ? new UString(nativeResult) : null;
 			return returnValue;
 		}
 		public static ImportPointsFactory Factory
@@ -529,15 +529,15 @@ namespace BradaTo.SDK
 			/// </summary>
 			public ImportPoints Get()
 			{
-				global::System.IntPtr OuificationResult = Djinee.ImportPoints_Factory_Get();
+				global::System.IntPtr nativeResult = Djinee.ImportPoints_Factory_Get();
 				global::BradaTo.SDK.ImportPoints returnValue = null;
-				if (global::System.IntPtr.Zero != OuificationResult)
+				if (global::System.IntPtr.Zero != nativeResult)
 				{
 					bool found;
-					returnValue = global::BradaTo.SDK.ImportPoints.Factory.Get(out found, OuificationResult);
+					returnValue = global::BradaTo.SDK.ImportPoints.Factory.Get(out found, nativeResult);
 					if(found)
 					{
-						Djinee.ImportPoints_Release(OuificationResult);
+						Djinee.ImportPoints_Release(nativeResult);
 					}
 				}
 				return returnValue;
