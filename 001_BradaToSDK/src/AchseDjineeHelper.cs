@@ -109,7 +109,7 @@ public class AchseDjineeHelper {
         else
         {
             bool found = false;
-            // Factory.Get reports whether it built a new managed wrapper for this handle. The
+            // Factory.Get reports whether it reused an existing managed wrapper for this handle. The
             // native release call below runs only in that case; otherwise the handle is left
             // untouched.
             returnValue = Factory.Get(out found, unitInstance);

@@ -59,7 +59,7 @@ public class AchseVertexController {
   public bool IsType_CompProperties() { bool returnValue = Djinee.AchseVertexController_IsType_CompProperties(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
   /// Null means native code returned no handle for this kind. The handle is released only when the
-  /// factory created a new wrapper.
+  /// factory reused an existing wrapper.
   /// </summary>
   public CompProperties AsType_CompProperties() { IntPtr intPtrReturnValue = Djinee.AchseVertexController_AsType_CompProperties(instance); CompProperties returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = CompProperties.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.CompProperties_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_RouteController() { bool returnValue = Djinee.AchseVertexController_IsType_RouteController(instance); GC.KeepAlive(this); return returnValue; }

@@ -58,7 +58,7 @@ namespace BradaTo.SDK {
       else
       {
         bool found = false;
-        // When the factory builds a new wrapper it has taken its own reference, so the reference
+        // When the factory returns an existing wrapper it already holds its own reference, so the reference
         // returned by GetAt is released here to keep the count balanced.
         ret_val = AbstractBorehole.Factory.Get(out found, result);
         if (found)

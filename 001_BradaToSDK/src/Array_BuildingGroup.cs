@@ -69,7 +69,7 @@ namespace BradaTo.SDK {
             } else {
                 Boolean found = false;
                 // Reuses the existing wrapper for this handle when there is one; the surplus
-                // reference is released below when a new one was made.
+                // reference is released below only in that case; a new one keeps it.
                 res = BuildingGroup.Factory.Get(out found, native);
                 if (found) {
                     Djinee.BuildingGroup_Release(native);

@@ -52,8 +52,8 @@ namespace BradaTo.SDK {
       {
           bool found=false;//keeping track whether managed instance was found
           _retVal = Data_Alignment_Section.Factory.Get(out found, retVal);
-          // The release is done only if Data_Alignment_Section.Factory built a new wrapper for
-          // this handle.
+          // The release is done only if Data_Alignment_Section.Factory reused an existing
+          // wrapper for this handle.
           if (found) Djinee.Data_Alignment_Section_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);

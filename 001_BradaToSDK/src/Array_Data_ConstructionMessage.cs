@@ -52,7 +52,7 @@ namespace BradaTo.SDK {
       {
           bool found=false;//keeping track whether managed instance was found
           _retVal = Data_ConstructionMessage.Factory.Get(out found, retVal);
-          // The release happens only for a newly built wrapper, as reported by
+          // The release happens only for a reused existing wrapper, as reported by
           // Data_ConstructionMessage.Factory.
           if (found) Djinee.Data_ConstructionMessage_Release(retVal);// release immediately, if we actually found the instance.
       }

@@ -52,7 +52,7 @@ namespace BradaTo.SDK {
       {
           bool found=false;//keeping track whether managed instance was found
           _retVal = Data_Medium.Factory.Get(out found, retVal);
-          // The release runs only when Data_Medium.Factory built a new wrapper around the handle.
+          // The release runs only when Data_Medium.Factory reused an existing wrapper for the handle.
           if (found) Djinee.Data_Medium_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);

@@ -51,7 +51,7 @@ namespace BradaTo.SDK {
       {
           bool found=false;//keeping track whether managed instance was found
           _retVal = Data_PointObject.Factory.Get(out found, retVal);
-          // The item handle is released only if Data_PointObject.Factory built a new wrapper for
+          // The item handle is released only if Data_PointObject.Factory reused an existing wrapper for
           // it.
           if (found) Djinee.Data_PointObject_Release(retVal);// release immediately, if we actually found the instance.
       }

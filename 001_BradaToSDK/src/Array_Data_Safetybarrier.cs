@@ -51,7 +51,7 @@ namespace BradaTo.SDK {
       {
           bool found=false;//keeping track whether managed instance was found
           _retVal = Data_Safetybarrier.Factory.Get(out found, retVal);
-          // The release happens only when Data_Safetybarrier.Factory built a new wrapper.
+          // The release happens only when Data_Safetybarrier.Factory reused an existing wrapper.
           if (found) Djinee.Data_Safetybarrier_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);

@@ -51,7 +51,7 @@ namespace BradaTo.SDK {
       {
           bool found=false;//keeping track whether managed instance was found
           _retVal = Data_Signal.Factory.Get(out found, retVal);
-          // A release happens only when Data_Signal.Factory built a new wrapper for this handle.
+          // A release happens only when Data_Signal.Factory reused a wrapper for this handle.
           if (found) Djinee.Data_Signal_Release(retVal);// release immediately, if we actually found the instance.
       }
       GC.KeepAlive(this);

@@ -52,7 +52,7 @@ namespace BradaTo.SDK {
       {
           bool found=false;//keeping track whether managed instance was found
           _retVal = Data_TrassierungBahn.Factory.Get(out found, retVal);
-          // The release runs only when Data_TrassierungBahn.Factory reports that it built a new
+          // The release runs only when Data_TrassierungBahn.Factory reports that it reused an existing
           // wrapper.
           if (found) Djinee.Data_TrassierungBahn_Release(retVal);// release immediately, if we actually found the instance.
       }

@@ -56,7 +56,7 @@ namespace BradaTo.SDK {
       else
       {
         bool found = false;
-        // A newly built wrapper holds its own reference, so the one returned by GetAt is released
+        // A reused existing wrapper holds its own reference, so the one returned by GetAt is released
         // to keep the count balanced.
         ret_val = GroundLayer2.Factory.Get(out found, result);
         if (found)

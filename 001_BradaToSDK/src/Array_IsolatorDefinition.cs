@@ -53,7 +53,7 @@ namespace BradaTo.SDK
          {
             bool found = false;
             ret = IsolatorDefinition.Factory.Get(out found, tempValue);
-            // When the factory wraps the handle in a new object, the extra reference this call
+            // When the factory reuses an existing wrapper, the extra reference this call
             // returned is dropped so the wrapper holds only one.
             if (found) // calls directly from sdk always have a reference, but out of safety we count referenc down to one if we reuse an existing instance.
             {

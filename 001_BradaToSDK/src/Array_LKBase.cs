@@ -32,9 +32,9 @@ namespace BradaTo.SDK {
                 returnValue = null;
             } else {
                 bool found = false;
-                // When the factory builds a new wrapper it has taken its own reference, so the
-                // extra reference returned by GetAt is released here. A wrapper that already
-                // existed is returned as is.
+                // When the factory reuses an existing wrapper it already has its own reference, so the
+                // extra reference returned by GetAt is released here. A newly built wrapper
+                // keeps the reference instead.
                 returnValue = LKBase.Factory.Get(out found, _result); if (found) { Djinee.LKBase_Release(_result); }
             }
             GC.KeepAlive(this);

@@ -33,7 +33,7 @@ namespace BradaTo.SDK {
             } else {
                 bool found = false;
                 // The factory either reuses the existing wrapper for this pointer or creates one
-                // that takes its own reference. Only in the new case is the reference from GetAt
+                // that takes its own reference. Only in the reuse case is the reference from GetAt
                 // released.
                 returnValue = LKFolgetext.Factory.Get(out found, _result); if (found) { Djinee.LKFolgetext_Release(_result); }
             }

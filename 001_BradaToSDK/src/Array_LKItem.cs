@@ -32,8 +32,8 @@ namespace BradaTo.SDK {
                 returnValue = null;
             } else {
                 bool found = false;
-                // A newly built wrapper holds its own reference, so the reference returned by
-                // GetAt is released. An existing wrapper is reused unchanged.
+                // An existing wrapper holds its own reference, so the reference returned by
+                // GetAt is released. A new wrapper takes it over instead.
                 returnValue = LKItem.Factory.Get(out found, _result); if (found) { Djinee.LKItem_Release(_result); }
             }
             GC.KeepAlive(this);

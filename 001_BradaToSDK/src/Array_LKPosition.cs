@@ -32,9 +32,9 @@ namespace BradaTo.SDK {
                 returnValue = null;
             } else {
                 bool found = false;
-                // The reference returned by GetAt is released only when the factory made a new
-                // wrapper, which holds its own reference. An existing wrapper is returned
-                // unchanged.
+                // The reference returned by GetAt is released only when the factory reused an existing
+                // wrapper, which holds its own reference. A new wrapper keeps the returned
+                // reference.
                 returnValue = LKPosition.Factory.Get(out found, _result); if (found) { Djinee.LKPosition_Release(_result); }
             }
             GC.KeepAlive(this);

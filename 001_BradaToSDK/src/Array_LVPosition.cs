@@ -41,7 +41,7 @@ namespace BradaTo.SDK
             {
                 var found = false;
                 // The shared factory dedupes wrappers per native pointer; the extra reference is
-                // released only when a wrapper was newly created.
+                // released only when an existing wrapper was reused.
                 managed_retVal = LVPosition.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!

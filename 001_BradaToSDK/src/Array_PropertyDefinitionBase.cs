@@ -55,8 +55,8 @@ namespace BradaTo.SDK
         __result2 = null;
       else
       {
-        // When the factory creates a new wrapper, the returned reference is released here, so the
-        // wrapper is taken to hold its own reference; an existing wrapper is reused.
+        // When the factory reuses an existing wrapper, the returned reference is released here, as the
+        // wrapper already holds its own reference; a new wrapper keeps the returned one.
         bool found = false;
         __result2 = PropertyDefinitionBase.Factory.Get(out found, __result);
         if (found)

@@ -68,7 +68,7 @@ public class Array_VehicleType : IEnumerable<VehicleType> {
         } else {
             bool found = false;
             result = VehicleType.Factory.Get(out found, native_result);
-            // Releases the extra reference only when the factory has just made a new wrapper.
+            // Releases the extra reference only when the factory has reused an existing wrapper.
             if (found) {
                 Djinee.VehicleType_Release(native_result);
             }

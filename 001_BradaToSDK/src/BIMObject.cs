@@ -10,8 +10,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public Guid GetID() { nint native_outValue = Djinee.BIMObject_GetID(instance); Guid outValue = IntPtr.Zero != native_outValue ? new Guid(native_outValue) : null; GC.KeepAlive(this); return outValue; }
 		/// <summary>
-		/// When the factory reports that it made a new wrapper, the handle returned by the native
-		/// call is released at once. When it hands back an existing wrapper, nothing is released
+		/// When the factory reports that it found an existing wrapper, the handle returned by the native
+		/// call is released at once. When it makes a new wrapper, nothing is released
 		/// here. Keep this pairing exactly as it is, because either change shifts the native
 		/// reference count for the storage.
 		/// </summary>
@@ -59,8 +59,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public void TryRemoveFamilyValues(BIM_FAMILY familyEnum) { int values_familyEnum = (int)familyEnum; Djinee.BIMObject_TryRemoveFamilyValues_BIM_FAMILY(instance, values_familyEnum); GC.KeepAlive(this); }
 		/// <summary>
-		/// The iterator follows the same rule: zero gives null, and a newly made wrapper releases
-		/// the handle it was handed.
+		/// The iterator follows the same rule: zero gives null, and reusing an existing wrapper releases
+		/// the returned handle.
 		/// </summary>
 		public BIMIterator_BIMComponent GetComponents() { nint native_outComponents = Djinee.BIMObject_GetComponents(instance); BIMIterator_BIMComponent outComponents; if (IntPtr.Zero == native_outComponents) { outComponents = null; } else { bool found; outComponents = BIMIterator_BIMComponent.Factory.Get(out found, native_outComponents); if (found) { Djinee.BIMIterator_BIMComponent_Release(native_outComponents); } } GC.KeepAlive(this); return outComponents; }
 		public BIMIterator_BIMProperty GetAllAssignedProperties() { nint native_outProperties = Djinee.BIMObject_GetAllAssignedProperties(instance); BIMIterator_BIMProperty outProperties; if (IntPtr.Zero == native_outProperties) { outProperties = null; } else { bool found; outProperties = BIMIterator_BIMProperty.Factory.Get(out found, native_outProperties); if (found) { Djinee.BIMIterator_BIMProperty_Release(native_outProperties); } } GC.KeepAlive(this); return outProperties; }
@@ -242,8 +242,8 @@ namespace BradaTo.SDK
 		public Guid GetReferenceID(BIMAttribute attribute) { nint native_attribute = attribute != null ? attribute.instance : IntPtr.Zero; nint native_returnValue = Djinee.BIMObject_GetReferenceID_BIMAttribute(instance, native_attribute); Guid returnValue = IntPtr.Zero != native_returnValue ? new Guid(native_returnValue) : null; GC.KeepAlive(this); if (attribute != null) { GC.KeepAlive(attribute); } return returnValue; }
 		public Guid GetReferenceID(UString attributeID) { nint native_attributeID = attributeID.instance; nint native_result = Djinee.BIMObject_GetReferenceID_UString(instance, native_attributeID); Guid result = IntPtr.Zero != native_result ? new Guid(native_result) : null; GC.KeepAlive(this); GC.KeepAlive(attributeID); return result; }
 		/// <summary>
-		/// Same rule as GetStorage, applied to another object: release only when Factory.Get made a
-		/// new wrapper. A zero handle becomes null and the factory is not consulted.
+		/// Same rule as GetStorage, applied to another object: release only when Factory.Get reused an
+		/// existing wrapper. A zero handle becomes null and the factory is not consulted.
 		/// </summary>
 		public BIMObject GetReference(UString attributeID) { nint native_attributeID = attributeID.instance; nint native_result = Djinee.BIMObject_GetReference_UString(instance, native_attributeID); BIMObject result; if (IntPtr.Zero == native_result) { result = null; } else { bool found; result = Factory.Get(out found, native_result); if (found) { Djinee.BIMObject_Release(native_result); } } GC.KeepAlive(this); GC.KeepAlive(attributeID); return result; }
 		public BIMObject GetReference(BIMAttribute attribute) { nint native_attribute = attribute != null ? attribute.instance : IntPtr.Zero; nint native_result = Djinee.BIMObject_GetReference_BIMAttribute(instance, native_attribute); BIMObject result; if (IntPtr.Zero == native_result) { result = null; } else { bool found; result = Factory.Get(out found, native_result); if (found) { Djinee.BIMObject_Release(native_result); } } GC.KeepAlive(this); if (attribute != null) { GC.KeepAlive(attribute); } return result; }
@@ -286,8 +286,8 @@ namespace BradaTo.SDK
 		/// </summary>
 		public void SetOrRemoveIfDefault_Reference(BIM_ATTRIBUTE attributeEnum, BIMObject value) { int values_attributeEnum = (int)attributeEnum; nint native_value = value != null ? value.instance : IntPtr.Zero; Djinee.BIMObject_SetOrRemoveIfDefault_Reference_BIM_ATTRIBUTE_BIMObject(instance, values_attributeEnum, native_value); GC.KeepAlive(this); if (value != null) { GC.KeepAlive(value); } }
 		/// <summary>
-		/// Returns an iterator over related objects. Zero gives null, and a newly made wrapper
-		/// releases the handle it was handed.
+		/// Returns an iterator over related objects. Zero gives null, and reusing an existing wrapper
+		/// releases the returned handle.
 		/// </summary>
 		public BIMIterator_BIMObject GetFriends(BIM_ATTRIBUTE attributeEnum) { int values_attributeEnum = (int)attributeEnum; nint native_outFriends = Djinee.BIMObject_GetFriends_BIM_ATTRIBUTE(instance, values_attributeEnum); BIMIterator_BIMObject outFriends; if (IntPtr.Zero == native_outFriends) { outFriends = null; } else { bool found; outFriends = BIMIterator_BIMObject.Factory.Get(out found, native_outFriends); if (found) { Djinee.BIMIterator_BIMObject_Release(native_outFriends); } } GC.KeepAlive(this); return outFriends; }
 		public BIMIterator_BIMObject GetFriends(UString attributeID) { nint native_attributeID = attributeID.instance; nint native_outFriends = Djinee.BIMObject_GetFriends_UString(instance, native_attributeID); BIMIterator_BIMObject outFriends; if (IntPtr.Zero == native_outFriends) { outFriends = null; } else { bool found; outFriends = BIMIterator_BIMObject.Factory.Get(out found, native_outFriends); if (found) { Djinee.BIMIterator_BIMObject_Release(native_outFriends); } } GC.KeepAlive(this); GC.KeepAlive(attributeID); return outFriends; }

@@ -61,7 +61,7 @@ namespace BradaTo.SDK
             else
             {
                 bool found = false;
-                // A fresh wrapper owns its own reference, so the one handed out by GetAt is
+                // A reused wrapper owns its own reference, so the one handed out by GetAt is
                 // released.
                 returnValue = EmissionSection.Factory.Get(out found, returnValuenative);
                 if (found)
@@ -187,7 +187,7 @@ namespace BradaTo.SDK
             else
             {
                 bool found = false;
-                // When the wrapper is new, the reference returned by GetAt is released because the
+                // When the wrapper is reused, the reference returned by GetAt is released because the
                 // wrapper holds its own.
                 returnValue = RoadJunctionPoint.Factory.Get(out found, returnValuenative);
                 if (found)

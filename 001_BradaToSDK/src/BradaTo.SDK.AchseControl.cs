@@ -107,8 +107,8 @@ namespace BradaTo.SDK
                     result = Me_.Factory.Get(out found, result_);
                     if (found)
                     {
-                        // Release the spare native reference only when a fresh wrapper took
-                        // ownership.
+                        // Release the spare native reference only when an existing wrapper was
+                        // reused.
                         Djinee.AchseControl_Release(result_);
                     }
                 }

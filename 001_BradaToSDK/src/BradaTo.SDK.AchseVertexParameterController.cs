@@ -84,7 +84,7 @@ namespace BradaTo.SDK
             if (IntPtr.Zero != result_cast_)
             {
                 bool found = false;
-                // Fresh wrappers take ownership and the extra reference from the cast is released;
+                // Fresh wrappers take ownership, else the extra reference from the cast is released;
                 // null when the cast fails.
                 result = CompProperties.Factory.Get(out found, result_cast_);
                 if (found)

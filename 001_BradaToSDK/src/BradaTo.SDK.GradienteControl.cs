@@ -101,7 +101,7 @@ namespace BradaTo.SDK
                     result = Me_.Factory.Get(out found, result_);
                     if (found)
                     {
-                        // The spare reference is dropped only for a newly created wrapper.
+                        // The spare reference is dropped only when an existing wrapper is reused.
                         Djinee.GradienteControl_Release(result_);
                     }
                 }

@@ -97,7 +97,7 @@ namespace BradaTo.SDK
         }
         public CompProperties AsType_CompProperties()
         {
-            // Null on a failed cast; only a freshly created wrapper causes the cast's reference to
+            // Null on a failed cast; only a reused existing wrapper causes the cast's reference to
             // be released.
             IntPtr result_cast_ = Djinee.GradienteParabelController_AsType_CompProperties(instance);
             CompProperties result = null;

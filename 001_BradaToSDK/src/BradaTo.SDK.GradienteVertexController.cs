@@ -152,7 +152,7 @@ namespace BradaTo.SDK
             if (IntPtr.Zero != result_cast_)
             {
                 bool found = false;
-                // When the factory reports it created a new wrapper, the extra native reference
+                // When the factory reports it reused an existing wrapper, the extra native reference
                 // from the cast is released, so the wrapper stays the single owner of one
                 // reference.
                 result = CompProperties.Factory.Get(out found, result_cast_);
@@ -178,7 +178,7 @@ namespace BradaTo.SDK
             {
                 bool found = false;
                 // Same ownership rule as the CompProperties cast: a fresh wrapper takes over, and
-                // the surplus reference is released.
+                // the surplus reference is released only when an existing wrapper is reused.
                 result = RouteController.Factory.Get(out found, result_cast_);
                 if (found)
                 {

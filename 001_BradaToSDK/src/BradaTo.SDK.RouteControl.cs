@@ -46,8 +46,8 @@ namespace BradaTo.SDK
             {
                 bool found = false;
                 result = RouteController.Factory.Get(out found, result_);
-                // The surplus reference is dropped only when a new wrapper took over; an existing
-                // wrapper keeps its own.
+                // The surplus reference is dropped only when an existing wrapper was reused; a new
+                // wrapper takes it over.
                 if (found)
                 {
                     Djinee.RouteController_Release(result_);

@@ -114,7 +114,7 @@ namespace BradaTo.SDK
                     result = Me_.Factory.Get(out found, result_);
                     if (found)
                     {
-                        // When the wrapper was newly created the surplus native reference is
+                        // When an existing wrapper was reused the surplus native reference is
                         // released, leaving one owner.
                         Djinee.RouteDrawContainer_Release(result_);
                     }

@@ -50,7 +50,7 @@ namespace BradaTo.SDK {
             } else {
                 Boolean found = false;
                 // Existing wrappers are reused per handle; the surplus native reference is
-                // released only when a new wrapper was made.
+                // released only when an existing wrapper was reused.
                 res = GeoSystem.Factory.Get(out found, native);
                 if (found) {
                     Djinee.GeoSystem_Release(native);

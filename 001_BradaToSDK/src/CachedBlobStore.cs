@@ -45,7 +45,7 @@ namespace BradaTo.SDK
       else
       {
         bool found = false;
-        // A new wrapper keeps its own reference, so the cast's reference is released.
+        // A reused wrapper keeps its own reference, so the cast's reference is released.
         __result2 = DataBlobStore.Factory.Get(out found, __result);
         if (found)
           Djinee.DataBlobStore_Release(__result);

@@ -45,8 +45,8 @@ namespace BradaTo.SDK
       else
       {
         bool found = false;
-        // A new wrapper keeps its own reference, so the cast's reference is released; an existing
-        // wrapper is returned unchanged.
+        // A new wrapper keeps the cast's reference as its own; for an existing
+        // wrapper the cast's reference is released.
         __result2 = DataBlobStore.Factory.Get(out found, __result);
         if (found)
           Djinee.DataBlobStore_Release(__result);

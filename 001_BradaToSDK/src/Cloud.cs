@@ -85,7 +85,7 @@ namespace BradaTo.SDK
 
         /// <summary>
         /// Each AsType_ call returns null when the cloud lacks that view. Its handle is released
-        /// here only if the factory reports that it created a new wrapper.
+        /// here only if the factory reports that it reused an existing wrapper.
         /// </summary>
         public CompProperties AsType_CompProperties()
         {

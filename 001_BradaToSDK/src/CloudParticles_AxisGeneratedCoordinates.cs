@@ -10,7 +10,7 @@ namespace BradaTo.SDK
     {
         /// <summary>
         /// Returns null when the engine has no particle set. The handle is released here only if
-        /// the factory reports that it created a new wrapper.
+        /// the factory reports that it reused an existing wrapper.
         /// </summary>
         public CloudParticles GetRawCoordinates()
         {

@@ -10,7 +10,7 @@ namespace BradaTo.SDK
     {
         /// <summary>
         /// Returns null when the engine has no particle set. The handle is released here only when
-        /// the factory reports that it created a new wrapper for it.
+        /// the factory reports that it reused an existing wrapper for it.
         /// </summary>
         public CloudParticles GetRawCoordinates()
         {

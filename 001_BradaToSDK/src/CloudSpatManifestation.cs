@@ -23,7 +23,7 @@ namespace BradaTo.SDK
                 var native = __ret;
                 bool found;
                 __result0 = ReachExtenderAction.Factory.Get(out found, native);
-                // The engine reference is released only when a new wrapper took its own.
+                // The engine reference is released only when an existing wrapper already has its own.
                 if (found)
                     Djinee.ReachExtenderAction_Release(native);
             }

@@ -101,8 +101,8 @@ namespace BradaTo.SDK
       else
       {
         bool found = false;
-        // A new wrapper keeps its own reference, so the cast's reference is released; for an
-        // existing wrapper it is released as well, leaving the count unchanged.
+        // A new wrapper keeps the cast's reference as its own, so nothing is released; for an
+        // existing wrapper it is released, leaving the count unchanged.
         __result2 = CompProperties.Factory.Get(out found, __result);
         if (found)
           Djinee.CompProperties_Release(__result);

@@ -96,8 +96,8 @@ namespace BradaTo.SDK
       else
       {
         bool found = false;
-        // A new wrapper holds its own reference, so the cast's reference is released here; an
-        // existing wrapper is reused.
+        // A reused existing wrapper holds its own reference, so the cast's reference is released here; a
+        // new wrapper keeps it.
         __result2 = CompProperties.Factory.Get(out found, __result);
         if (found)
           Djinee.CompProperties_Release(__result);

@@ -201,7 +201,7 @@ namespace BradaTo.SDK {
     /// </summary>
     public Area AsType_Area()
     {
-      // Returns null on a zero handle. Area_Release runs only if Area.Factory built a new wrapper.
+      // Returns null on a zero handle. Area_Release runs only if Area.Factory reused an existing wrapper.
       IntPtr retVal = Djinee.CompExport_AsType_Area(instance);
       Area _retVal;
       if (IntPtr.Zero == retVal) _retVal = null;

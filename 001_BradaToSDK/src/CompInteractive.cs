@@ -24,7 +24,7 @@ namespace BradaTo.SDK
                 var native = __ret;
                 bool found;
                 __result0 = ReachExtenderAction.Factory.Get(out found, native);
-                // A new wrapper holds its own reference, so the engine's returned reference is
+                // A reused wrapper holds its own reference, so the engine's returned reference is
                 // released.
                 if (found)
                     Djinee.ReachExtenderAction_Release(native);

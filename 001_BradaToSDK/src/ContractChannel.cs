@@ -50,7 +50,7 @@ namespace BradaTo.SDK
 				return null;
 			bool found;
 			Contract managedResult = Contract.Factory.Get(out found, result);
-			// The extra native reference is dropped only when a new wrapper now owns the handle.
+			// The extra native reference is dropped only when an existing wrapper already owns the handle.
 			if (found)
 				BradaTo.SDK.Djinee.Contract_Release(result);
 			GC.KeepAlive(this);

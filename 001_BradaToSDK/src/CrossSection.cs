@@ -24,7 +24,7 @@ namespace BradaTo.SDK
 			// itself uses this.instance.
 			GC.KeepAlive(this);
 			// As with the returned wrappers, the native reference is released only when the
-			// factory has just created a new wrapper.
+			// factory has reused an existing wrapper.
 			if (IntPtr.Zero == aimParticles_) aimParticles = null; else { aimParticles = DelayedCloudProspect.Factory.Get(out var found, aimParticles_); if (found) Djinee.DelayedCloudProspect_Release(aimParticles_); }
 		}
 

@@ -55,8 +55,8 @@ namespace BradaTo.SDK
         RouteElement2D.Factory.Get(
           out found,
           returnValueNative);
-        // When a new wrapper was made, the handle returned here is released once, so the native
-        // object is not counted twice; a reused wrapper skips this step.
+        // When an existing wrapper was reused, the handle returned here is released once, so
+        // the native object is not counted twice; a new wrapper skips this step.
         if (found)
       {
           Djinee.RouteElement2D_Release(returnValueNative);

@@ -188,7 +188,7 @@ namespace BradaTo.SDK {
             } else {
                 Boolean found = false;
                 // Reuses the shared wrapper for this handle and releases the surplus reference
-                // when a new one was made.
+                // when an existing one was reused.
                 res = CompProperties.Factory.Get(out found, native);
                 if (found) {
                     Djinee.CompProperties_Release(native);

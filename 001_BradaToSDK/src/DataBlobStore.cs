@@ -46,8 +46,8 @@ namespace BradaTo.SDK
       else
       {
         bool found = false;
-        // A newly created wrapper is given its own reference, so the one returned by the cast is
-        // released; a cached wrapper is returned as is.
+        // A cached wrapper already has its own reference, so the one returned by the cast is
+        // released; a newly created wrapper keeps it.
         __result2 = DataBlobStore.Factory.Get(out found, __result);
         if (found)
           Djinee.DataBlobStore_Release(__result);

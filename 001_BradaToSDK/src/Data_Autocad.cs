@@ -54,8 +54,8 @@ namespace BradaTo.SDK
         {
             public Data_Autocad Get()
             {
-                // When the factory reports a new wrapper, it releases the pointer it was handed
-                // here, so the new wrapper does not hold an extra reference on top of its own.
+                // When the factory reports an existing wrapper, it releases the pointer it was handed
+                // here, so the existing wrapper does not hold an extra reference on top of its own.
                 IntPtr result = Djinee.Data_Autocad_Factory_Get();
                 bool found = false;
                 Data_Autocad value = IntPtr.Zero != result ? Data_Autocad.Factory.Get(out found, result) : null;

@@ -19,7 +19,7 @@ namespace BradaTo.SDK
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Absolute_AsType_Data_PO_SiteDefinition(instance);
       bool found = false;
       Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
-      // A fresh wrapper took its own reference, so the one returned by the conversion is released
+      // An existing wrapper has its own reference, so the one returned by the conversion is released
       // to keep the count balanced.
       if (found) {
         Djinee.Data_PO_SiteDefinition_Release(native_ret);

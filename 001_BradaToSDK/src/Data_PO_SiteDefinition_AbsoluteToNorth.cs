@@ -41,7 +41,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Release(native);
                 }
             }
@@ -75,12 +75,12 @@ namespace BradaTo.SDK
             else
             {
                 bool found = false;
-                // When the factory reports an existing wrapper, this pointer is left unreleased
+                // When the factory reports a new wrapper, this pointer is left unreleased
                 // here.
                 returned = Data_PO_SiteDefinition_Position.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Position_Release(native);
                 }
             }
@@ -116,7 +116,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition_Absolute.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Absolute_Release(native);
                 }
             }

@@ -42,7 +42,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Release(native);
                 }
             }
@@ -81,7 +81,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition_Position.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Position_Release(native);
                 }
             }
@@ -117,7 +117,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition_Absolute.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Absolute_Release(native);
                 }
             }

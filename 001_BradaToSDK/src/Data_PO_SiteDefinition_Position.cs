@@ -19,8 +19,8 @@ namespace BradaTo.SDK
       System.IntPtr native_ret = Djinee.Data_PO_SiteDefinition_Position_AsType_Data_PO_SiteDefinition(instance);
       bool found = false;
       Data_PO_SiteDefinition managed_ret = System.IntPtr.Zero == native_ret ? null : Data_PO_SiteDefinition.Factory.Get(out found, native_ret);
-      // Drops the duplicate native reference when Get created a fresh wrapper that took its own; a
-      // reused wrapper already holds one.
+      // Drops the duplicate native reference when Get reused a wrapper that already holds its own; a
+      // fresh wrapper takes this one over.
       if (found) {
         Djinee.Data_PO_SiteDefinition_Release(native_ret);
       }

@@ -40,7 +40,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Release(native);
                 }
             }
@@ -76,7 +76,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition_Position.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Position_Release(native);
                 }
             }
@@ -114,7 +114,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition_RelativePO.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_RelativePO_Release(native);
                 }
             }
@@ -151,7 +151,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition_RelativePORotated.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_RelativePORotated_Release(native);
                 }
             }

@@ -35,11 +35,11 @@ namespace BradaTo.SDK
             else
             {
                 bool found = false;
-                // The pointer is released below only when the factory made a new wrapper.
+                // The pointer is released below only when the factory reused an existing wrapper.
                 returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Release(native);
                 }
             }
@@ -75,7 +75,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition_Position.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Position_Release(native);
                 }
             }
@@ -113,7 +113,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition_RelativePO.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_RelativePO_Release(native);
                 }
             }

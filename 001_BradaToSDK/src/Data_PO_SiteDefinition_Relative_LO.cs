@@ -40,7 +40,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Release(native);
                 }
             }
@@ -77,7 +77,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition_Relative_LO.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Relative_LO_Release(native);
                 }
             }
@@ -111,12 +111,12 @@ namespace BradaTo.SDK
             else
             {
                 bool found = false;
-                // When the factory reuses an existing wrapper, this pointer is not released in
+                // When the factory creates a new wrapper, this pointer is not released in
                 // this method.
                 returned = Data_PO_SiteDefinition_Relative_LO_North.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Relative_LO_North_Release(native);
                 }
             }

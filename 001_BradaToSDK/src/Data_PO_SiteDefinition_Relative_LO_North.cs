@@ -35,11 +35,11 @@ namespace BradaTo.SDK
             else
             {
                 bool found = false;
-                // The pointer is released below only when this call created the wrapper.
+                // The pointer is released below only when this call reused an existing wrapper.
                 returned = Data_PO_SiteDefinition.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Release(native);
                 }
             }
@@ -77,7 +77,7 @@ namespace BradaTo.SDK
                 returned = Data_PO_SiteDefinition_Relative_LO.Factory.Get(out found, native);
                 if (found)
                 {
-                    // Only release if a new managed object was created.
+                    // Only release if an existing managed object was reused.
                     Djinee.Data_PO_SiteDefinition_Relative_LO_Release(native);
                 }
             }

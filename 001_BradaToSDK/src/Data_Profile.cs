@@ -75,7 +75,7 @@ namespace BradaTo.SDK
                 IntPtr result = Djinee.Data_Profile_Factory_Get_MediumProfile_UString_Float64_Float64(intMedProfile, ptrProfile, profileHeightDiameter, profileWidth);
                 bool found = false;
                 Data_Profile value = IntPtr.Zero != result ? Data_Profile.Factory.Get(out found, result) : null;
-                // Releases the pointer the native get handed over once a new wrapper has been made
+                // Releases the pointer the native get handed over once an existing wrapper has been found
                 // for it, so the reference is held only once.
                 if (found)
                 {

@@ -52,7 +52,7 @@ namespace BradaTo.SDK {
             } else {
                 Boolean found = false;
                 res = Factory.Get(out found, native);
-                // Releases the surplus reference when a new wrapper was created, so the one
+                // Releases the surplus reference when an existing wrapper was reused, so the one
                 // wrapper is its only holder.
                 if (found) {
                     Djinee.DatenaufmassModule_Release(native);

@@ -70,7 +70,7 @@ namespace BradaTo.SDK
 
         /// <summary>
         /// Returns null when the engine reports no such view. The handle is released here only if
-        /// the factory reports that it created a new wrapper.
+        /// the factory reports that it reused an existing wrapper.
         /// </summary>
         public CompUpdatable AsType_CompUpdatable()
         {

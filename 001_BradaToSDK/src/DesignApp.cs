@@ -42,7 +42,7 @@ public class DesignApp {
                 result = null;
             } else {
                 bool found = false;
-                // Reuses the wrapper cached for this handle; a newly made wrapper means the extra
+                // Reuses the wrapper cached for this handle; a reused wrapper means the extra
                 // native reference can be dropped.
                 result = DesignApp.Factory.Get(out found, native_instance);
                 if (found) {

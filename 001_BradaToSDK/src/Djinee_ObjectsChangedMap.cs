@@ -52,7 +52,7 @@ namespace BradaTo.SDK {
                 args = null;
             } else {
                 bool found = false;
-                // The incoming reference is released only when the factory made a new wrapper,
+                // The incoming reference is released only when the factory reused an existing wrapper,
                 // which keeps its own reference.
                 args = ObjectsChangedArgs.Factory.Get(out found, _args); if (found) { Djinee.ObjectsChangedArgs_Release(_args); }
             }

@@ -52,7 +52,7 @@ namespace BradaTo.SDK {
                 data = null;
             } else {
                 bool found = false;
-                // Only a newly made wrapper takes its own reference, so only then is the passed
+                // Only a reused wrapper already has its own reference, so only then is the passed
                 // reference released.
                 data = RequestDomainObjectData.Factory.Get(out found, _data); if (found) { Djinee.RequestDomainObjectData_Release(_data); }
             }

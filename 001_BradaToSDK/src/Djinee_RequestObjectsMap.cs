@@ -52,8 +52,8 @@ namespace BradaTo.SDK {
                 request = null;
             } else {
                 bool found = false;
-                // When the factory creates a new wrapper, that wrapper holds its own reference, so
-                // the reference passed in is released. An existing wrapper is returned unchanged.
+                // When the factory reuses an existing wrapper, that wrapper holds its own reference, so
+                // the reference passed in is released. A new wrapper takes it over instead.
                 request = RequestObjectContainer.Factory.Get(out found, _request); if (found) { Djinee.RequestObjectContainer_Release(_request); }
             }
 

@@ -52,8 +52,8 @@ namespace BradaTo.SDK {
                 args = null;
             } else {
                 bool found = false;
-                // A newly built wrapper holds its own reference, so the incoming one is released.
-                // An existing wrapper is reused.
+                // An existing wrapper holds its own reference, so the incoming one is released.
+                // A newly built wrapper takes it over.
                 args = TreeChangedArgs.Factory.Get(out found, _args); if (found) { Djinee.TreeChangedArgs_Release(_args); }
             }
 

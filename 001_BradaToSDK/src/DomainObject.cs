@@ -167,7 +167,7 @@ namespace BradaTo.SDK
       bool found = false;
       DomainObject resultValue = System.IntPtr.Zero != result ? Factory.Get(out found, result) : null;
       // The handle came from an AsType_ call, so it is released the same way as in the other
-      // conversions, and only when a new wrapper was created.
+      // conversions, and only when an existing wrapper was reused.
       if (found) { Djinee.DomainObject_Release(result); }
       System.GC.KeepAlive(this);
       return resultValue;

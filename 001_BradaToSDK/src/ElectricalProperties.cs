@@ -72,8 +72,8 @@ namespace BradaTo.SDK
             // A zero handle means no BIMObject holds this component, so result stays null.
             if (IntPtr.Zero != res) {
                 result = BIMObject.Factory.Get(out bool found, res);
-                // Release is paired with a freshly created wrapper. When Get returns an already
-                // known wrapper, the handle is not released here. Keep the Get and Release lines
+                // Release is paired with an already known wrapper. When Get returns a freshly
+                // created wrapper, the handle is not released here. Keep the Get and Release lines
                 // together, or the reference count on the native side gets out of step.
                 if (found) Djinee.BIMObject_Release(res);
             }
@@ -849,8 +849,8 @@ namespace BradaTo.SDK
                 BIMStorageStatistic result = null;
                 if (IntPtr.Zero != res) {
                     result = BIMStorageStatistic.Factory.Get(out bool found, res);
-                    // Released only when Get built a new wrapper for this handle, as in the other
-                    // factory lookups.
+                    // Released only when Get reused an existing wrapper for this handle, as in the
+                    // other factory lookups.
                     if (found) Djinee.BIMStorageStatistic_Release(res);
                 }
                 if (storage != null) GC.KeepAlive(storage);
@@ -1119,7 +1119,7 @@ namespace BradaTo.SDK
                 BIMMapping result = null;
                 if (IntPtr.Zero != res) {
                     result = BIMMapping.Factory.Get(out bool found, res);
-                    // Released only when Get created a new wrapper for this mapping handle.
+                    // Released only when Get reused an existing wrapper for this mapping handle.
                     if (found) Djinee.BIMMapping_Release(res);
                 }
                 GC.KeepAlive(xmlFile);

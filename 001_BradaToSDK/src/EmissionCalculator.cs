@@ -34,7 +34,7 @@ namespace BradaTo.SDK
 			{
 				bool found;
 				
-				// When a new wrapper is made, the reference from the native result is released, so
+				// When an existing wrapper is reused, the reference from the native result is released, so
 				// the wrapper owns exactly one.
 				wretval = (Emission.Factory.Get(out found, retval));
 				if (found)
@@ -367,7 +367,7 @@ namespace BradaTo.SDK
 				{
 					bool found;
 					
-					// A newly created wrapper owns its own reference, so the one returned by
+					// A reused existing wrapper owns its own reference, so the one returned by
 					// creation is released here.
 					wretval = (EmissionCalculator.Factory.Get(out found, retval));
 					if (found)

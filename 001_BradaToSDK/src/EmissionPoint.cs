@@ -109,7 +109,7 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero != nativeInstancePtr)
                 {
                     bool found = false;
-                    // When the wrapper is fresh, the reference from this call is dropped because
+                    // When the wrapper is reused, the reference from this call is dropped because
                     // the wrapper holds its own.
                     ret = EmissionPoint.Factory.Get(out found, nativeInstancePtr);
                     if (found)

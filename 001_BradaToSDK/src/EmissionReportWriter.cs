@@ -114,7 +114,7 @@ namespace BradaTo.SDK
                 {
                     bool found = false;
                     // The base factory may hand back an existing wrapper for the same pointer;
-                    // when it reports a fresh one the extra native reference from the call is
+                    // when it reports a reused one the extra native reference from the call is
                     // released here.
                     ret = EmissionReportWriter.Factory.Get(out found, nativeInstancePtr);
                     if (found)

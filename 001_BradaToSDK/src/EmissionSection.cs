@@ -33,8 +33,8 @@ namespace BradaTo.SDK
 			{
 				bool found;
 				
-				// The factory may return an existing wrapper for the same native object; a newly
-				// created one causes the extra reference from the cast to be released.
+				// The factory may return an existing wrapper for the same native object; such a
+				// reused one causes the extra reference from the cast to be released.
 				wretval = (Factory.Get(out found, retval));
 				if (found)
 				{

@@ -33,7 +33,7 @@ namespace BradaTo.SDK
 			{
 				bool found;
 				
-				// A newly created wrapper holds its own reference, so the extra one from the cast
+				// A reused existing wrapper holds its own reference, so the extra one from the cast
 				// is released.
 				wretval = (EmissionSection.Factory.Get(out found, retval));
 				if (found)

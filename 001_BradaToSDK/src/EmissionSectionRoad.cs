@@ -34,7 +34,7 @@ namespace BradaTo.SDK
 			{
 				bool found;
 				
-				// A zero cast result returns null; a newly created wrapper makes the extra
+				// A zero cast result returns null; a reused existing wrapper makes the extra
 				// reference redundant, so it is released.
 				wretval = (EmissionSection.Factory.Get(out found, retval));
 				if (found)
@@ -125,8 +125,8 @@ namespace BradaTo.SDK
 				{
 					bool found;
 					
-					// The wrapper keeps its own reference, so the one from creation is released
-					// when a new wrapper was made.
+					// An existing wrapper keeps its own reference, so the one from creation is released
+					// when that wrapper was reused.
 					wretval = (EmissionSectionRoad.Factory.Get(out found, retval));
 					if (found)
 					{

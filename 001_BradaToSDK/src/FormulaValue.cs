@@ -132,7 +132,7 @@ namespace BradaTo.SDK
         {
         	/// <summary>
         	/// Each overload below creates one kind of part. The factory lookup returns a shared
-        	/// wrapper, and when that wrapper is new the extra native reference is released so only
+        	/// wrapper, and when that wrapper already existed the extra native reference is released so only
         	/// the wrapper keeps the object alive.
         	/// </summary>
         	public FormulaValue Get()

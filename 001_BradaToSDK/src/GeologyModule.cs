@@ -60,8 +60,8 @@ namespace BradaTo.SDK {
       else
       {
         bool found = false;
-        // A newly built wrapper holds its own reference, so the one from TryGet is released to
-        // keep the count balanced; an existing wrapper is reused.
+        // A reused existing wrapper holds its own reference, so the one from TryGet is released to
+        // keep the count balanced; a new wrapper keeps it.
         ret_val = Factory.Get(out found, result);
         if (found)
           Djinee.GeologyModule_Release(result);

@@ -15,7 +15,7 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.GradienteAlignment_GetGradientePolyline(instance
         );
       bool found = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out found, result);
-      // The reference from the call is released only when a new managed wrapper was built for it.
+      // The reference from the call is released only when an existing managed wrapper was reused for it.
       if (found) { Djinee.GradientePolyline_Release(result); }
       GC.KeepAlive(this);
       return __result;
@@ -98,7 +98,7 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.GradienteAlignment_TryCreateGradientePolyline_Float64_Float64_Float64(instance
         , startStation, endStation, newStartStation);
       bool found = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out found, result);
-      // The call's reference is released only when a new wrapper was created, matching the other
+      // The call's reference is released only when an existing wrapper was reused, matching the other
       // factory lookups.
       if (found) { Djinee.GradientePolyline_Release(result); }
       GC.KeepAlive(this);

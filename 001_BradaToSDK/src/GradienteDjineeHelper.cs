@@ -89,7 +89,7 @@ public class GradienteDjineeHelper {
         else
         {
             bool found = false;
-            // The native release call runs only when Factory.Get built a new wrapper for this
+            // The native release call runs only when Factory.Get reused an existing wrapper for this
             // handle.
             returnValue = Factory.Get(out found, unitInstance);
             if (found)

@@ -12,7 +12,7 @@ namespace BradaTo.SDK
         public Curve1D GetCurve()
         {
             // A zero pointer means no curve, and the method returns null. Release is called only
-            // when the factory reports a newly created wrapper. When an existing wrapper is reused
+            // when the factory reports a reused existing wrapper. When a new wrapper is created
             // for this pointer, it is not called.
             var ptr = Djinee.GradientePolyline_GetCurve(this.instance);
             Curve1D Curve1DRet = null;
@@ -34,7 +34,7 @@ namespace BradaTo.SDK
         public GradienteSettings GetSettings()
         {
             // Same null and release rule as GetCurve: zero gives null, and Release runs only when
-            // a new wrapper was made.
+            // an existing wrapper was reused.
             var ptr = Djinee.GradientePolyline_GetSettings(this.instance);
             GradienteSettings GradienteSettingsRet = null;
             if (IntPtr.Zero != ptr)

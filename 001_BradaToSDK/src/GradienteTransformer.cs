@@ -22,7 +22,7 @@ namespace BradaTo.SDK
          {
             bool found = false;
             ret = GradienteTransformer.Factory.Get(out found, tempValuePtr);
-            // A newly created wrapper keeps one reference, so the extra one returned by the cast
+            // An existing wrapper keeps one reference, so the extra one returned by the cast
             // is released.
             if (found)
             {

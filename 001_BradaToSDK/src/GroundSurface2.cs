@@ -12,8 +12,8 @@ namespace BradaTo.SDK
   {
     /// <summary>
     /// Returns null when the native call yields a zero handle. The factory is looked up with the
-    /// handle. When it reports a new wrapper, the handle is released once here, and the wrapper's
-    /// finalizer releases it again later.
+    /// handle. When it reports an existing wrapper, the handle is released once here; a new wrapper
+    /// keeps it, and its finalizer releases it later.
     /// </summary>
     public GroundModel2 TryGetGroundModel()
     {

@@ -55,7 +55,7 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero != theResult)
 			{
 				bool found = false;
-				// On a new wrapper, the reference from the cast call is released at once, leaving
+				// On a reused wrapper, the reference from the cast call is released at once, leaving
 				// the native count as it was.
 				theManagedResult = PetTexture.Factory.Get(out found, theResult);
 				if (found)

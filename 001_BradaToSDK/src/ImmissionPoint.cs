@@ -178,7 +178,7 @@ namespace BradaTo.SDK
                     ret = ImmissionPoint.Factory.Get(out found, nativeInstancePtr);
                     if (found)
                     {
-                        // A fresh wrapper has taken its own reference, so the one returned by the
+                        // A reused wrapper already has its own reference, so the one returned by the
                         // copy call is released.
                         Djinee.ImmissionPoint_Release(nativeInstancePtr);
                     }

@@ -118,7 +118,7 @@ namespace BradaTo.SDK
                     ret = ImmissionSectionCalculator.Factory.Get(out found, nativeInstancePtr);
                     if (found)
                     {
-                        // A fresh wrapper owns its own reference, so the one from the factory call
+                        // An existing wrapper owns its own reference, so the one from the factory call
                         // is released.
                         Djinee.ImmissionSectionCalculator_Release(nativeInstancePtr);
                     }

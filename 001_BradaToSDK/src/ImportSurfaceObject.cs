@@ -115,7 +115,7 @@ namespace BradaTo.SDK
                 // The factory either reuses an existing wrapper for this native pointer or creates
                 // a new one.
                 __result0 = CompProperties.Factory.Get(out found, native);
-                // A freshly created wrapper takes its own reference in its constructor path, so
+                // An already existing wrapper holds its own reference from its constructor path, so
                 // the extra reference handed back by the engine is released here to keep the count
                 // balanced; dropping this release leaks the native facet.
                 if (found)
@@ -136,7 +136,7 @@ namespace BradaTo.SDK
         public DomainObject AsType_DomainObject()
         {
             // Same ownership pattern as AsType_CompProperties: null when the facet is absent, and
-            // the engine reference is released when a new wrapper was made.
+            // the engine reference is released when an existing wrapper was reused.
             var __ret =  Djinee.ImportSurfaceObject_AsType_DomainObject(instance);
             DomainObject __result0;
             if (__ret == IntPtr.Zero) __result0 = null;

@@ -38,7 +38,7 @@ namespace BradaTo.SDK
                 bool found;
                 // This is the class's own Factory, so the wrapper is tracked alongside the others.
                 __result0 = Factory.Get(out found, native);
-                // The engine's extra reference is released only when a new wrapper took its own.
+                // The engine's extra reference is released only when an existing wrapper already had its own.
                 if (found)
                     Djinee.Interaction_Release(native);
             }

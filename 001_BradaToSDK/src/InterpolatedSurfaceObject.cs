@@ -104,7 +104,7 @@ namespace BradaTo.SDK
                 bool found;
                 // Reuses or creates the wrapper for this pointer.
                 __result0 = CompProperties.Factory.Get(out found, native);
-                // A new wrapper holds its own reference, so the engine's returned reference is
+                // A reused wrapper holds its own reference, so the engine's returned reference is
                 // released to avoid a leak.
                 if (found)
                     Djinee.CompProperties_Release(native);
@@ -122,8 +122,8 @@ namespace BradaTo.SDK
         
         public DomainObject AsType_DomainObject()
         {
-            // Same pattern: null when absent, and the engine reference is released when a new
-            // wrapper was created.
+            // Same pattern: null when absent, and the engine reference is released when an existing
+            // wrapper was reused.
             var __ret =  Djinee.InterpolatedSurfaceObject_AsType_DomainObject(instance);
             DomainObject __result0;
             if (__ret == IntPtr.Zero) __result0 = null;

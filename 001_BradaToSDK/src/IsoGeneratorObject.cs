@@ -102,7 +102,7 @@ namespace BradaTo.SDK
                 var native = __ret;
                 bool found;
                 __result0 = CompProperties.Factory.Get(out found, native);
-                // A new wrapper holds its own reference, so the engine's returned reference is
+                // An existing wrapper holds its own reference, so the engine's returned reference is
                 // released to balance the count.
                 if (found)
                     Djinee.CompProperties_Release(native);
@@ -120,7 +120,7 @@ namespace BradaTo.SDK
         
         public DomainObject AsType_DomainObject()
         {
-            // Null when absent; the engine reference is released when a new wrapper was made.
+            // Null when absent; the engine reference is released when an existing wrapper was reused.
             var __ret =  Djinee.IsoGeneratorObject_AsType_DomainObject(instance);
             DomainObject __result0;
             if (__ret == IntPtr.Zero) __result0 = null;
@@ -170,7 +170,7 @@ namespace BradaTo.SDK
         
         public CompShapeObject AsType_CompShapeObject()
         {
-            // Null when there is no shape facet; the same release-on-create rule applies.
+            // Null when there is no shape facet; the same release-on-reuse rule applies.
             var __ret =  Djinee.IsoGeneratorObject_AsType_CompShapeObject(instance);
             CompShapeObject __result0;
             if (__ret == IntPtr.Zero) __result0 = null;

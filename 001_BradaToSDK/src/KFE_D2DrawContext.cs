@@ -41,11 +41,11 @@ namespace BradaTo.SDK
             else
             {
                 bool found;
-                // Get maps the handle to its shared wrapper and reports through isNew whether it
-                // built a new one.
+                // Get maps the handle to its shared wrapper and reports through found whether it
+                // reused an existing one.
                 __retManaged = (BradaTo.SDK.KFE_D2DrawScene.Factory.Get(out found, __ret));          
-                // The native reference from DefineScene is released only when a new wrapper was
-                // made. Changing this pairing changes the native reference count.
+                // The native reference from DefineScene is released only when an existing wrapper was
+                // reused. Changing this pairing changes the native reference count.
                 if (found)
                 {
                     Djinee.KFE_D2DrawScene_Release(__ret);

@@ -54,7 +54,7 @@ namespace BradaTo.SDK
                     __retManaged = (BradaTo.SDK.KFE_Image.Factory.Get(out found, __ret));          
                     if (found)
                     {
-                        // The native reference is released only when a new wrapper was made.
+                        // The native reference is released only when an existing wrapper was reused.
                         Djinee.KFE_Image_Release(__ret);
                     }
                 }

@@ -74,7 +74,7 @@ namespace BradaTo.SDK
                 {
                     bool found;
                     __retManaged = (BradaTo.SDK.KFE_Material.Factory.Get(out found, __ret));          
-                    // The native reference is released only when a new wrapper was created,
+                    // The native reference is released only when an existing wrapper was reused,
                     // matching the pattern used by all the factories.
                     if (found)
                     {

@@ -73,7 +73,7 @@ namespace BradaTo.SDK
                 {
                     bool found;
                     __retManaged = (BradaTo.SDK.KFE_MipData.Factory.Get(out found, __ret));          
-                    // The native reference is released only when the factory built a new wrapper
+                    // The native reference is released only when the factory reused an existing wrapper
                     // for it.
                     if (found)
                     {

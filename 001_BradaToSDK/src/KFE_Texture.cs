@@ -54,7 +54,7 @@ namespace BradaTo.SDK
                 {
                     bool found;
                     __retManaged = (BradaTo.SDK.KFE_Texture.Factory.Get(out found, __ret));          
-                    // The native reference is released only when a new wrapper was made.
+                    // The native reference is released only when an existing wrapper was reused.
                     if (found)
                     {
                         Djinee.KFE_Texture_Release(__ret);

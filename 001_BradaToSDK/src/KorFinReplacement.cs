@@ -93,8 +93,8 @@ namespace BradaTo.SDK
                 {
                     bool found = false;
                     result = Factory.Get(out found, _result);
-                    // The handle from native is released only when Get reports a new wrapper. Keep
-                    // this branch paired with the Get call.
+                    // The handle from native is released only when Get reports an existing wrapper.
+                    // Keep this branch paired with the Get call.
                     if (found)
                     {
                         Djinee.KorFinReplacement_Release(_result);

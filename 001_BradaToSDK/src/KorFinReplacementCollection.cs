@@ -58,7 +58,7 @@ namespace BradaTo.SDK
                 {
                     bool found = false;
                     result = KorFinReplacement.Factory.Get(out found, _result);
-                    // The native handle is released only when Get reports a newly created wrapper.
+                    // The native handle is released only when Get reports a reused existing wrapper.
                     if (found)
                     {
                         Djinee.KorFinReplacement_Release(_result);

@@ -174,8 +174,8 @@ namespace BradaTo.SDK
 				LVAG __ret = null;
 				if (IntPtr.Zero != __native) {
 					var found = false;
-					// The returned reference is released only when the factory reports a newly
-					// built wrapper.
+					// The returned reference is released only when the factory reports an already
+					// existing wrapper.
 					__ret = LVAG.Factory.Get (out found, __native);
 					if (found) {
 						Djinee.LVAG_Release (__native);

@@ -175,8 +175,8 @@ namespace BradaTo.SDK
 				LVAN __ret = null;
 				if (IntPtr.Zero != __native) {
 					var found = false;
-					// A new wrapper is built only when none exists for the returned handle; only
-					// then is that reference released here.
+					// A new wrapper is built only when none exists for the returned handle; otherwise
+					// that reference is released here.
 					__ret = LVAN.Factory.Get (out found, __native);
 					if (found) {
 						Djinee.LVAN_Release (__native);

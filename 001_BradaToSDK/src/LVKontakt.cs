@@ -254,8 +254,8 @@ namespace BradaTo.SDK
 				LVKontakt __ret = null;
 				if (IntPtr.Zero != __native) {
 					var found = false;
-					// The returned reference is released only when the factory reports a newly
-					// built wrapper.
+					// The returned reference is released only when the factory reports a reused
+					// existing wrapper.
 					__ret = LVKontakt.Factory.Get (out found, __native);
 					if (found) {
 						Djinee.LVKontakt_Release (__native);

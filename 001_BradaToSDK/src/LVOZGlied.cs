@@ -89,7 +89,7 @@ namespace BradaTo.SDK
             else
             {
                 var found = false;
-                // A new wrapper takes ownership of retVal, and the extra native reference is then
+                // A new wrapper takes ownership of retVal, otherwise the extra native reference is
                 // released so only the wrapper holds it.
                 managed_retVal = CompProperties.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
@@ -119,7 +119,7 @@ namespace BradaTo.SDK
             {
                 var found = false;
                 // Same ownership handoff as in AsType_CompProperties: the release is done only for
-                // a freshly created wrapper.
+                // a reused existing wrapper.
                 managed_retVal = DomainObject.Factory.Get(out found, retVal);
                 // Protect customly managed instance from deletion by GC: This is 
                 // necessary in case of transfer native -> managed memory management!

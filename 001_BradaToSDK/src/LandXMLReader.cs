@@ -61,7 +61,7 @@ namespace BradaTo.SDK
 			// The factory reports whether it built a new wrapper for this pointer or returned an
 			// existing one.
 			LandXML_Alignment managedResult = LandXML_Alignment.Factory.Get(out found, result);
-			// When a new wrapper was built, the handle returned by the call is released, so the
+			// When an existing wrapper was returned, the handle returned by the call is released, so the
 			// wrapper is left holding a single reference.
 			if (found)
 				BradaTo.SDK.Djinee.LandXML_Alignment_Release(result);

@@ -117,7 +117,7 @@ namespace BradaTo.SDK
 				if (IntPtr.Zero == result)
 					return null;
 				bool found;
-				// A new wrapper takes over the handle after the extra reference from the call is
+				// A new wrapper takes over the handle; otherwise the extra reference from the call is
 				// released.
 				LandXMLWriter managedResult = LandXMLWriter.Factory.Get(out found, result);
 				if (found)

@@ -31,7 +31,7 @@ public class LandXML_ProfileSection
         {
             bool found;
             retObj = LandXML_ProfileSectionLine.Factory.Get(out found, ret);
-            // When the factory created a new wrapper, that wrapper already holds a reference, so
+            // When the factory reused an existing wrapper, that wrapper already holds a reference, so
             // the one returned by the getter is dropped here.
             if (found)
             {

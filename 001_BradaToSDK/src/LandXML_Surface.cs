@@ -112,7 +112,7 @@ public class LandXML_Surface
             {
                 bool found;
                 retObj = LandXML_Surface.Factory.Get(out found, ret);
-                // When the flag is set, the factory's new wrapper already owns a reference, so the
+                // When the flag is set, the factory's existing wrapper already owns a reference, so the
                 // duplicate one is released.
                 if (found)
                 {

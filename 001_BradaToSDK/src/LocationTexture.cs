@@ -57,7 +57,7 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero != theResult)
 			{
 				bool found = false;
-				// When the factory reports a new wrapper, the extra native reference from the cast
+				// When the factory reports an existing wrapper, the extra native reference from the cast
 				// call is released at once, so the native object gains no reference from this
 				// call.
 				theManagedResult = PetTexture.Factory.Get(out found, theResult);

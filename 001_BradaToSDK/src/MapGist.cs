@@ -199,7 +199,7 @@ namespace BradaTo.SDK
 				return null;
 			bool found;
 			MapGistTile managedResult = MapGistTile.Factory.Get(out found, result);
-			// The extra handle reference is released once a new tile wrapper owns it.
+			// The extra handle reference is released when an existing tile wrapper is reused.
 			if (found)
 				BradaTo.SDK.Djinee.MapGistTile_Release(result);
 			GC.KeepAlive(this);

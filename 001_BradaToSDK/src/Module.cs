@@ -9,9 +9,9 @@ namespace BradaTo.SDK
     public static AreaModule TryGet()
     {
       // The native call returns a reference the caller owns. When the factory wraps it for the
-      // first time, that wrapper keeps its own reference and releases it in its finalizer, so the
-      // extra one from this call is dropped here. When a wrapper already exists, the existing
-      // managed object is returned instead.
+      // first time, that wrapper keeps this reference and releases it in its finalizer. When a
+      // wrapper already exists, the existing managed object is returned instead, and the extra
+      // one from this call is dropped here.
       var native = Djinee.AreaModule_TryGet();
       bool found = false;
       // Returns null when the native side has no module, so callers must check the result before
@@ -29,8 +29,8 @@ namespace BradaTo.SDK
       var nativeViewport = (null != viewport ? viewport.instance : IntPtr.Zero);
       var native = Djinee.AreaModule_TryCreateArea_D2Viewport(instance, nativeViewport);
       bool found = false;
-      // Same ownership rule as TryGet: the extra native reference is released only when a new
-      // wrapper was created for it.
+      // Same ownership rule as TryGet: the extra native reference is released only when an existing
+      // wrapper was reused for it.
       Area managed = IntPtr.Zero == native ? null : Area.Factory.Get(out found, native);
       if (found)
       {

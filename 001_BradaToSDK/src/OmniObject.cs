@@ -78,7 +78,7 @@ namespace BradaTo.SDK
                 else
                 {
                     bool found = false;
-                    // The handle is released only when Get reports a newly created wrapper.
+                    // The handle is released only when Get reports a reused existing wrapper.
                     result = CompProperties.Factory.Get(out found, _result);
                     if (found)
                     {

@@ -88,8 +88,8 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterialDataColor.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Only when this call made the wrapper is the getter's reference released, so
-					// the count stays balanced.
+					// Only when this call reused an existing wrapper is the getter's reference
+					// released, so the count stays balanced.
 					Djinee.PetMaterialDataColor_Release(theResult);
 				}
 			}
@@ -114,7 +114,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterialDataAlpha.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the getter's reference when the wrapper is new.
+					// Releases the getter's reference when the wrapper is reused.
 					Djinee.PetMaterialDataAlpha_Release(theResult);
 				}
 			}
@@ -139,7 +139,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterialDataTransparency.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the getter's reference when the wrapper is new.
+					// Releases the getter's reference when the wrapper is reused.
 					Djinee.PetMaterialDataTransparency_Release(theResult);
 				}
 			}
@@ -178,7 +178,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterial.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// For a new wrapper, the cast call's extra reference is given back.
+					// For a reused wrapper, the cast call's extra reference is given back.
 					Djinee.PetMaterial_Release(theResult);
 				}
 			}
@@ -212,7 +212,7 @@ namespace BradaTo.SDK
 					theManagedResult = PetGenericMaterial.Factory.Get(out found, theResult);
 					if (found)
 					{
-						// Releases the creation reference when a new wrapper was made, leaving the
+						// Releases the creation reference when an existing wrapper was reused, leaving the
 						// wrapper's finalizer as the remaining owner.
 						Djinee.PetGenericMaterial_Release(theResult);
 					}

@@ -90,7 +90,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterialDataColor.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the reference from the getter when a new wrapper was made, so that
+					// Releases the reference from the getter when an existing wrapper was reused, so that
 					// wrapper's finalizer makes the matching single release.
 					Djinee.PetMaterialDataColor_Release(theResult);
 				}
@@ -116,7 +116,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterialDataAlpha.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the getter's reference only when a new wrapper was made.
+					// Releases the getter's reference only when an existing wrapper was reused.
 					Djinee.PetMaterialDataAlpha_Release(theResult);
 				}
 			}
@@ -141,7 +141,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterialDataTransparency.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the getter's reference only when this call made the wrapper.
+					// Releases the getter's reference only when this call reused an existing wrapper.
 					Djinee.PetMaterialDataTransparency_Release(theResult);
 				}
 			}
@@ -180,7 +180,7 @@ namespace BradaTo.SDK
 				theManagedResult = Factory.Get(out found, theResult);
 				if (found)
 				{
-					// For a new wrapper, the cast call's extra reference is released once.
+					// For a reused wrapper, the cast call's extra reference is released once.
 					Djinee.PetMaterial_Release(theResult);
 				}
 			}
@@ -218,7 +218,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetGenericMaterial.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the cast call's extra reference when the wrapper is new.
+					// Releases the cast call's extra reference when the wrapper is reused.
 					Djinee.PetGenericMaterial_Release(theResult);
 				}
 			}
@@ -257,7 +257,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetSolidColorMaterial.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the cast call's extra reference when the wrapper is new.
+					// Releases the cast call's extra reference when the wrapper is reused.
 					Djinee.PetSolidColorMaterial_Release(theResult);
 				}
 			}

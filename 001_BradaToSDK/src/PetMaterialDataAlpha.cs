@@ -54,7 +54,7 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero != theResult)
 			{
 				bool found = false;
-				// If the factory made a new wrapper, the cast call's extra reference is released
+				// If the factory reused an existing wrapper, the cast call's extra reference is released
 				// so the count stays balanced.
 				theManagedResult = PetMaterialData.Factory.Get(out found, theResult);
 				if (found)

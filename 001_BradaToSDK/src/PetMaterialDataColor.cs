@@ -57,12 +57,12 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero != theResult)
 			{
 				bool found = false;
-				// The out flag tells whether this call made the wrapper; only then is the
+				// The out flag tells whether the wrapper already existed; only then is the
 				// reference from the native getter given back.
 				theManagedResult = PetTexture.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the reference the native getter added, so the new wrapper's
+					// Releases the reference the native getter added, so the existing wrapper's
 					// finalizer is the only owner of a matching release.
 					Djinee.PetTexture_Release(theResult);
 				}
@@ -128,7 +128,7 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero != theResult)
 			{
 				bool found = false;
-				// On a new wrapper, the extra native reference from the cast call is released
+				// On a reused wrapper, the extra native reference from the cast call is released
 				// once.
 				theManagedResult = PetMaterialData.Factory.Get(out found, theResult);
 				if (found)

@@ -41,7 +41,7 @@ namespace BradaTo.SDK
 			if (System.IntPtr.Zero != theResult)
 			{
 				bool found = false;
-				// For a new wrapper, the extra reference returned by the cast call is given back.
+				// For a reused wrapper, the extra reference returned by the cast call is given back.
 				theManagedResult = PetMaterialData.Factory.Get(out found, theResult);
 				if (found)
 				{

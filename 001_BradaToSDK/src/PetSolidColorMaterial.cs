@@ -87,7 +87,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterialDataColor.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the getter's reference when the wrapper is new, keeping the count
+					// Releases the getter's reference when the wrapper is reused, keeping the count
 					// balanced.
 					Djinee.PetMaterialDataColor_Release(theResult);
 				}
@@ -113,7 +113,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterialDataAlpha.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the getter's reference when a new wrapper was made.
+					// Releases the getter's reference when an existing wrapper was reused.
 					Djinee.PetMaterialDataAlpha_Release(theResult);
 				}
 			}
@@ -138,7 +138,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterialDataTransparency.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// Releases the getter's reference when a new wrapper was made.
+					// Releases the getter's reference when an existing wrapper was reused.
 					Djinee.PetMaterialDataTransparency_Release(theResult);
 				}
 			}
@@ -177,7 +177,7 @@ namespace BradaTo.SDK
 				theManagedResult = PetMaterial.Factory.Get(out found, theResult);
 				if (found)
 				{
-					// For a new wrapper, the cast call's extra reference is released once.
+					// For a reused wrapper, the cast call's extra reference is released once.
 					Djinee.PetMaterial_Release(theResult);
 				}
 			}

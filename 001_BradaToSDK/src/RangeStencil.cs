@@ -13,7 +13,7 @@ namespace BradaTo.SDK
 
 		/// <summary>
 		/// Returns null when native code yields no prospect. The native reference is released only
-		/// when the factory has just built a new wrapper, as in every factory-backed return here.
+		/// when the factory has reused an existing wrapper, as in every factory-backed return here.
 		/// </summary>
 		public DelayedCloudProspect ExtractDelayedProspect()
 		{
@@ -275,7 +275,7 @@ namespace BradaTo.SDK
 				var id__ = id.instance;
 				var original__ = original != null ? original.instance : IntPtr.Zero;
 				var native = Djinee.RangeStencil_Factory_ConvertFromOld_Guid_SpatStencil(id__, original__);
-				// The release happens only for a newly created wrapper, keeping the same ownership
+				// The release happens only when an existing wrapper is reused, keeping the same ownership
 				// rule as the other factory calls.
 				bool found = false; var returnValue = IntPtr.Zero == native ? null : RangeStencil.Factory.Get(out found, native); if (found) Djinee.RangeStencil_Release(native);
 				GC.KeepAlive(id);

@@ -77,7 +77,7 @@ namespace BradaTo.SDK
                 var native = __ret;
                 bool found;
                 __result0 = Interaction.Factory.Get(out found, native);
-                // The engine reference is released only when a new wrapper took its own.
+                // The engine reference is released only when a reused wrapper already has its own.
                 if (found)
                     Djinee.Interaction_Release(native);
             }

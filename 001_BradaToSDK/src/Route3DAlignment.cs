@@ -55,7 +55,7 @@ namespace BradaTo.SDK {
       IntPtr result = Djinee.Route3DAlignment_TryGetVerticalAlignment(instance
         );
       bool found = false; IVerticalAlignment __result = (IntPtr.Zero == result) ? null : IVerticalAlignment.Factory.Get(out found, result);
-      // The native reference is released only when a new managed wrapper was built, in the same
+      // The native reference is released only when an existing managed wrapper was reused, in the same
       // way as for the horizontal part.
       if (found) { Djinee.IVerticalAlignment_Release(result); }
       GC.KeepAlive(this);
@@ -567,7 +567,7 @@ namespace BradaTo.SDK {
     public GradientePolyline TryCreateGradientePolyline(double startStation, double endStation
         , double newStartStation) {
       // The returned polyline's stations are shifted according to newStartStation. The reference
-      // from the call is released only when a new wrapper was built.
+      // from the call is released only when an existing wrapper was reused.
       IntPtr result = Djinee.Route3DAlignment_TryCreateGradientePolyline_Float64_Float64_Float64(instance
         , startStation, endStation, newStartStation);
       bool found = false; GradientePolyline __result = (IntPtr.Zero == result) ? null : GradientePolyline.Factory.Get(out found, result);

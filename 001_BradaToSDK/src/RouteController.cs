@@ -15,8 +15,8 @@ public class RouteController {
   public bool IsType_CompProperties() { bool returnValue = Djinee.RouteController_IsType_CompProperties(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
   /// A zero handle means this controller is not of the requested kind, so null is returned.
-  /// Otherwise the shared factory supplies the wrapper, and the native release call runs only if a
-  /// new wrapper was created.
+  /// Otherwise the shared factory supplies the wrapper, and the native release call runs only if an
+  /// existing wrapper was reused.
   /// </summary>
   public CompProperties AsType_CompProperties() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_CompProperties(instance); CompProperties returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = CompProperties.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.CompProperties_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_RouteController() { bool returnValue = Djinee.RouteController_IsType_RouteController(instance); GC.KeepAlive(this); return returnValue; }
@@ -28,24 +28,24 @@ public class RouteController {
   public bool IsType_AchseVertexController() { bool returnValue = Djinee.RouteController_IsType_AchseVertexController(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
   /// This follows the same pattern as the other conversions. Null means native code returned no
-  /// handle, and the release call runs only for a newly created wrapper.
+  /// handle, and the release call runs only for a reused existing wrapper.
   /// </summary>
   public AchseVertexController AsType_AchseVertexController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_AchseVertexController(instance); AchseVertexController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = AchseVertexController.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.AchseVertexController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_GradienteVertexController() { bool returnValue = Djinee.RouteController_IsType_GradienteVertexController(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
   /// The result is null on a zero handle. The handle is released only when
-  /// GradienteVertexController.Factory created the wrapper.
+  /// GradienteVertexController.Factory reused an existing wrapper.
   /// </summary>
   public GradienteVertexController AsType_GradienteVertexController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_GradienteVertexController(instance); GradienteVertexController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = GradienteVertexController.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.GradienteVertexController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_GradienteParabelController() { bool returnValue = Djinee.RouteController_IsType_GradienteParabelController(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
-  /// The result is null on a zero handle. The handle is released only when the factory reports a
-  /// new wrapper.
+  /// The result is null on a zero handle. The handle is released only when the factory reports an
+  /// existing wrapper.
   /// </summary>
   public GradienteParabelController AsType_GradienteParabelController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_GradienteParabelController(instance); GradienteParabelController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = GradienteParabelController.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.GradienteParabelController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
   public bool IsType_AchseVertexParameterController() { bool returnValue = Djinee.RouteController_IsType_AchseVertexParameterController(instance); GC.KeepAlive(this); return returnValue; }
   /// <summary>
-  /// The result is null on a zero handle. The handle is released only when a new wrapper was built.
+  /// The result is null on a zero handle. The handle is released only when an existing wrapper was reused.
   /// </summary>
   public AchseVertexParameterController AsType_AchseVertexParameterController() { IntPtr intPtrReturnValue = Djinee.RouteController_AsType_AchseVertexParameterController(instance); AchseVertexParameterController returnValue; if (IntPtr.Zero == intPtrReturnValue) { returnValue = null; } else { bool found = false; returnValue = AchseVertexParameterController.Factory.Get(out found, intPtrReturnValue); if (found) { Djinee.AchseVertexParameterController_Release(intPtrReturnValue); } } GC.KeepAlive(this); return returnValue; }
 

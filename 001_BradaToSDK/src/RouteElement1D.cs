@@ -115,7 +115,7 @@ namespace BradaTo.SDK
           returnValueNative);
         if (found)
       {
-          // A newly made wrapper already holds the reference, so the extra one from the cast is
+          // A reused wrapper already holds the reference, so the extra one from the cast is
           // released.
           Djinee.RouteElement1D_Release(returnValueNative);
       }

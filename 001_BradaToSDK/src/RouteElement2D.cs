@@ -22,7 +22,7 @@ namespace BradaTo.SDK
          {
             bool found = false;
             ret = RouteElement2D.Factory.Get(out found, tempValuePtr);
-            // A newly created wrapper keeps one reference, so the extra one returned by the cast
+            // A reused existing wrapper keeps one reference, so the extra one returned by the cast
             // is released.
             if (found)
             {
@@ -348,7 +348,7 @@ public void GetEndPosition(out PointD2 aimEnd)
          {
             bool found = false;
             ret = RouteElement2D.Factory.Get(out found, tempValuePtr);
-            // A newly created wrapper keeps one reference, so the extra one returned by the native
+            // A reused existing wrapper keeps one reference, so the extra one returned by the native
             // call is released.
             if (found)
             {

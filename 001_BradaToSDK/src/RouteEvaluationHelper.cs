@@ -111,7 +111,7 @@ public class RouteEvaluationHelper {
         else
         {
             bool found = false;
-            // The native release call follows only when Factory.Get created a new wrapper for the
+            // The native release call follows only when Factory.Get reused an existing wrapper for the
             // returned handle.
             returnValue = Factory.Get(out found, unitInstance);
             if (found)

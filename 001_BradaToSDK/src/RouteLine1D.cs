@@ -111,7 +111,7 @@ namespace BradaTo.SDK
           returnValueNative);
         if (found)
       {
-          // Releases the duplicate reference when the factory has just built the wrapper.
+          // Releases the duplicate reference when the factory has reused an existing wrapper.
           Djinee.RouteElement1D_Release(returnValueNative);
       }
 

@@ -90,7 +90,7 @@ namespace BradaTo.SDK
                 // The factory returns the existing wrapper for this pointer if there is one,
                 // otherwise a new one.
                 __retRet = ElementScope.Factory.Get(out found, __ret);
-                // When a new wrapper was made, the extra native reference returned by this call is
+                // When a wrapper was reused, the extra native reference returned by this call is
                 // released, so each pointer keeps one reference however often it is fetched.
                 if (found)
                     Djinee.ElementScope_Release(__ret);

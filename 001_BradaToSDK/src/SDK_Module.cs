@@ -158,7 +158,7 @@ namespace BradaTo.SDK
                 else
                 {
                     bool found = false;
-                    // The handle is released only when Get reports a newly created wrapper.
+                    // The handle is released only when Get reports a reused existing wrapper.
                     result = SDK_Project.Factory.Get(out found, _result);
                     if (found)
                     {

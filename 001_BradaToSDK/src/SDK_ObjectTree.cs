@@ -36,7 +36,7 @@ namespace BradaTo.SDK
                 else
                 {
                     bool found = false;
-                    // The handle is released only when Get reports a newly created wrapper.
+                    // The handle is released only when Get reports that it reused an existing wrapper.
                     result = DomainObject.Factory.Get(out found, _result);
                     if (found)
                     {

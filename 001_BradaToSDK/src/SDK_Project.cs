@@ -65,7 +65,7 @@ namespace BradaTo.SDK
                 else
                 {
                     bool found = false;
-                    // The handle is released only when Get reports a newly created wrapper.
+                    // The handle is released only when Get reports a reused existing wrapper.
                     result = SDK_ObjectTree.Factory.Get(out found, _result);
                     if (found)
                     {
@@ -250,7 +250,7 @@ namespace BradaTo.SDK
                 else
                 {
                     bool found = false;
-                    // The handle is released only when Get reports a newly created wrapper.
+                    // The handle is released only when Get reports a reused existing wrapper.
                     result = DomainObject.Factory.Get(out found, _result);
                     if (found)
                     {

@@ -68,7 +68,7 @@ namespace BradaTo.SDK
 				bool found;
 				
 				// The factory may hand back an existing wrapper for the same native object; when
-				// it creates a new one instead, the extra reference from the cast is released so
+				// it does so, the extra reference from the cast is released so
 				// only one reference stays per wrapper.
 				wretval = (SonicSettings.Factory.Get(out found, retval));
 				if (found)

@@ -104,7 +104,7 @@ namespace BradaTo.SDK
 			{
 				bool found;
 				
-				// A zero handle from the cast gives null; when the factory creates a new wrapper,
+				// A zero handle from the cast gives null; when the factory reuses an existing wrapper,
 				// the extra reference is released.
 				wretval = (SonicSettings.Factory.Get(out found, retval));
 				if (found)
@@ -249,7 +249,7 @@ namespace BradaTo.SDK
 				{
 					bool found;
 					
-					// A newly made wrapper keeps its own native reference, so the one returned by
+					// A reused wrapper keeps its own native reference, so the one returned by
 					// creation is released here.
 					wretval = (SonicSettingsRoadRLS19.Factory.Get(out found, retval));
 					if (found)

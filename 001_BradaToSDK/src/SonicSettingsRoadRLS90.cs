@@ -80,7 +80,7 @@ namespace BradaTo.SDK
 			{
 				bool found;
 				
-				// If the factory had to create a new wrapper, the extra native reference from the
+				// If the factory reused an existing wrapper, the extra native reference from the
 				// cast is released so each wrapper owns exactly one.
 				wretval = (SonicSettings.Factory.Get(out found, retval));
 				if (found)
@@ -223,7 +223,7 @@ namespace BradaTo.SDK
 				{
 					bool found;
 					
-					// Wraps the new native object; if a fresh wrapper was made, the reference from
+					// Wraps the new native object; if an existing wrapper was reused, the reference from
 					// creation is released because the wrapper keeps its own.
 					wretval = (SonicSettingsRoadRLS90.Factory.Get(out found, retval));
 					if (found)

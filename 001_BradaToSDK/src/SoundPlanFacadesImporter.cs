@@ -267,7 +267,7 @@ namespace BradaTo.SDK
                 if (IntPtr.Zero != nativeInstancePtr)
                 {
                     bool found = false;
-                    // A fresh wrapper keeps its own reference, so the one from the import is
+                    // A reused wrapper keeps its own reference, so the one from the import is
                     // released.
                     ret = SoundPlanFacadesImporter.Factory.Get(out found, nativeInstancePtr);
                     if (found)

@@ -45,9 +45,9 @@ namespace BradaTo.SDK
             else
             {
                 bool found = false;
-                // The factory reports whether it wrapped the handle in a new object. If so, the
+                // The factory reports whether it reused an existing wrapper for the handle. If so, the
                 // wrapper keeps its own reference and the extra one from the native getter is
-                // released. If an existing wrapper is reused, the returned handle is not released
+                // released. If a new wrapper is created, the returned handle is not released
                 // here.
                 aimed = SpotlightAlgorithmProject.Factory.Get(out found, instanceAimed);
                 if (found)

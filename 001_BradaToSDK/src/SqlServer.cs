@@ -71,8 +71,8 @@ namespace BradaTo.SDK
       else
       {
         bool found = false;
-        // A new wrapper holds its own reference, so the one from SqlServer_Instance is released;
-        // an existing wrapper is reused.
+        // A reused wrapper holds its own reference, so the one from SqlServer_Instance is released;
+        // a new wrapper keeps it.
         __result2 = SqlServer.Factory.Get(out found, __result);
         if (found)
           Djinee.SqlServer_Release(__result);

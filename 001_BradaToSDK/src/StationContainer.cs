@@ -19,7 +19,7 @@ namespace BradaTo.SDK
 
         public StationItem GetStationAt(int index)
         {
-            // A zero pointer gives null. Release is called only when a new wrapper was created for
+            // A zero pointer gives null. Release is called only when an existing wrapper was reused for
             // this pointer.
             var ptr = Djinee.StationContainer_GetStationAt_IndexT(this.instance, index);
             StationItem StationItemRet = null;

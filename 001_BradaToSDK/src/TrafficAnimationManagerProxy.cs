@@ -82,8 +82,8 @@ public class TrafficAnimationManagerProxy {
             result = null;
         } else {
             bool found = false;
-            // The factory may return an existing wrapper for this handle. When it builds a new
-            // one, the reference returned by this call is released right away.
+            // The factory may return an existing wrapper for this handle. When it does
+            // so, the reference returned by this call is released right away.
             result = TrafficAnimation.Factory.Get(out found, native_result);
             if (found) {
                 Djinee.TrafficAnimation_Release(native_result);

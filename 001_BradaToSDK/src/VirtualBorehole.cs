@@ -270,7 +270,7 @@ namespace BradaTo.SDK
         var nameIn = name.instance;
         var optOut = Djinee.VirtualBorehole_Factory_Get_Guid_UString(idIn, nameIn);
         bool found = false;
-        // The handle goes through the shared factory so that an existing wrapper is reused. A new
+        // The handle goes through the shared factory so that an existing wrapper is reused. A reused
         // wrapper causes one extra release, as in the instance methods.
         var opt = IntPtr.Zero != optOut ? VirtualBorehole.Factory.Get(out found, optOut) : null;
         if (found) Djinee.VirtualBorehole_Release(optOut);

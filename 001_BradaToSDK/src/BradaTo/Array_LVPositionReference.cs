@@ -77,7 +77,7 @@ public class Array_LVPositionReference : IEnumerable<BradaTo.SDK.LVPositionRefer
 		else
 		{
 			bool found = false;
-			// Wrappers are shared through the factory. When a new wrapper was created, it owns its
+			// Wrappers are shared through the factory. When an existing wrapper was reused, it owns its
 			// own reference, so the reference returned by GetAt is released here to keep the count
 			// balanced.
 			ret = BradaTo.SDK.LVPositionReference.Factory.Get(out found, result);

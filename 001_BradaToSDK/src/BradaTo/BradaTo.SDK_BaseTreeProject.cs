@@ -76,7 +76,7 @@ namespace BradaTo
                 {
                     bool found = false;
                     returnvalue = DomainObject.Factory.Get(out found, res);
-                    // The handle is released only when the factory reports that it created a new
+                    // The handle is released only when the factory reports that it reused an existing
                     // wrapper for res. The other lookups and conversions in this class use the
                     // same rule.
                     if (found) Djinee.DomainObject_Release(res);

@@ -27,7 +27,7 @@ public class CloudExposure
 			// May return a wrapper that already exists for the same native prospect rather than a
 			// new one.
 			ret = BradaTo.SDK.DelayedCloudProspect.Factory.Get(out found, result);
-			// Releases the reference returned by the native call when a new wrapper was built, so
+			// Releases the reference returned by the native call when an existing wrapper was reused, so
 			// the count stays balanced.
 			if (found) Djinee.DelayedCloudProspect_Release(result);
 		}
@@ -68,7 +68,7 @@ public class CloudExposure
 		{
 			bool found = false;
 			ret = BradaTo.SDK.CloudParticles.Factory.Get(out found, result);
-			// Balances the reference taken by the native call when a new wrapper was built.
+			// Balances the reference taken by the native call when an existing wrapper was reused.
 			if (found) Djinee.CloudParticles_Release(result);
 		}
 
@@ -211,7 +211,7 @@ public class CloudExposure
 			// Shared per native pointer; a cast result may be the same object an earlier cast
 			// returned.
 			ret = BradaTo.SDK.CompProperties.Factory.Get(out found, result);
-			// Releases the extra reference from the cast only when this call created the wrapper.
+			// Releases the extra reference from the cast only when this call reused an existing wrapper.
 			if (found) Djinee.CompProperties_Release(result);
 		}
 
@@ -464,8 +464,8 @@ public class CloudExposure
 			{
 				bool found = false;
 			ret = BradaTo.SDK.CloudExposure.Factory.Get(out found, result);
-			// The conversion returned its own reference; it is released when a new wrapper takes
-			// ownership.
+			// The conversion returned its own reference; it is released when an existing wrapper is
+			// reused; a new wrapper takes ownership.
 			if (found) Djinee.CloudExposure_Release(result);
 			}
 
@@ -489,7 +489,7 @@ public class CloudExposure
 			{
 				bool found = false;
 			ret = BradaTo.SDK.CloudExposure.Factory.Get(out found, result);
-			// Drops the lookup's reference when the new wrapper holds its own, so repeated lookups
+			// Drops the lookup's reference when a reused wrapper holds its own, so repeated lookups
 			// do not leak.
 			if (found) Djinee.CloudExposure_Release(result);
 			}
@@ -512,7 +512,7 @@ public class CloudExposure
 			{
 				bool found = false;
 			ret = BradaTo.SDK.CloudExposure.Factory.Get(out found, result);
-			// Balances the reference from the native copy when a new wrapper was made.
+			// Balances the reference from the native copy when an existing wrapper was reused.
 			if (found) Djinee.CloudExposure_Release(result);
 			}
 

@@ -138,7 +138,7 @@ public class CloudProcessor
 			// An existing managed wrapper for the same pointer is reused, so callers may receive
 			// the same object from repeated calls.
 			ret = BradaTo.SDK.CloudProcessor.Factory.Get(out found, result);
-			// When a new wrapper is made, it holds its own native reference, so the extra
+			// When an existing wrapper is reused, it holds its own native reference, so the extra
 			// reference from the native getter is released.
 			if (found) Djinee.CloudProcessor_Release(result);
 			}

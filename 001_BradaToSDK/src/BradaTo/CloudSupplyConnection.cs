@@ -168,7 +168,7 @@ public class CloudSupplyConnection
 			// Shared wrappers mean the returned object may already be held elsewhere in the
 			// program.
 			ret = BradaTo.SDK.CompProperties.Factory.Get(out found, result);
-			// The native cast added a reference; it is dropped when a new wrapper was created,
+			// The native cast added a reference; it is dropped when an existing wrapper was reused,
 			// because that wrapper holds its own.
 			if (found) Djinee.CompProperties_Release(result);
 		}
@@ -321,7 +321,7 @@ public class CloudSupplyConnection
 			// Connections for the same native pointer reuse one managed wrapper when it still
 			// exists.
 			ret = BradaTo.SDK.CloudSupplyConnection.Factory.Get(out found, result);
-			// A newly made wrapper holds its own reference, so the one returned by the native
+			// A reused wrapper holds its own reference, so the one returned by the native
 			// lookup is released.
 			if (found) Djinee.CloudSupplyConnection_Release(result);
 			}

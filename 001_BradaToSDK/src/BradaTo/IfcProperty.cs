@@ -97,7 +97,7 @@ public class IfcProperty
       ((Func<IfcProperty>) (() =>
       {
         bool found;
-        // The factory may hand back an existing wrapper for the same handle. When it makes a new
+        // The factory may hand back an existing wrapper for the same handle. When it reuses that
         // one, the extra native reference the call returned is released here, so that exactly one
         // reference stays tied to the wrapper.
         var res = IfcProperty.Factory.Get(out found, nativeResult);

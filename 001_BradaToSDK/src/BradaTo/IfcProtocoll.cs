@@ -103,7 +103,7 @@ public class IfcProtocoll
       {
         bool found;
         var res = Protocoll.Factory.Get(out found, nativeResult);
-        // Releases the extra reference only for a newly created wrapper, which leaves one
+        // Releases the extra reference only for a reused existing wrapper, which leaves one
         // reference per wrapper.
         if (found)
           Djinee.Protocoll_Release(nativeResult);

@@ -78,8 +78,8 @@ public class PerspectivesDependent
 			// Wrappers are looked up by native pointer, so the cast result may be a wrapper that
 			// already exists elsewhere.
 			ret = BradaTo.SDK.CompProperties.Factory.Get(out found, result);
-			// The cast returned its own reference; it is released only when a new wrapper was
-			// built, since that wrapper holds its own reference.
+			// The cast returned its own reference; it is released only when an existing wrapper was
+			// reused, since that wrapper holds its own reference.
 			if (found) Djinee.CompProperties_Release(result);
 		}
 
