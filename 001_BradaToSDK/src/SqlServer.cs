@@ -32,14 +32,14 @@ namespace BradaTo.SDK
       {
         // The native side keeps the handler after Append, so the local reference from Create is
         // released at once; the map is expected to keep the delegate for later removal.
-        IntPtr __nHandler = SqlServer_OnConnectionMap.Create(value);
+        IntPtr __nHandler = SqlServer_OnConnectionMap.Create(value, (instance, nameof(OnConnectionOpen)));
         Djinee.SqlServer_OnConnectionOpen_Append_DjineeSqlServer_OnConnectionHandler(instance, __nHandler);
         Djinee.SqlServer_OnConnectionHandler_Release(__nHandler);
       }
       remove
       {
         // Unsubscribing a delegate that was never added does nothing, because no handler is found.
-        IntPtr __nHandler = SqlServer_OnConnectionMap.TryGetHandler(value);
+        IntPtr __nHandler = SqlServer_OnConnectionMap.TryGetHandler(value, (instance, nameof(OnConnectionOpen)));
         if (IntPtr.Zero != __nHandler)
           Djinee.SqlServer_OnConnectionOpen_Remove_DjineeSqlServer_OnConnectionHandler(instance, __nHandler);
       }
@@ -48,13 +48,13 @@ namespace BradaTo.SDK
     {
       add
       {
-        IntPtr __nHandler = SqlServer_OnConnectionMap.Create(value);
+        IntPtr __nHandler = SqlServer_OnConnectionMap.Create(value, (instance, nameof(OnConnectionClose)));
         Djinee.SqlServer_OnConnectionClose_Append_DjineeSqlServer_OnConnectionHandler(instance, __nHandler);
         Djinee.SqlServer_OnConnectionHandler_Release(__nHandler);
       }
       remove
       {
-        IntPtr __nHandler = SqlServer_OnConnectionMap.TryGetHandler(value);
+        IntPtr __nHandler = SqlServer_OnConnectionMap.TryGetHandler(value, (instance, nameof(OnConnectionClose)));
         if (IntPtr.Zero != __nHandler)
           Djinee.SqlServer_OnConnectionClose_Remove_DjineeSqlServer_OnConnectionHandler(instance, __nHandler);
       }

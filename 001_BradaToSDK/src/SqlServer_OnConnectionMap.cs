@@ -9,12 +9,18 @@ namespace BradaTo.SDK
         static System.Collections.Generic.Dictionary<nint, EventData> registeredHandlers = new System.Collections.Generic.Dictionary<nint, EventData>();
 
         /// <summary>
+        /// The event (server and open or close) each handle was created for, as one delegate may
+        /// be subscribed to both events.
+        /// </summary>
+        static System.Collections.Generic.Dictionary<nint, object> handlerEvents = new System.Collections.Generic.Dictionary<nint, object>();
+
+        /// <summary>
         /// Static fields keep the delegates reachable for as long as native code may call them.
         /// </summary>
         static Djinee.SqlServer_OnConnection_CallbackFunc tryRaise = new Djinee.SqlServer_OnConnection_CallbackFunc(TryRaise);
         static Djinee.SqlServer_OnConnection_CallbackDestroy destroy = new Djinee.SqlServer_OnConnection_CallbackDestroy(Destroy);
 
-        internal static nint Create(SqlServer_OnConnectionCallback method)
+        internal static nint Create(SqlServer_OnConnectionCallback method, object eventKey)
         {
             ILog.Assert(null != method);
 
@@ -24,18 +30,19 @@ namespace BradaTo.SDK
 
             // Add throws if native code returns a handle that is already registered.
             registeredHandlers.Add(handler, eventData);
+            handlerEvents.Add(handler, eventKey);
 
             return handler;
         }
 
         /// <summary>
-        /// Returns IntPtr.Zero when no registration matches.
+        /// Returns IntPtr.Zero when no registration for this event matches.
         /// </summary>
-        internal static nint TryGetHandler(SqlServer_OnConnectionCallback method)
+        internal static nint TryGetHandler(SqlServer_OnConnectionCallback method, object eventKey)
         {
             foreach (var pair in registeredHandlers)
             {
-                if (pair.Value.IsEqual(method))
+                if (pair.Value.IsEqual(method) && Equals(handlerEvents[pair.Key], eventKey))
                 {
                     return pair.Key;
                 }
@@ -84,6 +91,7 @@ namespace BradaTo.SDK
             }
 
             registeredHandlers.Remove(_handler);
+            handlerEvents.Remove(_handler);
         }
     }
 }
