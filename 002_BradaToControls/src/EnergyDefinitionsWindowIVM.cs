@@ -1,5 +1,8 @@
 namespace BradaTo.Controls
 {
+    /// <summary>
+    /// Window contract that holds the energy definitions panel.
+    /// </summary>
     public interface EnergyDefinitionsWindowIVM
     {
         #region Properties

@@ -9,6 +9,9 @@ namespace BradaTo.Controls
         string                  IDS_Title { get; }
         TextButtonIVM           ConvertCmd { get; }
 
+        /// <summary>
+        /// Each *_PropertyName string pairs with the member declared right after it.
+        /// </summary>
         string                  SourceFile_PropertyName { get; }
         LocationDialogIVM       SourceFile { get; }
 

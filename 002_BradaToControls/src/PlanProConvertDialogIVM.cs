@@ -11,6 +11,9 @@ namespace BradaTo.Controls
         #region Properties
         string                  IDS_Title { get; }
 
+        /// <summary>
+        /// Each *_PropertyName string pairs with the member declared right after it.
+        /// </summary>
         string                  PlanProFile_PropertyName { get; }
         LocationDialogIVM       PlanProFile { get; }
 
